@@ -1,19 +1,19 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.PowerPacks;
-using GALRARIX.Common;
-using GALRARIX.OptionsModularUI;
-using GALRARIX.ScoreboardComponentsGeneric;
+using MD.Common;
+using MD.OptionsModularUI;
+using MD.ScoreboardComponentsGeneric;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GALRARIX.Common.VideoPlayer;
-using GALRARIX.LED;
-using GALRARIX.NumberComponents;
-using GALRARIX.OptionsModular;
-using GALRARIX.PossessionComponents;
-using GALRARIX.Stretch;
-using GALRARIX.TimeComponents;
+using MD.Common.VideoPlayer;
+using MD.LED;
+using MD.NumberComponents;
+using MD.OptionsModular;
+using MD.PossessionComponents;
+using MD.Stretch;
+using MD.TimeComponents;
 
 namespace Multisport_Scoreboard_Pro
 {
@@ -54,7 +54,7 @@ namespace Multisport_Scoreboard_Pro
         internal LEDNumber lednPeriod;
 
         private MultisportScoreboardPro m_oScoreboard;
-        private GALRARIX.Stretch.Stretch m_oStretch;
+        private MD.Stretch.Stretch m_oStretch;
         private RedrawCover m_oCover;
         private SourceSelector<MultisportScoreboardPro.MainClockSourceEnum, MainClockSourceOption> m_oMainClockSourceSelector;
         private TimeHandler m_oMainClockHandler;
@@ -554,7 +554,7 @@ namespace Multisport_Scoreboard_Pro
             // The stretch baseline is taken right after InitializeComponent, so the designer
             // layout at 960x540 is what gets scaled. Moving this after any code that changes
             // bounds would scale from a different baseline.
-            m_oStretch = new GALRARIX.Stretch.Stretch(ref ThisControl, ref NoExceptions);
+            m_oStretch = new MD.Stretch.Stretch(ref ThisControl, ref NoExceptions);
             m_oStretch.RecordProps();
             ThisControl = this;
             m_oCover = new RedrawCover(ref ThisControl);

@@ -2,15 +2,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using VB = Microsoft.VisualBasic;
-using GALRARIX.LED;
-using GALRARIX.Timing;
-using GALRARIX.Options;
-using GALRARIX.OptionsModular;
-using GALRARIX.Registration;
-using GALRARIX.HttpRemote2;
-using GALRARIX.Common;
-using GALRARIX.Scoreboard;
-using GALRARIX.NetworkScoreboard;
+using MD.LED;
+using MD.Timing;
+using MD.Options;
+using MD.OptionsModular;
+using MD.Registration;
+using MD.HttpRemote2;
+using MD.Common;
+using MD.Scoreboard;
+using MD.NetworkScoreboard;
 
 namespace Multisport_Scoreboard_Pro
 {
@@ -510,7 +510,7 @@ namespace Multisport_Scoreboard_Pro
 			
 			if (SaveSizeAndPosition)
 			{
-				WindowState = GALRARIX.Common.WindowState.GetWindowStateNormalForm(cProgramName, WindowName);
+				WindowState = MD.Common.WindowState.GetWindowStateNormalForm(cProgramName, WindowName);
 			}
 			
 			ReplaceProfileScreen o = Screen;

@@ -370,13 +370,13 @@ namespace Multisport_Scoreboard_Pro
             {
                 case ScoreboardTopEnum.Title: // Title
                     {
-                        TheOptions.TopDisplayContent.ShowContentItem.Value = GALRARIX.OptionsModular.ContentDisplayOption.ContentItemEnum.Message;
+                        TheOptions.TopDisplayContent.ShowContentItem.Value = MD.OptionsModular.ContentDisplayOption.ContentItemEnum.Message;
                         break;
                     }
                 case ScoreboardTopEnum.Banner: // Banner
                     {
                         // According to the code logo doesn't matter if it's scoreboard picture is selected
-                        TheOptions.TopDisplayContent.ShowContentItem.Value = GALRARIX.OptionsModular.ContentDisplayOption.ContentItemEnum.Picture;
+                        TheOptions.TopDisplayContent.ShowContentItem.Value = MD.OptionsModular.ContentDisplayOption.ContentItemEnum.Picture;
                         break;
                     }
             }
@@ -398,26 +398,26 @@ namespace Multisport_Scoreboard_Pro
                 {
                     // RegistrationFeatureEnable can involve the user through owner. It is only
                     // called when the feature is not already enabled.
-                    TheOptions.VideosEnabled.Value = V3Scoreboard.RegistrationFeatureEnable(MultisportScoreboardPro.LicensedFeatureTypeEnum.Videos, owner) == GALRARIX.Registration.RegMain.FeatureStateReturn.Enable; // true if free feature or registered feature, false if feature not registered
+                    TheOptions.VideosEnabled.Value = V3Scoreboard.RegistrationFeatureEnable(MultisportScoreboardPro.LicensedFeatureTypeEnum.Videos, owner) == MD.Registration.RegMain.FeatureStateReturn.Enable; // true if free feature or registered feature, false if feature not registered
                 }
             }
 
             // The banner is shown only if V2 showed it and the feature is either already on or is
             // granted now. Because && short-circuits, no registration prompt appears when V2 had
             // the banner off.
-            TheOptions.ShowScoreBanner.Value = Conversion.Val(V2ScoreboardOptions.get_Text(cTShowScoreBannerScreen)) == 1 && (TheOptions.ShowScoreBanner.Value || V3Scoreboard.RegistrationFeatureEnable(MultisportScoreboardPro.LicensedFeatureTypeEnum.ScoreBanner, owner) == GALRARIX.Registration.RegMain.FeatureStateReturn.Enable);
+            TheOptions.ShowScoreBanner.Value = Conversion.Val(V2ScoreboardOptions.get_Text(cTShowScoreBannerScreen)) == 1 && (TheOptions.ShowScoreBanner.Value || V3Scoreboard.RegistrationFeatureEnable(MultisportScoreboardPro.LicensedFeatureTypeEnum.ScoreBanner, owner) == MD.Registration.RegMain.FeatureStateReturn.Enable);
 
             // 3. Form state stuff
 
             InsertV2ScoreboardScreens(V2ScoreboardOptions, V3Scoreboard, owner);
         }
 
-        private void InsertVideoQueue(GALRARIX.Options.OptionStore V2ScoreboardOptions, GALRARIX.OptionsModular.VideoPlayerOption VideoPlayer, int VideoNumber, string KeyName, string MediaName, ref bool HaveVideoSelected)
+        private void InsertVideoQueue(MD.Options.OptionStore V2ScoreboardOptions, MD.OptionsModular.VideoPlayerOption VideoPlayer, int VideoNumber, string KeyName, string MediaName, ref bool HaveVideoSelected)
         {
             // A queue is always added, even when V2 had no video file, so the trigger key is kept.
             // It can then play an empty queue.
-            GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue TheVideoQueue = new GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue();
-            GALRARIX.OptionsModular.VideoPlayerOptionVideo TheVideo = new GALRARIX.OptionsModular.VideoPlayerOptionVideo();
+            MD.OptionsModular.VideoPlayerOptionVideoQueue TheVideoQueue = new MD.OptionsModular.VideoPlayerOptionVideoQueue();
+            MD.OptionsModular.VideoPlayerOptionVideo TheVideo = new MD.OptionsModular.VideoPlayerOptionVideo();
 
             string VideoNameText = "Video " + Conversions.ToString(VideoNumber);
 
@@ -433,9 +433,9 @@ namespace Multisport_Scoreboard_Pro
             VideoPlayer.VideoQueues.Add(TheVideoQueue);
             InsertKey(withBlock.TriggerKey, V2ScoreboardOptions[KeyName]);
 
-            withBlock.NumberOfVideosToPlay.Value = GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
-            withBlock.PlayOrder.Value = GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
-            withBlock.WhereToStart.Value = GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
+            withBlock.NumberOfVideosToPlay.Value = MD.OptionsModular.VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
+            withBlock.PlayOrder.Value = MD.OptionsModular.VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
+            withBlock.WhereToStart.Value = MD.OptionsModular.VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
 
             // An empty media path means no video was chosen for that slot in V2.
             if (Operators.CompareString(V2ScoreboardOptions.get_Media(MediaName), "", false) != 0)
@@ -447,7 +447,7 @@ namespace Multisport_Scoreboard_Pro
 
         }
 
-        private void RemoveVideoQueueWithName(GALRARIX.OptionsModular.VideoPlayerOption VideoPlayer, string TheName)
+        private void RemoveVideoQueueWithName(MD.OptionsModular.VideoPlayerOption VideoPlayer, string TheName)
         {
             foreach (var TheVideoQueue in VideoPlayer.VideoQueues)
             {
@@ -464,9 +464,9 @@ namespace Multisport_Scoreboard_Pro
         }
 
         // 1. Loads the old options in the old schema
-        private GALRARIX.Options.OptionStore GetV2ScoreboardOptions()
+        private MD.Options.OptionStore GetV2ScoreboardOptions()
         {
-            var OSOptions = new GALRARIX.Options.OptionStore();
+            var OSOptions = new MD.Options.OptionStore();
 
             // Disallowed keys are registered before the defaults are added and before the registry
             // is loaded. That lets the store reject these keys, both as defaults and as stored
@@ -542,9 +542,9 @@ namespace Multisport_Scoreboard_Pro
             OSOptions.TextAdd(cTTitle, "Field Name");
             // The default period label is the same text as the colour key name "Period".
             OSOptions.TextAdd(cTPeriodHalf, cCPeriod);
-            OSOptions.ClockDirectionAdd(cDPeriodDirection, GALRARIX.Timing.TimeKeeper.CountDirectionEnum.Down);
+            OSOptions.ClockDirectionAdd(cDPeriodDirection, MD.Timing.TimeKeeper.CountDirectionEnum.Down);
 
-            OSOptions.DigitTypeAdd(cDDigitType, GALRARIX.LED.LEDTypeEnum.Segments);
+            OSOptions.DigitTypeAdd(cDDigitType, MD.LED.LEDTypeEnum.Segments);
 
             // The media entries share their names with the video key entries; cMVideo1..3 hold the
             // same strings. They are read with get_Media, not as keys.
@@ -560,7 +560,7 @@ namespace Multisport_Scoreboard_Pro
         }
 
         // Keys that the previous version did not allow
-        private void DisallowedKeys(GALRARIX.Options.OptionStore SBOptionStore)
+        private void DisallowedKeys(MD.Options.OptionStore SBOptionStore)
         {
             SBOptionStore.KeyDisallow(Keys.Escape);
             SBOptionStore.KeyDisallow(Keys.F1);
@@ -614,7 +614,7 @@ namespace Multisport_Scoreboard_Pro
             SBOptionStore.KeyDisallow(Keys.Space);
         }
 
-        private void InsertKey(GALRARIX.OptionsModular.KeyOption TheKeyOption, Keys NewKey)
+        private void InsertKey(MD.OptionsModular.KeyOption TheKeyOption, Keys NewKey)
         {
             // A key the store disallows is never assigned; it becomes Keys.None instead. Keys.None
             // then goes through the duplicate check below like any other key.
@@ -627,7 +627,7 @@ namespace Multisport_Scoreboard_Pro
             // never triggers two actions. As a result, a later InsertKey with the same key takes
             // it away from an earlier one, and the order of the InsertKey calls decides which
             // action keeps a shared key.
-            GALRARIX.OptionsModular.KeyOption FoundKey = TheKeyOption.GetKeyOptionUsingKeyExcludingSelf(NewKey);
+            MD.OptionsModular.KeyOption FoundKey = TheKeyOption.GetKeyOptionUsingKeyExcludingSelf(NewKey);
             if (FoundKey != null)
             {
                 FoundKey.Value = Keys.None;
@@ -636,9 +636,9 @@ namespace Multisport_Scoreboard_Pro
             TheKeyOption.Value = NewKey;
         }
 
-        private void InsertV2ScoreboardScreens(GALRARIX.Options.OptionStore V2ScoreboardOptions, MultisportScoreboardPro V3Scoreboard, IWin32Window owner)
+        private void InsertV2ScoreboardScreens(MD.Options.OptionStore V2ScoreboardOptions, MultisportScoreboardPro V3Scoreboard, IWin32Window owner)
         {
-            var ReplaceProfileScreens = new GALRARIX.NetworkScoreboard.ReplaceProfileScreenList();
+            var ReplaceProfileScreens = new MD.NetworkScoreboard.ReplaceProfileScreenList();
             bool HaveScreenEnabled = false;
             // Any non-zero number counts as saving window state. The show flags below need exactly
             // 1.
@@ -648,7 +648,7 @@ namespace Multisport_Scoreboard_Pro
             // The control screen is kept only if V2 showed it and V3 either already has it or the
             // licence is granted now. Short-circuiting means a disabled V2 control screen never
             // prompts.
-            bool ControlScreenEnabled = Conversion.Val(V2ScoreboardOptions.get_Text(cTShowControlScreen)) == 1 && (V3Scoreboard.IsControlScreenEnabled() || V3Scoreboard.RegistrationFeatureEnable(MultisportScoreboardPro.LicensedFeatureTypeEnum.ControlScreen, owner) == GALRARIX.Registration.RegMain.FeatureStateReturn.Enable);
+            bool ControlScreenEnabled = Conversion.Val(V2ScoreboardOptions.get_Text(cTShowControlScreen)) == 1 && (V3Scoreboard.IsControlScreenEnabled() || V3Scoreboard.RegistrationFeatureEnable(MultisportScoreboardPro.LicensedFeatureTypeEnum.ControlScreen, owner) == MD.Registration.RegMain.FeatureStateReturn.Enable);
             // name in V2
             InsertV2ScoreboardNormalScreen("Controller", "control2", ControlScreenEnabled, V2SaveWindow, ReplaceProfileScreens, ref HaveScreenEnabled);
 
@@ -664,23 +664,23 @@ namespace Multisport_Scoreboard_Pro
 
         }
 
-        private GALRARIX.NetworkScoreboard.ReplaceProfileScreen InsertV2ScoreboardNormalScreen(string WindowName, string ScreenTypeId, bool ScreenEnabled, bool SaveSizeAndPosition, GALRARIX.NetworkScoreboard.ReplaceProfileScreenList ReplaceProfileScreens, ref bool HaveScreenEnabled)
+        private MD.NetworkScoreboard.ReplaceProfileScreen InsertV2ScoreboardNormalScreen(string WindowName, string ScreenTypeId, bool ScreenEnabled, bool SaveSizeAndPosition, MD.NetworkScoreboard.ReplaceProfileScreenList ReplaceProfileScreens, ref bool HaveScreenEnabled)
         {
-            GALRARIX.Common.WindowStateOption TheWindowState = null;
+            MD.Common.WindowStateOption TheWindowState = null;
 
-            var TheScreen = new GALRARIX.NetworkScoreboard.ReplaceProfileScreen();
+            var TheScreen = new MD.NetworkScoreboard.ReplaceProfileScreen();
 
             if (SaveSizeAndPosition)
             {
                 // Window state is looked up only when V2 saved it. Without it the screen keeps its
                 // bounds, maximised state and full-screen state unset.
-                TheWindowState = GALRARIX.Common.WindowState.GetWindowStateNormalForm(cProgramName, WindowName);
+                TheWindowState = MD.Common.WindowState.GetWindowStateNormalForm(cProgramName, WindowName);
             }
 
             var withBlock = TheScreen;
             withBlock.Enabled = ScreenEnabled;
             withBlock.ScreenTypeId = ScreenTypeId;
-            withBlock.FormStateMode = GALRARIX.Scoreboard.FormState.FormStateModeEnum.Interactive;
+            withBlock.FormStateMode = MD.Scoreboard.FormState.FormStateModeEnum.Interactive;
 
             if (TheWindowState is object)
             {
@@ -705,8 +705,8 @@ namespace Multisport_Scoreboard_Pro
                 return;
             }
 
-            GALRARIX.Options.OptionStore OSOptions = GetV2ScoreBannerMainOptions();
-            GALRARIX.Options.OptionStore OSColorOptions = GetV2ScoreBannerColorOptions();
+            MD.Options.OptionStore OSOptions = GetV2ScoreBannerMainOptions();
+            MD.Options.OptionStore OSColorOptions = GetV2ScoreBannerColorOptions();
 
             var SBOption = V3Options.ScoreBanner;
             // Display-order indices go through Val and are rounded. Text that is not numeric
@@ -749,7 +749,7 @@ namespace Multisport_Scoreboard_Pro
             // The banner window state is stored under its own program and window names, separate
             // from cProgramName. When none is found, the options set above are left in V3Options
             // without being applied here.
-            GALRARIX.Common.WindowStateOption TheWindowState = GALRARIX.Common.WindowState.GetWindowStateStretchForm(@"Multisport - Score Banner", "Score Banner");
+            MD.Common.WindowStateOption TheWindowState = MD.Common.WindowState.GetWindowStateStretchForm(@"Multisport - Score Banner", "Score Banner");
             if (TheWindowState is object)
             {
                 // The V2 banner options are applied first, then the window state is copied and
@@ -763,9 +763,9 @@ namespace Multisport_Scoreboard_Pro
 
         }
 
-        private GALRARIX.Options.OptionStore GetV2ScoreBannerMainOptions()
+        private MD.Options.OptionStore GetV2ScoreBannerMainOptions()
         {
-            var OSOptions = new GALRARIX.Options.OptionStore();
+            var OSOptions = new MD.Options.OptionStore();
 
             // Default order when nothing is saved: logo, name, score for a team; then logo, home,
             // visitor, period, time, shot clock, down-and-distance, numbered 1 to 7.
@@ -791,9 +791,9 @@ namespace Multisport_Scoreboard_Pro
             return OSOptions;
         }
 
-        private GALRARIX.Options.OptionStore GetV2ScoreBannerColorOptions()
+        private MD.Options.OptionStore GetV2ScoreBannerColorOptions()
         {
-            var OSColorOptions = new GALRARIX.Options.OptionStore();
+            var OSColorOptions = new MD.Options.OptionStore();
 
             // Default banner background is a dark grey with RGB 64, 64, 64.
             OSColorOptions.ColorAdd(SBcCBackground, Color.FromArgb(64, 64, 64));
@@ -847,16 +847,16 @@ namespace Multisport_Scoreboard_Pro
             }
             // The web remote runs only if it was running in V2 and is either already running or
             // licensed now. A remote that was not running never triggers a registration prompt.
-            TheOptions.Running.Value = V2RemoteRunning && (TheOptions.Running.Value || V3Scoreboard.RegistrationFeatureEnable(MultisportScoreboardPro.LicensedFeatureTypeEnum.WebRemote, owner) == GALRARIX.Registration.RegMain.FeatureStateReturn.Enable);
+            TheOptions.Running.Value = V2RemoteRunning && (TheOptions.Running.Value || V3Scoreboard.RegistrationFeatureEnable(MultisportScoreboardPro.LicensedFeatureTypeEnum.WebRemote, owner) == MD.Registration.RegMain.FeatureStateReturn.Enable);
 
             // The server is only told about the new options after every web remote value has been
             // set.
             V3Scoreboard.WebRemoteServerManager.MakeServerUseOptions();
         }
 
-        private GALRARIX.Options.OptionStore GetV2WebRemoteOptions()
+        private MD.Options.OptionStore GetV2WebRemoteOptions()
         {
-            var OSOptions = new GALRARIX.Options.OptionStore();
+            var OSOptions = new MD.Options.OptionStore();
             OSOptions.TextAdd(cTRemoteUsername, "");
             OSOptions.TextAdd(cTRemotePassword, "");
             // Conversions.ToString(true) gives "True". This parses with bool.TryParse, which

@@ -24,9 +24,9 @@ namespace Multisport_Scoreboard_Pro {
 				}
 			}
 		}
-		internal virtual GALRARIX.Options.KeySelect ksPeriodClockReset { get; set; }
-		internal virtual GALRARIX.Options.PictureSelect psScoreboardLogo { get; set; }
-		internal virtual GALRARIX.NetworkScoreboard.ProfileScreenSelector pssScreens {
+		internal virtual MD.Options.KeySelect ksPeriodClockReset { get; set; }
+		internal virtual MD.Options.PictureSelect psScoreboardLogo { get; set; }
+		internal virtual MD.NetworkScoreboard.ProfileScreenSelector pssScreens {
 			get { return _pssScreens; }
 			set {
 				if (_pssScreens != null) {
@@ -50,23 +50,23 @@ namespace Multisport_Scoreboard_Pro {
 		internal virtual System.Windows.Forms.TabPage tabDataOutput { get; set; }
 		internal virtual System.Windows.Forms.TabPage tabOther { get; set; }
 		internal virtual System.Windows.Forms.TabPage tabScreenConfiguration { get; set; }
-		internal virtual GALRARIX.OptionsModularUI.DataOutputSelect dosDataOutput { get; set; }
+		internal virtual MD.OptionsModularUI.DataOutputSelect dosDataOutput { get; set; }
 		internal virtual NoticeLog.LogDisplay ldNotices { get; set; }
 		internal virtual System.Windows.Forms.TabPage tabWebRemote { get; set; }
-		internal virtual GALRARIX.HttpRemote2.HttpRemoteServerSelect hrssWebRemote { get; set; }
+		internal virtual MD.HttpRemote2.HttpRemoteServerSelect hrssWebRemote { get; set; }
 		internal virtual System.Windows.Forms.Label Label4 { get; set; }
 		internal virtual System.Windows.Forms.Label Label3 { get; set; }
 		internal virtual System.Windows.Forms.TabPage tabSounds { get; set; }
-		internal virtual GALRARIX.Options.SoundSelect ssBuzzer { get; set; }
-		internal virtual GALRARIX.Options.SoundSelect ssEndOfTimeout { get; set; }
-		internal virtual GALRARIX.Options.SoundSelect ssEndOfPeriod { get; set; }
+		internal virtual MD.Options.SoundSelect ssBuzzer { get; set; }
+		internal virtual MD.Options.SoundSelect ssEndOfTimeout { get; set; }
+		internal virtual MD.Options.SoundSelect ssEndOfPeriod { get; set; }
 		internal virtual System.Windows.Forms.TabPage tabTeams { get; set; }
-		internal virtual GALRARIX.Options.PictureSelect psTeamLogoTeam2 { get; set; }
-		internal virtual GALRARIX.Options.PictureSelect psTeamLogoTeam1 { get; set; }
-		internal virtual GALRARIX.Options.TextSelect tsTeamNameTeam2 { get; set; }
-		internal virtual GALRARIX.Options.TextSelect tsTeamNameTeam1 { get; set; }
+		internal virtual MD.Options.PictureSelect psTeamLogoTeam2 { get; set; }
+		internal virtual MD.Options.PictureSelect psTeamLogoTeam1 { get; set; }
+		internal virtual MD.Options.TextSelect tsTeamNameTeam2 { get; set; }
+		internal virtual MD.Options.TextSelect tsTeamNameTeam1 { get; set; }
 		internal virtual System.Windows.Forms.TabPage tabVideos { get; set; }
-		internal virtual GALRARIX.OptionsModularUI.VideoPlayerSelect vpsVideoPlayer { get; set; }
+		internal virtual MD.OptionsModularUI.VideoPlayerSelect vpsVideoPlayer { get; set; }
 		internal virtual System.Windows.Forms.GroupBox gbTeam1 { get; set; }
 		internal virtual System.Windows.Forms.Button btnTeam1Export {
 			get { return _btnTeam1Export; }
@@ -121,15 +121,15 @@ namespace Multisport_Scoreboard_Pro {
 		}
 		internal virtual System.Windows.Forms.Button Button1 { get; set; }
 		internal virtual System.Windows.Forms.Button Button2 { get; set; }
-		internal virtual GALRARIX.OptionsModularUI.ContentDisplaySelect cdsTopDisplayContent { get; set; }
-		internal virtual GALRARIX.Options.DigitTypeSelect dtsDigitType { get; set; }
-		internal virtual GALRARIX.Options.ClockDirectionSelect cdsPeriodClockDirection { get; set; }
+		internal virtual MD.OptionsModularUI.ContentDisplaySelect cdsTopDisplayContent { get; set; }
+		internal virtual MD.Options.DigitTypeSelect dtsDigitType { get; set; }
+		internal virtual MD.Options.ClockDirectionSelect cdsPeriodClockDirection { get; set; }
 		internal virtual System.Windows.Forms.TabPage tabGameSetup { get; set; }
 		internal virtual System.Windows.Forms.TabPage tabText { get; set; }
-		internal virtual GALRARIX.Options.TextSelect tsTextPeriod { get; set; }
-		internal virtual GALRARIX.Options.TextSelect tsTextFouls { get; set; }
-		internal virtual GALRARIX.Options.TextSelect tsTextScore { get; set; }
-		internal virtual GALRARIX.Options.TextSelect tsTextPossession { get; set; }
+		internal virtual MD.Options.TextSelect tsTextPeriod { get; set; }
+		internal virtual MD.Options.TextSelect tsTextFouls { get; set; }
+		internal virtual MD.Options.TextSelect tsTextScore { get; set; }
+		internal virtual MD.Options.TextSelect tsTextPossession { get; set; }
 		internal virtual System.Windows.Forms.Button btnTextReset {
 			get { return _btnTextReset; }
 			set {
@@ -143,13 +143,13 @@ namespace Multisport_Scoreboard_Pro {
 			}
 		}
 		internal virtual System.Windows.Forms.TabPage tabColors { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorBackground { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorFouls { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorPeriod { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorScores { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorPeriodClock { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorTextAndBorders { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorNumberBackground { get; set; }
+		internal virtual MD.Options.ColorSelect csColorBackground { get; set; }
+		internal virtual MD.Options.ColorSelect csColorFouls { get; set; }
+		internal virtual MD.Options.ColorSelect csColorPeriod { get; set; }
+		internal virtual MD.Options.ColorSelect csColorScores { get; set; }
+		internal virtual MD.Options.ColorSelect csColorPeriodClock { get; set; }
+		internal virtual MD.Options.ColorSelect csColorTextAndBorders { get; set; }
+		internal virtual MD.Options.ColorSelect csColorNumberBackground { get; set; }
 		internal virtual System.Windows.Forms.Button btnColorsReset {
 			get { return _btnColorsReset; }
 			set {
@@ -162,13 +162,13 @@ namespace Multisport_Scoreboard_Pro {
 				}
 			}
 		}
-		internal virtual GALRARIX.Options.ColorSelect csColorPossessionOn { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorTeam1Name { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorTeam2Name { get; set; }
-		internal virtual GALRARIX.OptionsModularUI.FontSelect fsFontOtherFieldHeaders { get; set; }
-		internal virtual GALRARIX.OptionsModularUI.FontSelect fsFontTeam2 { get; set; }
-		internal virtual GALRARIX.OptionsModularUI.FontSelect fsFontTeam1 { get; set; }
-		internal virtual GALRARIX.Options.ColorSelect csColorPossessionOff { get; set; }
+		internal virtual MD.Options.ColorSelect csColorPossessionOn { get; set; }
+		internal virtual MD.Options.ColorSelect csColorTeam1Name { get; set; }
+		internal virtual MD.Options.ColorSelect csColorTeam2Name { get; set; }
+		internal virtual MD.OptionsModularUI.FontSelect fsFontOtherFieldHeaders { get; set; }
+		internal virtual MD.OptionsModularUI.FontSelect fsFontTeam2 { get; set; }
+		internal virtual MD.OptionsModularUI.FontSelect fsFontTeam1 { get; set; }
+		internal virtual MD.Options.ColorSelect csColorPossessionOff { get; set; }
 		internal virtual System.Windows.Forms.Button btnFontReset {
 			get { return _btnFontReset; }
 			set {
@@ -181,29 +181,29 @@ namespace Multisport_Scoreboard_Pro {
 				}
 			}
 		}
-		internal virtual GALRARIX.OptionsModularUI.FontSelect fsFontScoreboardTitle { get; set; }
+		internal virtual MD.OptionsModularUI.FontSelect fsFontScoreboardTitle { get; set; }
 		internal virtual System.Windows.Forms.Label lblText { get; set; }
 		internal virtual System.Windows.Forms.Label lblFonts { get; set; }
 		internal virtual System.Windows.Forms.Label lblNumberOfRegularPeriodsInGame { get; set; }
 		internal virtual System.Windows.Forms.Label lblOvertimePeriodIndicator { get; set; }
 		internal virtual System.Windows.Forms.ComboBox cboOvertimePeriodIndicator { get; set; }
-		internal virtual GALRARIX.Options.PictureSelect psPictureTopRightPicture { get; set; }
-		internal virtual GALRARIX.Options.PictureSelect psPictureTopLeftPicture { get; set; }
-		internal virtual GALRARIX.Options.PictureSelect psPictureBackgroundPictureDisplayScreen { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksPossessionTeam2 { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksPossessionTeam1 { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksPeriodMinus1 { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksPeriodPlus1 { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksShowGameClockTimeOfDay { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksTimeout2 { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksTimeout1 { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksShowScoreboard { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksBuzzerSound { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksNewGame { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksClearValue { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksPossessionNone { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksTeam1ScoreChangeValue1 { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksTeam1FoulsMinus1 { get; set; }
-		internal virtual GALRARIX.Options.KeySelect ksTeam1FoulsPlus1 { get; set; }
+		internal virtual MD.Options.PictureSelect psPictureTopRightPicture { get; set; }
+		internal virtual MD.Options.PictureSelect psPictureTopLeftPicture { get; set; }
+		internal virtual MD.Options.PictureSelect psPictureBackgroundPictureDisplayScreen { get; set; }
+		internal virtual MD.Options.KeySelect ksPossessionTeam2 { get; set; }
+		internal virtual MD.Options.KeySelect ksPossessionTeam1 { get; set; }
+		internal virtual MD.Options.KeySelect ksPeriodMinus1 { get; set; }
+		internal virtual MD.Options.KeySelect ksPeriodPlus1 { get; set; }
+		internal virtual MD.Options.KeySelect ksShowGameClockTimeOfDay { get; set; }
+		internal virtual MD.Options.KeySelect ksTimeout2 { get; set; }
+		internal virtual MD.Options.KeySelect ksTimeout1 { get; set; }
+		internal virtual MD.Options.KeySelect ksShowScoreboard { get; set; }
+		internal virtual MD.Options.KeySelect ksBuzzerSound { get; set; }
+		internal virtual MD.Options.KeySelect ksNewGame { get; set; }
+		internal virtual MD.Options.KeySelect ksClearValue { get; set; }
+		internal virtual MD.Options.KeySelect ksPossessionNone { get; set; }
+		internal virtual MD.Options.KeySelect ksTeam1ScoreChangeValue1 { get; set; }
+		internal virtual MD.Options.KeySelect ksTeam1FoulsMinus1 { get; set; }
+		internal virtual MD.Options.KeySelect ksTeam1FoulsPlus1 { get; set; }
 	}
 }

@@ -3,26 +3,25 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace Multisport_Scoreboard_Pro
 {
-    [DesignerGenerated()]
     internal partial class frmOptions : Form
     {
-        internal virtual GALRARIX.Options.KeySelect ksTeam1ScoreChangeValue5 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam1ScoreChangeValue5 { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam1ScoreChangeValue3 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam1ScoreChangeValue3 { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam1ScoreChangeValue2 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam1ScoreChangeValue2 { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam2FoulsMinus1 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam2FoulsMinus1 { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam2FoulsPlus1 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam2FoulsPlus1 { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam2ScoreChangeValue5 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam2ScoreChangeValue5 { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam2ScoreChangeValue3 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam2ScoreChangeValue3 { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam2ScoreChangeValue2 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam2ScoreChangeValue2 { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam2ScoreChangeValue1 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam2ScoreChangeValue1 { get; set; }
 
         internal virtual Label lblKeysTeam2 { get; set; }
 
@@ -74,17 +73,17 @@ namespace Multisport_Scoreboard_Pro
             }
         }
 
-        internal virtual GALRARIX.OptionsModularUI.KeyDebounceSelect kdsKeyDebounce { get; set; }
+        internal virtual MD.OptionsModularUI.KeyDebounceSelect kdsKeyDebounce { get; set; }
 
-        internal virtual GALRARIX.Options.TextSelect tsTextPeriodTime { get; set; }
+        internal virtual MD.Options.TextSelect tsTextPeriodTime { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksPeriodClockStop { get; set; }
+        internal virtual MD.Options.KeySelect ksPeriodClockStop { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksPeriodClockStart { get; set; }
+        internal virtual MD.Options.KeySelect ksPeriodClockStart { get; set; }
 
         internal virtual TableLayoutPanel tlpScreenConfiguration { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksResetTeamFouls { get; set; }
+        internal virtual MD.Options.KeySelect ksResetTeamFouls { get; set; }
 
         internal virtual CheckBox chkConfirmCloseScoreboard { get; set; }
 
@@ -96,15 +95,15 @@ namespace Multisport_Scoreboard_Pro
 
         internal virtual Label lblOtherConfirm { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksShowCorrectionScreen { get; set; }
+        internal virtual MD.Options.KeySelect ksShowCorrectionScreen { get; set; }
 
         internal virtual TabPage tabScoreBannerDisplay { get; set; }
 
         internal virtual TabPage tabScoreBannerColors { get; set; }
 
-        internal virtual GALRARIX.ScoreBanner.DisplaySettings ctlScoreBannerDisplaySettings { get; set; }
+        internal virtual MD.ScoreBanner.DisplaySettings ctlScoreBannerDisplaySettings { get; set; }
 
-        internal virtual GALRARIX.ScoreBanner.ColorSettings ctlScoreBannerColorSettings { get; set; }
+        internal virtual MD.ScoreBanner.ColorSettings ctlScoreBannerColorSettings { get; set; }
 
         internal virtual TableLayoutPanel tlpScoreBannerColors { get; set; }
 
@@ -112,21 +111,21 @@ namespace Multisport_Scoreboard_Pro
 
         internal virtual CheckBox chkShowScoreBanner { get; set; }
 
-        internal virtual GALRARIX.Options.ColorSelect csSelectedElementDisplayScreenColor { get; set; }
+        internal virtual MD.Options.ColorSelect csSelectedElementDisplayScreenColor { get; set; }
 
         internal virtual Label lblSelectedElementDisplayScreenThickness { get; set; }
 
         internal virtual CheckBox chkSelectedElementDisplayScreenEnabled { get; set; }
 
-        internal virtual GALRARIX.Options.TimeSelect2 tsPeriodLength { get; set; }
+        internal virtual MD.Options.TimeSelect2 tsPeriodLength { get; set; }
 
-        internal virtual GALRARIX.Options.TimeSelect2 tsTimeout2 { get; set; }
+        internal virtual MD.Options.TimeSelect2 tsTimeout2 { get; set; }
 
-        internal virtual GALRARIX.Options.TimeSelect2 tsTimeout1 { get; set; }
+        internal virtual MD.Options.TimeSelect2 tsTimeout1 { get; set; }
 
-        internal virtual GALRARIX.Options.NumberSelect nsNumberOfRegularPeriodsInGame { get; set; }
+        internal virtual MD.Options.NumberSelect nsNumberOfRegularPeriodsInGame { get; set; }
 
-        internal virtual GALRARIX.Options.NumberSelect nsSelectedElementDisplayScreenThickness { get; set; }
+        internal virtual MD.Options.NumberSelect nsSelectedElementDisplayScreenThickness { get; set; }
 
         internal virtual TableLayoutPanel tlpScreenConfigurationMain { get; set; }
 
@@ -212,9 +211,9 @@ namespace Multisport_Scoreboard_Pro
             }
         }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam2ScoreChangeValue4 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam2ScoreChangeValue4 { get; set; }
 
-        internal virtual GALRARIX.Options.KeySelect ksTeam1ScoreChangeValue4 { get; set; }
+        internal virtual MD.Options.KeySelect ksTeam1ScoreChangeValue4 { get; set; }
 
         internal virtual LinkLabel lblScoreChangeValue5Details
         {
@@ -298,15 +297,15 @@ namespace Multisport_Scoreboard_Pro
 
         internal virtual Label lblScoreIncrement1Value { get; set; }
 
-        internal virtual GALRARIX.Options.NumberSelect nsScoreChangeValue5 { get; set; }
+        internal virtual MD.Options.NumberSelect nsScoreChangeValue5 { get; set; }
 
-        internal virtual GALRARIX.Options.NumberSelect nsScoreChangeValue4 { get; set; }
+        internal virtual MD.Options.NumberSelect nsScoreChangeValue4 { get; set; }
 
-        internal virtual GALRARIX.Options.NumberSelect nsScoreChangeValue3 { get; set; }
+        internal virtual MD.Options.NumberSelect nsScoreChangeValue3 { get; set; }
 
-        internal virtual GALRARIX.Options.NumberSelect nsScoreChangeValue2 { get; set; }
+        internal virtual MD.Options.NumberSelect nsScoreChangeValue2 { get; set; }
 
-        internal virtual GALRARIX.Options.NumberSelect nsScoreChangeValue1 { get; set; }
+        internal virtual MD.Options.NumberSelect nsScoreChangeValue1 { get; set; }
 
         internal virtual Panel pnlScoreBanner { get; set; }
 
@@ -328,25 +327,9 @@ namespace Multisport_Scoreboard_Pro
             }
         }
 
-        private Button _btnKeysReset;
-        private Button _btnKeysPrint;
-        private Button _btnRegistration;
-        private Button _btnUpgradeOptions;
-        private Button _btnApply;
-        private LinkLabel _lblScoreChangeValue4Details;
-        private LinkLabel _lblScoreChangeValue5Details;
-        private LinkLabel _lblScoreChangeValue3Details;
-        private LinkLabel _lblScoreChangeValue2Details;
-        private LinkLabel _lblScoreChangeValue1Details;
-        private Button _btnResetScoreBannerWindowState;
 
         private static string m_sTeamExportImportPath = "";
 
-        private ScoreboardOptions _m_oOptions;
-        private MultisportScoreboardPro _m_oScoreboard;
-        private GALRARIX.HttpRemote2.HttpRemoteServerSelectManager _m_oWebRemoteSelectManager;
-        private GALRARIX.OptionsModular.BooleanOption _m_oSelectedElementDisplayScreenEnabled;
-        private GALRARIX.OptionsModular.BooleanOption _m_oDataOutputEnabled;
 
         private ScoreboardOptions m_oOptions
         {
@@ -378,7 +361,7 @@ namespace Multisport_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.HttpRemote2.HttpRemoteServerSelectManager m_oWebRemoteSelectManager
+        private MD.HttpRemote2.HttpRemoteServerSelectManager m_oWebRemoteSelectManager
         {
             get
             {
@@ -396,7 +379,7 @@ namespace Multisport_Scoreboard_Pro
             }
         }
 
-        private GALRARIX.OptionsModular.BooleanOption m_oSelectedElementDisplayScreenEnabled
+        private MD.OptionsModular.BooleanOption m_oSelectedElementDisplayScreenEnabled
         {
             get
             {
@@ -413,7 +396,7 @@ namespace Multisport_Scoreboard_Pro
                     _m_oSelectedElementDisplayScreenEnabled.ValueChanged += m_oSelectedElementDisplayScreenEnabled_ValueChanged;
             }
         }
-        private GALRARIX.OptionsModular.BooleanOption m_oDataOutputEnabled
+        private MD.OptionsModular.BooleanOption m_oDataOutputEnabled
         {
             get
             {

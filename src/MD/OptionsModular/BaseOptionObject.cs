@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Xml;
+
+namespace MD.OptionsModular
+{
+    /// <summary>
+    /// The base of every options object. Its options are its public fields and properties whose
+    /// type is an option value, an options object or an options list. The whole tree is saved to
+    /// and loaded from XML: one element per member, named after it, holding the value's text or
+    /// the nested object or list.
+    /// </summary>
+    public class BaseOptionObject : IBaseOption
+    {
+        public IBaseOption Parent { get; set; }
+
+        #region "Tree"
+
+        /// <summary>
+        /// The option members of this object, by name, in declaration order.
+        /// </summary>
+        public IEnumerable<KeyValuePair<string, IBaseOption>> GetChildOptions()
+        {
+            foreach (MemberInfo TheMember in GetType().GetMembers(BindingFlags.Public | BindingFlags.Instance))
+            {
+                IBaseOption TheChild = null;
+                if (TheMember is FieldInfo TheField && typeof(IBaseOption).IsAssignableFrom(TheField.FieldType))
+                {
+                    TheChild = (IBaseOption)TheField.GetValue(this);
+                }
+                else if (TheMember is PropertyInfo TheProperty && typeof(IBaseOption).IsAssignableFrom(TheProperty.PropertyType) && TheProperty.CanRead && TheProperty.GetIndexParameters().Length == 0 && TheMember.Name != "Parent")
+                {
+                    TheChild = (IBaseOption)TheProperty.GetValue(this, null);
+                }
+                if (TheChild != null)
+                {
+                    yield return new KeyValuePair<string, IBaseOption>(TheMember.Name, TheChild);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Points every option below this object at the object or list that holds it. Derived
+        /// objects call it at the end of their constructor.
+        /// </summary>
+        public void LinkChildren()
+        {
+            foreach (var TheChild in GetChildOptions())
+            {
+                TheChild.Value.Parent = this;
+                if (TheChild.Value is BaseOptionObject TheObject)
+                {
+                    TheObject.LinkChildren();
+                }
+                else if (TheChild.Value is IBaseOptionList TheList)
+                {
+                    TheList.LinkChildren();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Every option of type T in this object and below it, lists included.
+        /// </summary>
+        public IEnumerable<T> GetAllOptions<T>() where T : class, IBaseOption
+        {
+            return GetAllOptions<T>(this);
+        }
+
+        internal static IEnumerable<T> GetAllOptions<T>(IBaseOption TheOption) where T : class, IBaseOption
+        {
+            if (TheOption is T TheMatch)
+            {
+                yield return TheMatch;
+            }
+            IEnumerable<IBaseOption> TheChildren = null;
+            if (TheOption is BaseOptionObject TheObject)
+            {
+                var TheList = new List<IBaseOption>();
+                foreach (var TheChild in TheObject.GetChildOptions())
+                {
+                    TheList.Add(TheChild.Value);
+                }
+                TheChildren = TheList;
+            }
+            else if (TheOption is IBaseOptionList TheOptionList)
+            {
+                TheChildren = TheOptionList.Items;
+            }
+            if (TheChildren != null)
+            {
+                foreach (var TheChild in TheChildren)
+                {
+                    foreach (var TheFound in GetAllOptions<T>(TheChild))
+                    {
+                        yield return TheFound;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The top of the tree that this option belongs to.
+        /// </summary>
+        public static IBaseOption GetRoot(IBaseOption TheOption)
+        {
+            while (TheOption.Parent != null)
+            {
+                TheOption = TheOption.Parent;
+            }
+            return TheOption;
+        }
+
+        #endregion
+        #region "Save and Load"
+
+        public void SaveToFile(string ThePath)
+        {
+            string TheFolder = Path.GetDirectoryName(ThePath);
+            if (!string.IsNullOrEmpty(TheFolder))
+            {
+                Directory.CreateDirectory(TheFolder);
+            }
+            var TheDocument = new XmlDocument();
+            var TheRoot = TheDocument.CreateElement(GetType().Name);
+            TheDocument.AppendChild(TheRoot);
+            WriteXml(TheRoot);
+            TheDocument.Save(ThePath);
+        }
+
+        public void LoadFromFile(string ThePath)
+        {
+            var TheDocument = new XmlDocument();
+            TheDocument.Load(ThePath);
+            ReadXml(TheDocument.DocumentElement);
+        }
+
+        /// <summary>
+        /// A new object of the same type with the same values.
+        /// </summary>
+        public BaseOptionObject Copy()
+        {
+            var TheCopy = (BaseOptionObject)Activator.CreateInstance(GetType());
+            TheCopy.CopyFrom(this);
+            return TheCopy;
+        }
+
+        /// <summary>
+        /// Takes every value of another object of the same type, nested objects and lists included.
+        /// </summary>
+        public void CopyFrom(BaseOptionObject TheSource)
+        {
+            var TheDocument = new XmlDocument();
+            var TheRoot = TheDocument.CreateElement("Copy");
+            TheDocument.AppendChild(TheRoot);
+            TheSource.WriteXml(TheRoot);
+            ReadXml(TheRoot);
+        }
+
+        public string ToXmlText()
+        {
+            var TheDocument = new XmlDocument();
+            var TheRoot = TheDocument.CreateElement(GetType().Name);
+            TheDocument.AppendChild(TheRoot);
+            WriteXml(TheRoot);
+            return TheRoot.InnerXml;
+        }
+
+        public void FromXmlText(string TheText)
+        {
+            var TheDocument = new XmlDocument();
+            var TheRoot = TheDocument.CreateElement(GetType().Name);
+            TheRoot.InnerXml = TheText;
+            ReadXml(TheRoot);
+        }
+
+        internal void WriteXml(XmlElement TheElement)
+        {
+            foreach (var TheChild in GetChildOptions())
+            {
+                var TheChildElement = TheElement.OwnerDocument.CreateElement(TheChild.Key);
+                WriteOptionXml(TheChild.Value, TheChildElement);
+                TheElement.AppendChild(TheChildElement);
+            }
+        }
+
+        /// <summary>
+        /// Members that the file does not hold keep their current values, so a file saved by an
+        /// older version still loads.
+        /// </summary>
+        internal void ReadXml(XmlElement TheElement)
+        {
+            foreach (var TheChild in GetChildOptions())
+            {
+                if (TheElement[TheChild.Key] is XmlElement TheChildElement)
+                {
+                    ReadOptionXml(TheChild.Value, TheChildElement);
+                }
+            }
+        }
+
+        internal static void WriteOptionXml(IBaseOption TheOption, XmlElement TheElement)
+        {
+            if (TheOption is BaseOptionObject TheObject)
+            {
+                TheObject.WriteXml(TheElement);
+            }
+            else if (TheOption is IBaseOptionList TheList)
+            {
+                TheList.WriteXml(TheElement);
+            }
+            else
+            {
+                TheElement.InnerText = TheOption.ToXmlText() ?? "";
+            }
+        }
+
+        internal static void ReadOptionXml(IBaseOption TheOption, XmlElement TheElement)
+        {
+            if (TheOption is BaseOptionObject TheObject)
+            {
+                TheObject.ReadXml(TheElement);
+            }
+            else if (TheOption is IBaseOptionList TheList)
+            {
+                TheList.ReadXml(TheElement);
+            }
+            else
+            {
+                TheOption.FromXmlText(TheElement.InnerText);
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+namespace MD.OptionsModular
+{
+    public class IntegerOption : BaseOptionValue<int>
+    {
+        public IntegerOption()
+        {
+        }
+
+        public IntegerOption(int TheDefaultValue) : base(TheDefaultValue)
+        {
+        }
+    }
+}
