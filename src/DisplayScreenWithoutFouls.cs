@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using MD.Common;
 using MD.NumberComponents;
-using MD.FormComponents;
 using MD.PossessionComponents;
 using MD.ScoreboardComponentsGeneric;
 using MD.TimeComponents;

@@ -313,6 +313,102 @@ namespace Multisport_Scoreboard_Pro
         }
 
         private MD.ScoreboardComponentsGeneric.SourceGenericWatcher<bool> m_oCanShowScoreboardWatcherVar;
+
+        #region "Construction"
+
+        /// <summary>
+        /// Built the way the display screens are: the handlers and watchers first, then the
+        /// designer controls, then the stretch baseline, and then the bindings to the scoreboard.
+        /// </summary>
+        public frmControlScreen(MultisportScoreboardPro TheScoreboard)
+        {
+            Disposed += frmControlScreen_Disposed;
+            FormClosing += frmControlScreen_FormClosing;
+            KeyDown += frmControlScreen_KeyDown;
+            KeyUp += frmControlScreen_KeyUp;
+            SizeChanged += frmControlScreen_SizeChanged;
+            CodeResizingChanged += frmControlScreen_CodeResizingChanged;
+            Activated += frmControlScreen_Activated;
+            Deactivate += frmControlScreen_Deactivate;
+            Shown += frmControlScreen_Shown;
+            FormClosed += frmControlScreen_FormClosed;
+            m_oMainClockSourceSelector = new SourceSelector<MainClockSourceEnum, MainClockSourceOption>(m_oMainClockSourceSelector_ValueChanged);
+            m_oMainClockHandler = new TimeHandler(TimeHandler.TimeModeEnum.MinutesSeconds, TimeHandler.TimeChangeUnitEnum.Minutes, TimeHandler.TimeChangeEntryModeEnum.MultiDigit);
+            m_oLeftScoreHandler = new NumberHandler(true, false);
+            m_oLeftFoulsHandler = new NumberHandler(true, false);
+            m_oRightScoreHandler = new NumberHandler(true, false);
+            m_oRightFoulsHandler = new NumberHandler(true, false);
+            m_oPeriodHandler = new NumberHandler(true, false);
+            m_oGamePossessionHandler = new MD.PossessionComponents.PossessionHandler();
+            m_oCreatedByWatcher = new SourceGenericWatcher<string>();
+            m_oCanStartMainClockWatcher = new SourceGenericWatcher<bool>();
+            m_oCanStopMainClockWatcher = new SourceGenericWatcher<bool>();
+            m_oCanResetMainClockWatcher = new SourceGenericWatcher<bool>();
+            m_oTimeoutTypeWatcher = new SourceGenericWatcher<TimeoutTypeEnum>();
+            m_oCanToggleTimeOfDayWatcher = new SourceGenericWatcher<bool>();
+            m_oCanShowScoreboardWatcher = new SourceGenericWatcher<bool>();
+            m_oFileOptionAppliers = new FileOptionApplierList();
+            m_oKeyDebounce = new KeyDebounce();
+            InitializeComponent();
+            m_oScoreboard = TheScoreboard;
+            m_oScoreboard.RegisterWeakReference(this);
+            Control ThisControl = this;
+            Collection NoExceptions = null;
+            m_oStretch = new MD.Stretch.Stretch(ref ThisControl, ref NoExceptions);
+            m_oStretch.RecordProps();
+            ThisControl = this;
+            m_oCover = new RedrawCover(ref ThisControl);
+            // Time of day always runs, so the running label doesn't follow a clock for it.
+            m_oMainClockSourceSelector.CreateSource(MainClockSourceEnum.PeriodTime, new MainClockSourceOption(m_oScoreboard.PeriodTimeFormatted, m_oScoreboard.PeriodTimeController, "Game Clock", m_oScoreboard.PeriodTime, MainClockSourceOption.ConstantRunningStateEnum.None));
+            m_oMainClockSourceSelector.CreateSource(MainClockSourceEnum.Timeout, new MainClockSourceOption(m_oScoreboard.TimeoutTimeFormatted, null, "Timeout", m_oScoreboard.TimeoutTime, MainClockSourceOption.ConstantRunningStateEnum.None));
+            m_oMainClockSourceSelector.CreateSource(MainClockSourceEnum.TimeOfDay, new MainClockSourceOption(m_oScoreboard.TimeOfDay, null, "Time of Day", null, MainClockSourceOption.ConstantRunningStateEnum.Running));
+            m_oMainClockSourceSelector.CurrentSourceSource = m_oScoreboard.MainClockSource;
+            // The designer controls are properties, so each goes through a local to be passed by
+            // reference.
+            var TheLEDTime = ledtMainClock;
+            m_oMainClockHandler.AddLEDTime(ref TheLEDTime);
+            var TheLEDNumber = lednLeftScore;
+            m_oLeftScoreHandler.Source = m_oScoreboard.Team1ScoreFormatted;
+            m_oLeftScoreHandler.Controller = m_oScoreboard.Team1ScoreController;
+            m_oLeftScoreHandler.AddLEDNumber(ref TheLEDNumber);
+            TheLEDNumber = lednLeftFouls;
+            m_oLeftFoulsHandler.Source = m_oScoreboard.Team1FoulsFormatted;
+            m_oLeftFoulsHandler.Controller = m_oScoreboard.Team1FoulsController;
+            m_oLeftFoulsHandler.AddLEDNumber(ref TheLEDNumber);
+            TheLEDNumber = lednRightScore;
+            m_oRightScoreHandler.Source = m_oScoreboard.Team2ScoreFormatted;
+            m_oRightScoreHandler.Controller = m_oScoreboard.Team2ScoreController;
+            m_oRightScoreHandler.AddLEDNumber(ref TheLEDNumber);
+            TheLEDNumber = lednRightFouls;
+            m_oRightFoulsHandler.Source = m_oScoreboard.Team2FoulsFormatted;
+            m_oRightFoulsHandler.Controller = m_oScoreboard.Team2FoulsController;
+            m_oRightFoulsHandler.AddLEDNumber(ref TheLEDNumber);
+            TheLEDNumber = lednPeriod;
+            m_oPeriodHandler.Source = m_oScoreboard.PeriodFormatted;
+            m_oPeriodHandler.Controller = m_oScoreboard.PeriodController;
+            m_oPeriodHandler.AddLEDNumber(ref TheLEDNumber);
+            m_oGamePossessionHandler.Source = m_oScoreboard.GamePossession;
+            m_oCreatedByWatcher.Source = m_oScoreboard.CreatedBy;
+            m_oCanStartMainClockWatcher.Source = m_oScoreboard.CanStartMainClock;
+            m_oCanStopMainClockWatcher.Source = m_oScoreboard.CanStopMainClock;
+            m_oCanResetMainClockWatcher.Source = m_oScoreboard.CanResetMainClock;
+            m_oTimeoutTypeWatcher.Source = m_oScoreboard.TimeoutType;
+            m_oCanToggleTimeOfDayWatcher.Source = m_oScoreboard.CanToggleTimeOfDay;
+            m_oCanShowScoreboardWatcher.Source = m_oScoreboard.CanShowScoreboard;
+            vpcVideoPlayerControl.VideoPlayerController = m_oScoreboard.VideoPlayerController;
+            vpcVideoPlayerControl.VideoPlayerOptions = m_oScoreboard.Options.VideoPlayer;
+            m_oFileOptionAppliers.Add(new FileOptionApplier(m_oScoreboard.Options.PictureScoreboardLogo, picScoreboardLogo, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(m_oScoreboard.Options.Team1.Logo, picTeamLogoLeft, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(m_oScoreboard.Options.Team2.Logo, picTeamLogoRight, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation));
+            m_oAutoSizeTeamNames = new TextAutoSize(false, new Control[] { lblTeamNameLeft, lblTeamNameRight });
+            m_oAutoSizeLabels = new TextAutoSize(false, new Control[] { lblLeftScore, lblRightScore, lblLeftFouls, lblRightFouls, lblPeriod, lblPossession });
+            ApplyOptions();
+            UpdatePossessionIndicators();
+            CommonFunctions.AddPreviewKeyDownHandlerToContainerAndChildren(UIHelper.ArrowKeys_PreviewKeyDown, this, new Type[] { typeof(Form) }, null);
+            m_Constructed = true;
+        }
+
+        #endregion
         /// <summary>
         /// Every helper and watcher is disposed here so it stops raising events into a form that
         /// has gone. The clock and scoreboard are set to null through their properties so the
@@ -586,7 +682,7 @@ namespace Multisport_Scoreboard_Pro
                         break;
                     }
 
-                case MainClockSourceOption.ConstantRunningStateEnum.Stopped:
+                case MainClockSourceOption.ConstantRunningStateEnum.Paused:
                     {
                         Running = false;
                         break;

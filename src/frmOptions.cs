@@ -1009,6 +1009,363 @@ namespace Multisport_Scoreboard_Pro
         }
 
         #endregion
+
+        #region "Load"
+
+        /// <summary>
+        /// Binds each control to its option of m_oOptions (the copy this form edits), keeps the
+        /// text, font, colour and key pairs for the reset buttons, and brings the dependent
+        /// controls up to date. m_Loading stays raised until the end, so the licence checks of the
+        /// value-changed handlers don't run while saved values are shown.
+        /// </summary>
+        private void frmOptions_Load(object sender, EventArgs e)
+        {
+            var o = m_oOptions;
+
+            // Keys. The five score-change keys of each team are slots 1 to 5.
+            m_oKeysSettings = new KeySetting[]
+            {
+                new KeySetting(o.KeyPeriodClockStart, ksPeriodClockStart),
+                new KeySetting(o.KeyPeriodClockStop, ksPeriodClockStop),
+                new KeySetting(o.KeyPeriodClockReset, ksPeriodClockReset),
+                new KeySetting(o.KeyShowGameClockTimeOfDay, ksShowGameClockTimeOfDay),
+                new KeySetting(o.KeyTimeout1, ksTimeout1),
+                new KeySetting(o.KeyTimeout2, ksTimeout2),
+                new KeySetting(o.KeyTeam1ScoreChangeValue1, ksTeam1ScoreChangeValue1),
+                new KeySetting(o.KeyTeam1ScorePlus3, ksTeam1ScoreChangeValue2),
+                new KeySetting(o.KeyTeam1ScorePlus2, ksTeam1ScoreChangeValue3),
+                new KeySetting(o.KeyTeam1ScorePlus1, ksTeam1ScoreChangeValue4),
+                new KeySetting(o.KeyTeam1ScoreMinus1, ksTeam1ScoreChangeValue5),
+                new KeySetting(o.KeyTeam1FoulsPlus1, ksTeam1FoulsPlus1),
+                new KeySetting(o.KeyTeam1FoulsMinus1, ksTeam1FoulsMinus1),
+                new KeySetting(o.KeyTeam2ScoreChangeValue1, ksTeam2ScoreChangeValue1),
+                new KeySetting(o.KeyTeam2ScorePlus3, ksTeam2ScoreChangeValue2),
+                new KeySetting(o.KeyTeam2ScorePlus2, ksTeam2ScoreChangeValue3),
+                new KeySetting(o.KeyTeam2ScorePlus1, ksTeam2ScoreChangeValue4),
+                new KeySetting(o.KeyTeam2ScoreMinus1, ksTeam2ScoreChangeValue5),
+                new KeySetting(o.KeyTeam2FoulsPlus1, ksTeam2FoulsPlus1),
+                new KeySetting(o.KeyTeam2FoulsMinus1, ksTeam2FoulsMinus1),
+                new KeySetting(o.KeyPeriodPlus1, ksPeriodPlus1),
+                new KeySetting(o.KeyPeriodMinus1, ksPeriodMinus1),
+                new KeySetting(o.KeyPossessionTeam1, ksPossessionTeam1),
+                new KeySetting(o.KeyPossessionTeam2, ksPossessionTeam2),
+                new KeySetting(o.KeyPossessionNone, ksPossessionNone),
+                new KeySetting(o.KeyClearValue, ksClearValue),
+                new KeySetting(o.KeyNewGame, ksNewGame),
+                new KeySetting(o.KeyResetTeamFouls, ksResetTeamFouls),
+                new KeySetting(o.KeyBuzzerSound, ksBuzzerSound),
+                new KeySetting(o.KeyShowScoreboard, ksShowScoreboard),
+                new KeySetting(o.KeyShowCorrectionScreen, ksShowCorrectionScreen)
+            };
+            foreach (var TheSetting in m_oKeysSettings)
+            {
+                m_oKeyBindings.Add(TheSetting.Option, TheSetting.Control);
+            }
+            m_oOtherBindings.Add(o.KeyDebounce, kdsKeyDebounce);
+
+            // Text and fonts.
+            m_oTextTabTextSettings = new TextSetting[]
+            {
+                new TextSetting(o.TextPeriod, tsTextPeriod),
+                new TextSetting(o.TextFouls, tsTextFouls),
+                new TextSetting(o.TextScore, tsTextScore),
+                new TextSetting(o.TextPossession, tsTextPossession),
+                new TextSetting(o.TextPeriodTime, tsTextPeriodTime)
+            };
+            foreach (var TheSetting in m_oTextTabTextSettings)
+            {
+                m_oStringBindings.Add(TheSetting.Option, TheSetting.Control);
+            }
+            m_oTextTabFontSettings = new FontSetting[]
+            {
+                new FontSetting(o.FontTeam1, fsFontTeam1),
+                new FontSetting(o.FontTeam2, fsFontTeam2),
+                new FontSetting(o.FontScoreboardTitle, fsFontScoreboardTitle),
+                new FontSetting(o.FontOtherFieldHeaders, fsFontOtherFieldHeaders)
+            };
+            foreach (var TheSetting in m_oTextTabFontSettings)
+            {
+                m_oOtherBindings.Add(TheSetting.Option, TheSetting.Control);
+            }
+
+            // Colors.
+            m_oColorTabColorSettings = new ColorSetting[]
+            {
+                new ColorSetting(o.ColorBackground, csColorBackground),
+                new ColorSetting(o.ColorNumberBackground, csColorNumberBackground),
+                new ColorSetting(o.ColorTeam1Name, csColorTeam1Name),
+                new ColorSetting(o.ColorTeam2Name, csColorTeam2Name),
+                new ColorSetting(o.ColorTextAndBorders, csColorTextAndBorders),
+                new ColorSetting(o.ColorPeriodClock, csColorPeriodClock),
+                new ColorSetting(o.ColorScores, csColorScores),
+                new ColorSetting(o.ColorPeriod, csColorPeriod),
+                new ColorSetting(o.ColorFouls, csColorFouls),
+                new ColorSetting(o.ColorPossessionOn, csColorPossessionOn),
+                new ColorSetting(o.ColorPossessionOff, csColorPossessionOff),
+                new ColorSetting(o.SelectedElementDisplayScreenColor, csSelectedElementDisplayScreenColor)
+            };
+            foreach (var TheSetting in m_oColorTabColorSettings)
+            {
+                m_oOtherBindings.Add(TheSetting.Option, TheSetting.Control);
+            }
+            m_oCheckboxBindings.Add(o.SelectedElementDisplayScreenEnabled, chkSelectedElementDisplayScreenEnabled);
+            m_oOtherBindings.Add(o.SelectedElementDisplayScreenThickness, nsSelectedElementDisplayScreenThickness);
+
+            // Game setup.
+            m_oOtherBindings.Add(o.ScoreChange1Value, nsScoreChangeValue1);
+            m_oOtherBindings.Add(o.ScoreChange2Value, nsScoreChangeValue2);
+            m_oOtherBindings.Add(o.ScoreChange3Value, nsScoreChangeValue3);
+            m_oOtherBindings.Add(o.ScoreChange4Value, nsScoreChangeValue4);
+            m_oOtherBindings.Add(o.ScoreChange5Value, nsScoreChangeValue5);
+            m_oCheckboxBindings.Add(o.UsePossession, chkUsePossession);
+            m_oCheckboxBindings.Add(o.UseFouls, chkUseFouls);
+            m_oCheckboxBindings.Add(o.UsePeriod, chkUsePeriod);
+            m_oOtherBindings.Add(o.NumberOfRegularPeriodsInGame, nsNumberOfRegularPeriodsInGame);
+            m_oOtherBindings.Add(o.TimePeriodLength, tsPeriodLength);
+            m_oOtherBindings.Add(o.TimeTimeout1, tsTimeout1);
+            m_oOtherBindings.Add(o.TimeTimeout2, tsTimeout2);
+            m_oOtherBindings.Add(o.PeriodClockDirection, cdsPeriodClockDirection);
+
+            // The overtime indicator list gets an empty first item, for no indicator.
+            if (!cboOvertimePeriodIndicator.Items.Contains(""))
+            {
+                cboOvertimePeriodIndicator.Items.Insert(0, "");
+            }
+            ShowOvertimePeriodIndicator();
+            cboOvertimePeriodIndicator.SelectedIndexChanged += cboOvertimePeriodIndicator_SelectedIndexChanged;
+            o.OvertimePeriodIndicator.ValueChanged += OvertimePeriodIndicator_ValueChanged;
+
+            // Teams.
+            m_oStringBindings.Add(o.Team1.Name, tsTeamNameTeam1);
+            m_oStringBindings.Add(o.Team2.Name, tsTeamNameTeam2);
+            m_oPictureBindings.Add(o.Team1.Logo, psTeamLogoTeam1);
+            m_oPictureBindings.Add(o.Team2.Logo, psTeamLogoTeam2);
+
+            // Screen configuration, videos and other.
+            m_oPictureBindings.Add(o.PictureBackgroundPictureDisplayScreen, psPictureBackgroundPictureDisplayScreen);
+            m_oPictureBindings.Add(o.PictureScoreboardLogo, psScoreboardLogo);
+            m_oPictureBindings.Add(o.PictureTopLeftPicture, psPictureTopLeftPicture);
+            m_oPictureBindings.Add(o.PictureTopRightPicture, psPictureTopRightPicture);
+            m_oCheckboxBindings.Add(o.ShowScoreBanner, chkShowScoreBanner);
+            m_oCheckboxBindings.Add(o.VideosEnabled, chkVideosEnabled);
+            vpsVideoPlayer.ProgramName = "Multisport Scoreboard Pro";
+            vpsVideoPlayer.Options = o.VideoPlayer;
+            m_oOtherBindings.Add(o.DigitType, dtsDigitType);
+            m_oOtherBindings.Add(o.TopDisplayContent, cdsTopDisplayContent);
+            m_oCheckboxBindings.Add(o.ShowIntroScreenAtStartup, chkShowIntroScreenAtStartup);
+            m_oCheckboxBindings.Add(o.ConfirmNewGame, chkConfirmNewGame);
+            m_oCheckboxBindings.Add(o.ConfirmPeriodTimeReset, chkConfirmPeriodTimeReset);
+            m_oCheckboxBindings.Add(o.ConfirmResetTeamFouls, chkConfirmResetTeamFouls);
+            m_oCheckboxBindings.Add(o.ConfirmCloseScoreboard, chkConfirmCloseScoreboard);
+
+            // Sounds.
+            m_oSoundBindings.Add(o.SoundBuzzer, ssBuzzer);
+            m_oSoundBindings.Add(o.SoundEndOfPeriod, ssEndOfPeriod);
+            m_oSoundBindings.Add(o.SoundEndOfTimeout, ssEndOfTimeout);
+
+            // The options whose changes this form follows.
+            m_oUsePossession = o.UsePossession;
+            m_oUseFouls = o.UseFouls;
+            m_oUsePeriod = o.UsePeriod;
+            m_oSelectedElementDisplayScreenEnabled = o.SelectedElementDisplayScreenEnabled;
+            m_oShowScoreBanner = o.ShowScoreBanner;
+            m_oVideosEnabled = o.VideosEnabled;
+            m_oPictureTopLeftPicture = o.PictureTopLeftPicture;
+            m_oPictureTopRightPicture = o.PictureTopRightPicture;
+            m_oDataOutputEnabled = o.DataOutput.Enabled;
+            m_TopLeftRightPicturesPrevEnabled = !string.IsNullOrEmpty(o.PictureTopLeftPicture.Value) || !string.IsNullOrEmpty(o.PictureTopRightPicture.Value);
+
+            // The bindings end with the form.
+            Disposed += DisposeBindings;
+
+            UpdateScoreChangeValues();
+            UpdateForUsePossession();
+            UpdateForUseFouls();
+            UpdateForUsePeriod();
+            UpdateForSelectedElementDisplayScreenEnabled();
+            UpdateForVideosEnabled();
+            m_Loading = false;
+        }
+
+        private void DisposeBindings(object sender, EventArgs e)
+        {
+            m_oKeyBindings.Dispose();
+            m_oPictureBindings.Dispose();
+            m_oCheckboxBindings.Dispose();
+            m_oSoundBindings.Dispose();
+            m_oStringBindings.Dispose();
+            m_oOtherBindings.Dispose();
+            if (m_oOptions is object)
+            {
+                m_oOptions.OvertimePeriodIndicator.ValueChanged -= OvertimePeriodIndicator_ValueChanged;
+            }
+        }
+
+        private void ShowOvertimePeriodIndicator()
+        {
+            cboOvertimePeriodIndicator.SelectedItem = m_oOptions.OvertimePeriodIndicator.Value ?? "";
+        }
+
+        private void cboOvertimePeriodIndicator_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboOvertimePeriodIndicator.SelectedItem is string TheIndicator)
+            {
+                m_oOptions.OvertimePeriodIndicator.Value = TheIndicator;
+            }
+        }
+
+        private void OvertimePeriodIndicator_ValueChanged(BaseOptionValue<string> sender, string NewValue)
+        {
+            ShowOvertimePeriodIndicator();
+        }
+
+        #endregion
+        #region "Validation and Messages"
+
+        /// <summary>
+        /// The options can be applied when no two actions share a key. The key selects refuse a
+        /// clash, but an import or a video queue can still bring one; the first is reported and
+        /// the Keys tab shown.
+        /// </summary>
+        private bool CheckOptionsValid()
+        {
+            foreach (var TheSetting in m_oKeysSettings ?? new KeySetting[] { })
+            {
+                var TheOther = TheSetting.Option.GetKeyOptionUsingKeyExcludingSelf(TheSetting.Option.Value);
+                if (TheOther is null)
+                {
+                    continue;
+                }
+                string sOtherName = "a video queue";
+                foreach (var TheOtherSetting in m_oKeysSettings)
+                {
+                    if (ReferenceEquals(TheOtherSetting.Option, TheOther))
+                    {
+                        sOtherName = "\"" + TheOtherSetting.Control.KeyLabel.TrimEnd(':') + "\"";
+                    }
+                }
+                tcTabs.SelectTab(tabKeys);
+                Interaction.MsgBox("The key \"" + MD.Options.KeySelect.GetKeyDisplayName(TheSetting.Option.Value) + "\" is used by both \"" + TheSetting.Control.KeyLabel.TrimEnd(':') + "\" and " + sOtherName + ". Please give one of them another key.", MsgBoxStyle.Exclamation, SCREEN_NAME);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// After an import from an older version: which program the options came from, and a
+        /// reminder to review them before they are applied.
+        /// </summary>
+        private void ShowMessages(ShowOptionsInfo TheShowOptionsInfo)
+        {
+            if (TheShowOptionsInfo is null)
+            {
+                return;
+            }
+            string sMessage = "";
+            if (!string.IsNullOrEmpty(TheShowOptionsInfo.ShowImportCompletedMessageProgramName))
+            {
+                sMessage = "The options of " + TheShowOptionsInfo.ShowImportCompletedMessageProgramName + " have been imported.";
+            }
+            if (TheShowOptionsInfo.ShowImportReviewMessage)
+            {
+                sMessage += (sMessage.Length > 0 ? Constants.vbCrLf + Constants.vbCrLf : "") + "Please review the options on each tab, then click OK or Apply to use them.";
+            }
+            if (sMessage.Length > 0)
+            {
+                Interaction.MsgBox(sMessage, MsgBoxStyle.Information, SCREEN_NAME);
+            }
+        }
+
+        #endregion
+        #region "Resets"
+
+        /// <summary>
+        /// After the user confirms, puts every option of TheSettings back to its default; the
+        /// bound controls follow.
+        /// </summary>
+        private void ResetBindingSettings(IBindingSetting[] TheSettings, string ThePrompt)
+        {
+            if (Interaction.MsgBox(ThePrompt, MsgBoxStyle.YesNo | MsgBoxStyle.Question, SCREEN_NAME) != MsgBoxResult.Yes)
+            {
+                return;
+            }
+            foreach (var TheSetting in TheSettings)
+            {
+                TheSetting.Option.ResetToDefault();
+            }
+        }
+
+        private void btnKeysReset_Click(object sender, EventArgs e)
+        {
+            ResetBindingSettings(m_oKeysSettings, "Are you sure you want to reset all keys?");
+        }
+
+        /// <summary>
+        /// The score banner window goes back to its default size and position.
+        /// </summary>
+        private void btnResetScoreBannerWindowState_Click(object sender, EventArgs e)
+        {
+            m_oScoreboard.InteractiveOptions.ScoreBannerWindowState.Copy(new MD.Common.WindowStateOption());
+            m_oScoreboard.ReloadScoreBannerWindowState();
+        }
+
+        #endregion
+        #region "Team Export and Import"
+
+        /// <summary>
+        /// Saves the team's name and logo to a .team file the user chooses.
+        /// </summary>
+        private void ExportTeam(TeamOptions TheTeam)
+        {
+            sfdTeam.InitialDirectory = GetTeamExportImportPath();
+            sfdTeam.FileName = TheTeam.Name.Value;
+            sfdTeam.DefaultExt = "team";
+            if (sfdTeam.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            m_sTeamExportImportPath = System.IO.Path.GetDirectoryName(sfdTeam.FileName);
+            try
+            {
+                TheTeam.SaveToFile(sfdTeam.FileName);
+            }
+            catch (Exception ex)
+            {
+                Interaction.MsgBox("The team could not be exported: " + ex.Message, MsgBoxStyle.Exclamation, SCREEN_NAME);
+            }
+        }
+
+        /// <summary>
+        /// Gives the team the name and logo of a .team file the user chooses; the team's controls
+        /// follow. TheCompleteCallback, when given, runs after a successful import.
+        /// </summary>
+        private void ImportTeam(TeamOptions TheTeam, ImportTeamCompleteDelegate TheCompleteCallback)
+        {
+            ofdTeam.InitialDirectory = GetTeamExportImportPath();
+            ofdTeam.FileName = "";
+            if (ofdTeam.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            m_sTeamExportImportPath = System.IO.Path.GetDirectoryName(ofdTeam.FileName);
+            var TheImportedTeam = new TeamOptions();
+            try
+            {
+                TheImportedTeam.LoadFromFile(ofdTeam.FileName);
+            }
+            catch (Exception ex)
+            {
+                Interaction.MsgBox("The team could not be imported: " + ex.Message, MsgBoxStyle.Exclamation, SCREEN_NAME);
+                return;
+            }
+            TheTeam.CopyFrom(TheImportedTeam);
+            if (TheCompleteCallback is object)
+            {
+                TheCompleteCallback();
+            }
+        }
+
+        #endregion
     }
     class InteractiveOptions : MD.OptionsModular.BaseOptionObject
     {

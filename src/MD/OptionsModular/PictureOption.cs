@@ -3,9 +3,9 @@ namespace MD.OptionsModular
     /// <summary>
     /// The path of a picture file; empty for no picture.
     /// </summary>
-    public class PictureOption : BaseOptionValue<string>
+    public class PictureOption : FileOption
     {
-        public PictureOption() : base("")
+        public PictureOption()
         {
         }
 

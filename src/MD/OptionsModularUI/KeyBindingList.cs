@@ -1,0 +1,15 @@
+using MD.OptionsModular;
+
+namespace MD.OptionsModularUI
+{
+    /// <summary>
+    /// The key options of a form, each bound to its KeySelect.
+    /// </summary>
+    public class KeyBindingList : GenericBindingList<MD.Options.KeySelect>
+    {
+        public void Add(KeyOption TheOption, MD.Options.KeySelect TheControl)
+        {
+            base.Add(TheOption, TheControl);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+// A small working replacement for the Microsoft.VisualBasic.PowerPacks library (ShapeCollection),
+// which no package registry serves. Only what the scoreboard's designer code and helpers use is here.
+using System.Collections.ObjectModel;
+
+namespace Microsoft.VisualBasic.PowerPacks
+{
+    /// <summary>
+    /// The shapes of a ShapeContainer; adding a shape makes the container its parent.
+    /// </summary>
+    public class ShapeCollection : Collection<Shape>
+    {
+        private readonly ShapeContainer m_oOwner;
+
+        internal ShapeCollection(ShapeContainer TheOwner)
+        {
+            m_oOwner = TheOwner;
+        }
+
+        public void AddRange(Shape[] TheShapes)
+        {
+            foreach (var TheShape in TheShapes)
+            {
+                Add(TheShape);
+            }
+        }
+
+        protected override void InsertItem(int index, Shape item)
+        {
+            base.InsertItem(index, item);
+            item.Parent = m_oOwner;
+            m_oOwner.Invalidate();
+        }
+
+        protected override void SetItem(int index, Shape item)
+        {
+            this[index].Parent = null;
+            base.SetItem(index, item);
+            item.Parent = m_oOwner;
+            m_oOwner.Invalidate();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            this[index].Parent = null;
+            base.RemoveItem(index);
+            m_oOwner.Invalidate();
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (var TheShape in this)
+            {
+                TheShape.Parent = null;
+            }
+            base.ClearItems();
+            m_oOwner.Invalidate();
+        }
+    }
+}

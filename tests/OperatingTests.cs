@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using MD.Common;
+using MD.PossessionComponents;
+using Xunit;
+
+namespace Multisport_Scoreboard_Pro.Tests
+{
+    /// <summary>
+    /// Operating the game: the keys of the options run their actions on a scoreboard created the
+    /// way Program.Main creates it, with the application data folder in a temporary folder.
+    /// </summary>
+    public class OperatingTests : IDisposable
+    {
+        private readonly string m_sFolder;
+        private readonly string m_sOldAppData;
+        private readonly string m_sOldConfigHome;
+        private readonly MultisportScoreboardPro m_oScoreboard;
+
+        public OperatingTests()
+        {
+            m_sFolder = Path.Combine(Path.GetTempPath(), "OperatingTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(m_sFolder);
+            // ApplicationData is APPDATA on Windows and XDG_CONFIG_HOME under Mono
+            m_sOldAppData = Environment.GetEnvironmentVariable("APPDATA");
+            m_sOldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("APPDATA", m_sFolder);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_sFolder);
+            m_oScoreboard = new MultisportScoreboardPro();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form TheForm in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (TheForm is MD.Scoreboard.BaseScoreboardForm TheScreen)
+                    TheScreen.IsClosing = true;
+                TheForm.Close();
+            }
+            Pump(100);
+            Environment.SetEnvironmentVariable("APPDATA", m_sOldAppData);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_sOldConfigHome);
+            try
+            {
+                Directory.Delete(m_sFolder, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        #region "Helpers"
+
+        private static void Pump(int TheMilliseconds)
+        {
+            var TheEnd = DateTime.Now.AddMilliseconds(TheMilliseconds);
+            while (DateTime.Now < TheEnd)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Changes the options the way the options dialog does: on a copy put in force.
+        /// </summary>
+        private void ChangeOptions(Action<ScoreboardOptions> TheChange)
+        {
+            var TheOptions = (ScoreboardOptions)m_oScoreboard.Options.Copy();
+            TheChange(TheOptions);
+            m_oScoreboard.ApplyNewOptions(TheOptions);
+        }
+
+        private Form DisplayScreen
+        {
+            get
+            {
+                return Application.OpenForms.OfType<frmDisplayScreen>().FirstOrDefault();
+            }
+        }
+
+        private bool KeyDown(Keys TheKey)
+        {
+            return UIHelper.ExecuteScoreboardActionForKeyDownScoreboardForm(new KeyEventArgs(TheKey), m_oScoreboard, DisplayScreen);
+        }
+
+        /// <summary>
+        /// Presses TheKey while a timer closes the dialog of type T it opens; true if it opened.
+        /// </summary>
+        private bool KeyDownOpensDialog<T>(Keys TheKey) where T : Form
+        {
+            bool Opened = false;
+            using (var TheTimer = new System.Windows.Forms.Timer())
+            {
+                TheTimer.Interval = 100;
+                TheTimer.Tick += (object sender, EventArgs e) =>
+                {
+                    foreach (var TheDialog in Application.OpenForms.OfType<T>().ToList())
+                    {
+                        Opened = true;
+                        TheDialog.Close();
+                    }
+                };
+                TheTimer.Start();
+                Assert.True(KeyDown(TheKey));
+                TheTimer.Stop();
+            }
+            return Opened;
+        }
+
+        #endregion
+
+        [Fact]
+        public void EachKeyOptionRunsItsAction()
+        {
+            // Keys for the actions that have none by default, and no confirmation prompts
+            ChangeOptions((ScoreboardOptions TheNewOptions) =>
+            {
+                TheNewOptions.KeyPeriodClockStop.Value = Keys.F3;
+                TheNewOptions.KeyTimeout2.Value = Keys.F4;
+                TheNewOptions.KeyPeriodMinus1.Value = Keys.F5;
+                TheNewOptions.KeyPossessionNone.Value = Keys.F6;
+                TheNewOptions.KeyResetTeamFouls.Value = Keys.F7;
+                TheNewOptions.KeyShowCorrectionScreen.Value = Keys.F8;
+                TheNewOptions.ConfirmNewGame.Value = false;
+            });
+            var TheScoreboard = m_oScoreboard;
+            var TheOptions = TheScoreboard.Options;
+
+            // Period clock: start, stop, reset to the period length
+            Assert.True(KeyDown(TheOptions.KeyPeriodClockStart.Value));
+            Assert.True(TheScoreboard.PeriodTime.Running);
+            Thread.Sleep(1100);
+            TheScoreboard.PeriodTime.UpdateTime();
+            Assert.True(KeyDown(TheOptions.KeyPeriodClockStop.Value));
+            Assert.False(TheScoreboard.PeriodTime.Running);
+            Assert.True(TheScoreboard.PeriodTime.Time < TheOptions.TimePeriodLength.Value);
+            Assert.True(KeyDown(TheOptions.KeyPeriodClockReset.Value));
+            Assert.Equal(TheOptions.TimePeriodLength.Value, TheScoreboard.PeriodTime.Time);
+
+            // Time of day and back
+            Assert.True(KeyDown(TheOptions.KeyShowGameClockTimeOfDay.Value));
+            Assert.Equal(MultisportScoreboardPro.MainClockSourceEnum.TimeOfDay, TheScoreboard.MainClockSource.Data);
+            Assert.True(KeyDown(TheOptions.KeyShowGameClockTimeOfDay.Value));
+            Assert.Equal(MultisportScoreboardPro.MainClockSourceEnum.PeriodTime, TheScoreboard.MainClockSource.Data);
+
+            // Timeouts take the main clock; the same key again gives it back
+            Assert.True(KeyDown(TheOptions.KeyTimeout1.Value));
+            Assert.Equal(MultisportScoreboardPro.TimeoutTypeEnum.Timeout1, TheScoreboard.TimeoutType.Data);
+            Assert.Equal(MultisportScoreboardPro.MainClockSourceEnum.Timeout, TheScoreboard.MainClockSource.Data);
+            Assert.True(KeyDown(TheOptions.KeyTimeout1.Value));
+            Assert.Equal(MultisportScoreboardPro.TimeoutTypeEnum.None, TheScoreboard.TimeoutType.Data);
+            Assert.True(KeyDown(TheOptions.KeyTimeout2.Value));
+            Assert.Equal(MultisportScoreboardPro.TimeoutTypeEnum.Timeout2, TheScoreboard.TimeoutType.Data);
+            Assert.True(KeyDown(TheOptions.KeyTimeout2.Value));
+            Assert.Equal(MultisportScoreboardPro.MainClockSourceEnum.PeriodTime, TheScoreboard.MainClockSource.Data);
+
+            // The five score slots of each team, in slot order
+            var TheSlotValues = new[] { TheOptions.ScoreChange1Value.Value, TheOptions.ScoreChange2Value.Value, TheOptions.ScoreChange3Value.Value, TheOptions.ScoreChange4Value.Value, TheOptions.ScoreChange5Value.Value };
+            var TheTeam1Keys = new[] { TheOptions.KeyTeam1ScoreChangeValue1, TheOptions.KeyTeam1ScorePlus3, TheOptions.KeyTeam1ScorePlus2, TheOptions.KeyTeam1ScorePlus1, TheOptions.KeyTeam1ScoreMinus1 };
+            var TheTeam2Keys = new[] { TheOptions.KeyTeam2ScoreChangeValue1, TheOptions.KeyTeam2ScorePlus3, TheOptions.KeyTeam2ScorePlus2, TheOptions.KeyTeam2ScorePlus1, TheOptions.KeyTeam2ScoreMinus1 };
+            for (int i = 0; i < 5; i++)
+            {
+                long TheTeam1Before = TheScoreboard.Team1Score.Value, TheTeam2Before = TheScoreboard.Team2Score.Value;
+                Assert.True(KeyDown(TheTeam1Keys[i].Value));
+                Assert.Equal(TheTeam1Before + TheSlotValues[i], TheScoreboard.Team1Score.Value);
+                Assert.True(KeyDown(TheTeam2Keys[i].Value));
+                Assert.Equal(TheTeam2Before + TheSlotValues[i], TheScoreboard.Team2Score.Value);
+            }
+
+            // Fouls and period keys wait for the debounce: not on KeyDown, but when debounced
+            ChangeOptions((ScoreboardOptions TheNewOptions) =>
+            {
+                TheNewOptions.KeyTeam1FoulsPlus1.Value = Keys.F9;
+                TheNewOptions.KeyTeam2FoulsPlus1.Value = Keys.G;
+                TheNewOptions.KeyTeam1FoulsMinus1.Value = Keys.H;
+                TheNewOptions.KeyTeam2FoulsMinus1.Value = Keys.L;
+            });
+            TheOptions = TheScoreboard.Options;
+            Assert.False(KeyDown(TheOptions.KeyTeam1FoulsPlus1.Value));
+            Assert.Equal(0L, TheScoreboard.Team1Fouls.Value);
+            var TheDebounced = new[] { TheOptions.KeyTeam1FoulsPlus1, TheOptions.KeyTeam1FoulsPlus1, TheOptions.KeyTeam1FoulsMinus1, TheOptions.KeyTeam2FoulsPlus1, TheOptions.KeyTeam2FoulsPlus1, TheOptions.KeyTeam2FoulsMinus1, TheOptions.KeyPeriodPlus1, TheOptions.KeyPeriodMinus1, TheOptions.KeyPeriodPlus1 };
+            foreach (var TheKeyOption in TheDebounced)
+                Assert.True(UIHelper.ExecuteScoreboardActionForKeyDebouncedScoreboardForm(TheKeyOption.Value, TheScoreboard, DisplayScreen));
+            Assert.Equal(1L, TheScoreboard.Team1Fouls.Value);
+            Assert.Equal(1L, TheScoreboard.Team2Fouls.Value);
+            Assert.Equal(2L, TheScoreboard.Period.Value);
+            Assert.True(KeyDown(TheOptions.KeyResetTeamFouls.Value));
+            Assert.Equal(0L, TheScoreboard.Team1Fouls.Value);
+            Assert.Equal(0L, TheScoreboard.Team2Fouls.Value);
+
+            // Possession
+            Assert.True(KeyDown(TheOptions.KeyPossessionTeam1.Value));
+            Assert.Equal(Possession.PossessionEnum.Team1, TheScoreboard.GamePossession.Value);
+            Assert.True(KeyDown(TheOptions.KeyPossessionTeam2.Value));
+            Assert.Equal(Possession.PossessionEnum.Team2, TheScoreboard.GamePossession.Value);
+            Assert.True(KeyDown(TheOptions.KeyPossessionNone.Value));
+            Assert.Equal(Possession.PossessionEnum.None, TheScoreboard.GamePossession.Value);
+
+            // Buzzer sounds while held; show scoreboard
+            Assert.True(KeyDown(TheOptions.KeyBuzzerSound.Value));
+            Assert.True(UIHelper.ExecuteScoreboardActionForKeyUpScoreboardForm(new KeyEventArgs(TheOptions.KeyBuzzerSound.Value), TheScoreboard, DisplayScreen));
+            Assert.True(KeyDown(TheOptions.KeyShowScoreboard.Value));
+
+            // Dialogs: the correction screen and help (F1, a fixed key)
+            Assert.True(KeyDownOpensDialog<frmCorrection>(TheOptions.KeyShowCorrectionScreen.Value));
+            Assert.True(KeyDownOpensDialog<frmHelp>(Keys.F1));
+
+            // New game clears the game state
+            TheScoreboard.GamePossessionSet(Possession.PossessionEnum.Team2);
+            TheScoreboard.Team1FoulsController.SetValue(4L);
+            Assert.True(KeyDown(TheOptions.KeyNewGame.Value));
+            Assert.Equal(0L, TheScoreboard.Team1Score.Value);
+            Assert.Equal(0L, TheScoreboard.Team2Score.Value);
+            Assert.Equal(0L, TheScoreboard.Team1Fouls.Value);
+            Assert.Equal(1L, TheScoreboard.Period.Value);
+            Assert.Equal(Possession.PossessionEnum.None, TheScoreboard.GamePossession.Value);
+            Assert.Equal(TheOptions.TimePeriodLength.Value, TheScoreboard.PeriodTime.Time);
+
+            // A key no option holds runs nothing
+            Assert.False(KeyDown(Keys.F12));
+        }
+
+        [Fact]
+        public void ScoreChangeAddsItsSlotAmountToTheRightTeam()
+        {
+            ChangeOptions((ScoreboardOptions TheNewOptions) =>
+            {
+                TheNewOptions.ScoreChange1Value.Value = 7;
+                TheNewOptions.ScoreChange2Value.Value = 4;
+                TheNewOptions.ScoreChange3Value.Value = 6;
+                TheNewOptions.ScoreChange4Value.Value = 2;
+                TheNewOptions.ScoreChange5Value.Value = -3;
+            });
+            var TheScoreboard = m_oScoreboard;
+            var TheTeam1Changes = new List<Action<MultisportScoreboardPro>> { UIHelper.Team1ScoreChangeValue1, UIHelper.Team1ScoreChangeValue2, UIHelper.Team1ScoreChangeValue3, UIHelper.Team1ScoreChangeValue4, UIHelper.Team1ScoreChangeValue5 };
+            var TheTeam2Changes = new List<Action<MultisportScoreboardPro>> { UIHelper.Team2ScoreChangeValue1, UIHelper.Team2ScoreChangeValue2, UIHelper.Team2ScoreChangeValue3, UIHelper.Team2ScoreChangeValue4, UIHelper.Team2ScoreChangeValue5 };
+            var TheAmounts = new long[] { 7, 4, 6, 2, -3 };
+            for (int i = 0; i < 5; i++)
+            {
+                long TheTeam1 = TheScoreboard.Team1Score.Value, TheTeam2 = TheScoreboard.Team2Score.Value;
+                TheTeam1Changes[i](TheScoreboard);
+                Assert.Equal(TheTeam1 + TheAmounts[i], TheScoreboard.Team1Score.Value);
+                Assert.Equal(TheTeam2, TheScoreboard.Team2Score.Value);
+                TheTeam2Changes[i](TheScoreboard);
+                Assert.Equal(TheTeam2 + TheAmounts[i], TheScoreboard.Team2Score.Value);
+                Assert.Equal(TheTeam1 + TheAmounts[i], TheScoreboard.Team1Score.Value);
+            }
+            Assert.Equal("+7", UIHelper.IntegerToChangeAmountDisplay(7, false));
+            Assert.Equal("- 3", UIHelper.IntegerToChangeAmountDisplay(-3, true));
+            Assert.Equal("1:00", UIHelper.FormatTimeAsMinutesAndSeconds(TimeSpan.FromMinutes(1)));
+        }
+
+        [Fact]
+        public void DebouncedFoulKeyWaitsForASecondDigit()
+        {
+            ChangeOptions((ScoreboardOptions TheNewOptions) =>
+            {
+                TheNewOptions.KeyTeam1FoulsPlus1.Value = Keys.F9;
+                TheNewOptions.KeyDebounce.Enabled.Value = true;
+                TheNewOptions.KeyDebounce.DuplicateKeyDelay.Value = TimeSpan.FromMilliseconds(400);
+            });
+            var TheScoreboard = m_oScoreboard;
+            using (var TheDebounce = new KeyDebounce())
+            {
+                TheDebounce.Options = TheScoreboard.Options.KeyDebounce;
+                TheDebounce.DebouncedKeyDown += (object sender, Keys TheKey) => UIHelper.ExecuteScoreboardActionForKeyDebouncedScoreboardForm(TheKey, TheScoreboard, DisplayScreen);
+
+                // The foul key, then a digit, while the delay runs: nothing yet
+                TheDebounce.KeyDown(Keys.F9);
+                Assert.False(KeyDown(Keys.F9));
+                TheDebounce.KeyUp(Keys.F9);
+                TheDebounce.KeyDown(Keys.D0);
+                TheDebounce.KeyUp(Keys.D0);
+                // The same key again within the delay is a duplicate
+                TheDebounce.KeyDown(Keys.F9);
+                TheDebounce.KeyUp(Keys.F9);
+                Pump(100);
+                Assert.Equal(0L, TheScoreboard.Team1Fouls.Value);
+
+                // After the delay the foul counts, once
+                Pump(700);
+                Assert.Equal(1L, TheScoreboard.Team1Fouls.Value);
+
+                // A held key doesn't repeat until it is released
+                TheDebounce.KeyDown(Keys.F9);
+                TheDebounce.KeyDown(Keys.F9);
+                Pump(700);
+                Assert.Equal(2L, TheScoreboard.Team1Fouls.Value);
+            }
+        }
+    }
+}
