@@ -74,6 +74,7 @@ namespace Multisport_Scoreboard_Pro
         private MD.ScoreBanner.ScoreBannerConfig m_oScoreBannerConfig = new MD.ScoreBanner.ScoreBannerConfig(false, false);
         private ScoreBannerManager m_oScoreBannerManager;
         private DataOutputWriter m_oDataOutputWriter;
+        private ScoreboardSounds m_oSounds;
         private readonly List<WeakReference> m_oWeakReferences = new List<WeakReference>();
         private readonly Dictionary<ProfileScreen, Form> m_oScreenForms = new Dictionary<ProfileScreen, Form>();
         private readonly HashSet<ProfileScreen> m_oHookedScreens = new HashSet<ProfileScreen>();
@@ -90,6 +91,7 @@ namespace Multisport_Scoreboard_Pro
             m_oVideoPlayerController = new MD.Common.VideoPlayer.ExternalController(m_oOptions.VideoPlayer, m_oOptions.VideosEnabled);
             m_oWebRemoteServerManager = new MD.HttpRemote2.HttpRemoteServerManager(this);
             CreateGameState();
+            m_oSounds = new ScoreboardSounds(this);
             ApplyOptionsToGameState();
             NewGame();
             LoadProfile();
@@ -97,6 +99,10 @@ namespace Multisport_Scoreboard_Pro
             m_oWebRemoteServerManager.MakeServerUseOptions();
             m_oScoreBannerManager = new ScoreBannerManager(this);
             m_oDataOutputWriter = new DataOutputWriter(this);
+            if (m_oOptions.ShowIntroScreenAtStartup.Value)
+            {
+                frmIntro.Show(FindDisplayScreenForm());
+            }
         }
 
         private void CreateGameState()
@@ -436,10 +442,12 @@ namespace Multisport_Scoreboard_Pro
 
         public void SoundBuzzerStart()
         {
+            m_oSounds.BuzzerStart();
         }
 
         public void SoundBuzzerStop()
         {
+            m_oSounds.BuzzerStop();
         }
 
         /// <summary>
@@ -457,12 +465,26 @@ namespace Multisport_Scoreboard_Pro
             }
         }
 
+        private Form FindDisplayScreenForm()
+        {
+            foreach (var TheForm in m_oScreenForms.Values)
+            {
+                if (TheForm is frmDisplayScreen)
+                {
+                    return TheForm;
+                }
+            }
+            return null;
+        }
+
         private void PeriodTime_ReachedZero(TimeKeeper sender)
         {
+            m_oSounds.PlayEndOfPeriod();
         }
 
         private void TimeoutTime_ReachedZero(TimeKeeper sender)
         {
+            m_oSounds.PlayEndOfTimeout();
             EndTimeout();
         }
 
@@ -715,6 +737,7 @@ namespace Multisport_Scoreboard_Pro
             {
                 m_oScoreBannerManager.Dispose();
                 m_oDataOutputWriter.Dispose();
+                m_oSounds.Dispose();
                 SaveOptions();
                 m_oWebRemoteServerManager.Dispose();
                 m_oVideoPlayerController.Dispose();
@@ -731,6 +754,7 @@ namespace Multisport_Scoreboard_Pro
             if (Confirm && MessageBox.Show("Are you sure you want to close the scoreboard?", "Close Scoreboard", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 Cancel = true;
+                UIHelper.RestoreFocus(Form.ActiveForm);
                 return;
             }
             var TheForms = new List<Form>(m_oScreenForms.Values);
@@ -780,6 +804,7 @@ namespace Multisport_Scoreboard_Pro
                     ApplyNewOptions(TheForm.Options);
                 }
                 m_oOptionsForm = null;
+                UIHelper.RestoreFocus(owner?.Owner);
             });
             TheForm.SwitchToTab(TheTab);
             TheForm.DoPostShowActions(new ShowOptionsInfo());
@@ -787,6 +812,7 @@ namespace Multisport_Scoreboard_Pro
 
         public void ShowHelp(FormWrapper owner)
         {
+            frmHelp.ShowHelp(owner, this);
         }
 
         /// <summary>

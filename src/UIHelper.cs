@@ -307,7 +307,7 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public static void PeriodTimeResetWithConfirmation(MultisportScoreboardPro TheScoreboard)
         {
-            if (TheScoreboard.Options.ConfirmPeriodTimeReset.Value && MessageBox.Show("Reset the period time?", "Reset Period Time", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (TheScoreboard.Options.ConfirmPeriodTimeReset.Value && !Confirm(Form.ActiveForm, "Reset the period time?", "Reset Period Time"))
                 return;
             TheScoreboard.PeriodTimeReset();
         }
@@ -317,7 +317,7 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public static void NewGameWithConfirmation(FormWrapper TheOwner, MultisportScoreboardPro TheScoreboard)
         {
-            if (TheScoreboard.Options.ConfirmNewGame.Value && MessageBox.Show(GetOwner(TheOwner), "Start a new game? The scores, fouls, period, possession and clock go back to their start.", "New Game", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (TheScoreboard.Options.ConfirmNewGame.Value && !Confirm(GetOwner(TheOwner), "Start a new game? The scores, fouls, period, possession and clock go back to their start.", "New Game"))
                 return;
             TheScoreboard.NewGame();
         }
@@ -327,9 +327,19 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public static void ResetTeamFoulsWithConfirmation(MultisportScoreboardPro TheScoreboard)
         {
-            if (TheScoreboard.Options.ConfirmResetTeamFouls.Value && MessageBox.Show("Reset both teams' fouls?", "Reset Team Fouls", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (TheScoreboard.Options.ConfirmResetTeamFouls.Value && !Confirm(Form.ActiveForm, "Reset both teams' fouls?", "Reset Team Fouls"))
                 return;
             TheScoreboard.ResetTeamFouls();
+        }
+
+        /// <summary>
+        /// Asks a yes/no question over TheOwner (which may be null); true for yes.
+        /// </summary>
+        private static bool Confirm(Form TheOwner, string TheQuestion, string TheTitle)
+        {
+            var TheAnswer = MessageBox.Show(TheOwner, TheQuestion, TheTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            RestoreFocus(TheOwner);
+            return TheAnswer == DialogResult.Yes;
         }
 
         #endregion
@@ -344,13 +354,30 @@ namespace Multisport_Scoreboard_Pro
             {
                 TheForm.ShowDialog(GetOwner(TheOwner));
             }
+            RestoreFocus(GetOwner(TheOwner));
         }
 
-        private static IWin32Window GetOwner(FormWrapper TheOwner)
+        private static Form GetOwner(FormWrapper TheOwner)
         {
             if (TheOwner == null)
                 return null;
             return TheOwner.Owner;
+        }
+
+        /// <summary>
+        /// Gives the keyboard focus back to TheForm after a dialog over it closed. Mono doesn't
+        /// always do so (under X without a window manager), which leaves the screen deaf to its
+        /// keys.
+        /// </summary>
+        internal static void RestoreFocus(Form TheForm)
+        {
+            if (TheForm == null || TheForm.IsDisposed || !TheForm.Visible || TheForm.ContainsFocus)
+                return;
+            TheForm.Activate();
+            if (TheForm.ActiveControl != null)
+                TheForm.ActiveControl.Focus();
+            else
+                TheForm.Focus();
         }
 
         #endregion

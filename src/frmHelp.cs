@@ -66,10 +66,12 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public static void ShowHelp(FormWrapper TheOwner, MultisportScoreboardPro TheScoreboard)
         {
+            Form TheOwnerForm = TheOwner == null ? null : TheOwner.Owner;
             using (var TheForm = new frmHelp(TheScoreboard))
             {
-                TheForm.ShowDialog(TheOwner == null ? null : TheOwner.Owner);
+                TheForm.ShowDialog(TheOwnerForm);
             }
+            UIHelper.RestoreFocus(TheOwnerForm);
         }
 
         #endregion

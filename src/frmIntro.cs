@@ -58,9 +58,14 @@ namespace Multisport_Scoreboard_Pro
         {
             var TheForm = new frmIntro();
             if (TheOwner == null)
+            {
                 ((Form)TheForm).Show();
+            }
             else
+            {
+                TheForm.FormClosed += (object sender, FormClosedEventArgs e) => UIHelper.RestoreFocus(TheOwner);
                 ((Form)TheForm).Show(TheOwner);
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
