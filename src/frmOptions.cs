@@ -1163,6 +1163,22 @@ namespace Multisport_Scoreboard_Pro
             m_oSoundBindings.Add(o.SoundEndOfPeriod, ssEndOfPeriod);
             m_oSoundBindings.Add(o.SoundEndOfTimeout, ssEndOfTimeout);
 
+            // The controls of the score banner, data output, screen configuration, web remote and
+            // notices.
+            ctlScoreBannerDisplaySettings.Config = m_oScoreBannerConfig;
+            ctlScoreBannerDisplaySettings.Options = o.ScoreBanner;
+            ctlScoreBannerColorSettings.Config = m_oScoreBannerConfig;
+            ctlScoreBannerColorSettings.Options = o.ScoreBanner;
+            dosDataOutput.Options = o.DataOutput;
+            if (m_oScoreboard is object)
+            {
+                pssScreens.ScreenTypeGroups = new System.Collections.Generic.List<MD.NetworkScoreboard.ProfileScreenTypeGroup> { m_oScoreboard.DisplayScreenTypeGroup, m_oScoreboard.ControlScreenTypeGroup };
+                pssScreens.Profile = m_oScoreboard.Profile;
+                m_oWebRemoteSelectManager = new MD.HttpRemote2.HttpRemoteServerSelectManager(hrssWebRemote, m_oScoreboard.WebRemoteServerManager);
+                m_oOptionsSyncingFromMainScoreboard.Add(m_oWebRemoteSelectManager);
+                ldNotices.NoticeLogger = m_oScoreboard.NoticeLogger;
+            }
+
             // The options whose changes this form follows.
             m_oUsePossession = o.UsePossession;
             m_oUseFouls = o.UseFouls;

@@ -24,6 +24,7 @@ namespace MD.Options
         private bool m_bIsEmpty;
         private bool m_bInitializing;
         private bool m_bShowClearButton;
+        private HorizontalAlignment m_lTextAlign = HorizontalAlignment.Left;
         private BaseOptionValue<int> m_oOption;
 
         #endregion
@@ -223,15 +224,20 @@ namespace MD.Options
             }
         }
 
+        /// <summary>
+        /// Mono draws right-aligned text under the up and down buttons, so the number is shown
+        /// left-aligned there; the setting itself is kept.
+        /// </summary>
         public HorizontalAlignment TextAlign
         {
             get
             {
-                return m_oBox.TextAlign;
+                return m_lTextAlign;
             }
             set
             {
-                m_oBox.TextAlign = value;
+                m_lTextAlign = value;
+                m_oBox.TextAlign = value == HorizontalAlignment.Right && Type.GetType("Mono.Runtime") != null ? HorizontalAlignment.Left : value;
             }
         }
 
