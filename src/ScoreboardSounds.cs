@@ -24,6 +24,7 @@ namespace Multisport_Scoreboard_Pro
         private MultisportScoreboardPro m_oScoreboard;
         private SoundPlayer m_oBuzzerPlayer;
         private SoundPlayer m_oEventPlayer;
+        private volatile bool m_BuzzerSounding;
 
         #endregion
         #region "Creation"
@@ -38,7 +39,9 @@ namespace Multisport_Scoreboard_Pro
 
         /// <summary>
         /// Starts the buzzer, which loops until BuzzerStop. A start while it already sounds (a
-        /// held key repeats) is ignored.
+        /// held key repeats) is ignored. The loop runs on its own background thread and checks a
+        /// flag of its own: Mono's PlayLooping can miss a Stop that comes right after the start
+        /// and then never ends.
         /// </summary>
         public void BuzzerStart()
         {
@@ -47,20 +50,29 @@ namespace Multisport_Scoreboard_Pro
             m_oBuzzerPlayer = LoadPlayer(GetSoundFile(m_oScoreboard.Options.SoundBuzzer.Value, cDefaultBuzzer));
             if (m_oBuzzerPlayer == null)
                 return;
-            try
+            var ThePlayer = m_oBuzzerPlayer;
+            m_BuzzerSounding = true;
+            var TheThread = new System.Threading.Thread(() =>
             {
-                m_oBuzzerPlayer.PlayLooping();
-            }
-            catch (Exception)
-            {
-                // No sound device: carry on silently
-            }
+                try
+                {
+                    while (m_BuzzerSounding)
+                        ThePlayer.PlaySync();
+                }
+                catch (Exception)
+                {
+                    // No sound device: carry on silently
+                }
+            });
+            TheThread.IsBackground = true;
+            TheThread.Start();
         }
 
         public void BuzzerStop()
         {
             if (m_oBuzzerPlayer == null)
                 return;
+            m_BuzzerSounding = false;
             StopPlayer(m_oBuzzerPlayer);
             m_oBuzzerPlayer = null;
         }
