@@ -75,7 +75,6 @@ namespace Multisport_Scoreboard_Pro
         private ScoreBannerManager m_oScoreBannerManager;
         private DataOutputWriter m_oDataOutputWriter;
         private ScoreboardSounds m_oSounds;
-        private readonly List<WeakReference> m_oWeakReferences = new List<WeakReference>();
         private readonly Dictionary<ProfileScreen, Form> m_oScreenForms = new Dictionary<ProfileScreen, Form>();
         private readonly HashSet<ProfileScreen> m_oHookedScreens = new HashSet<ProfileScreen>();
         private Profile m_oProfile;
@@ -138,6 +137,7 @@ namespace Multisport_Scoreboard_Pro
             CanResetMainClock = new SourceGeneric<bool>();
             CanToggleTimeOfDay = new SourceGeneric<bool>(true);
             CanShowScoreboard = new SourceGeneric<bool>(true);
+            UpdateCanSources();
         }
 
         #endregion
@@ -845,12 +845,11 @@ namespace Multisport_Scoreboard_Pro
         }
 
         /// <summary>
-        /// Screens register themselves so that the scoreboard can tell which are still alive.
+        /// Screens register themselves here. The scoreboard holds no strong reference to a screen
+        /// control, and nothing in this program looks them up again, so nothing is kept.
         /// </summary>
         public void RegisterWeakReference(object TheObject)
         {
-            m_oWeakReferences.RemoveAll(TheReference => !TheReference.IsAlive);
-            m_oWeakReferences.Add(new WeakReference(TheObject));
         }
 
         #endregion

@@ -70,8 +70,16 @@ namespace Multisport_Scoreboard_Pro
         {
         }
 
+        /// <summary>
+        /// A screen that the window replaced and disposed while this event was being raised (when
+        /// UseFouls changes) no longer applies options.
+        /// </summary>
         private void m_oScoreboardBase_OptionsChanged(MultisportScoreboardPro sender)
         {
+            if (IsDisposed)
+            {
+                return;
+            }
             ApplyOptions();
         }
 

@@ -54,7 +54,9 @@ namespace Multisport_Scoreboard_Pro
             Add("Options", cKeyOptions, false, () => TheScoreboard.ShowOptions(new FormWrapper(TheForm)));
 
             // Clock
-            Add("Start period time", TheOptions.KeyPeriodClockStart.Value, false, TheScoreboard.PeriodClockStart);
+            // The start key stops a running clock too: it is v2's StartStopClock key (see the
+            // upgraders), and the stop key has none by default.
+            Add("Start/stop period time", TheOptions.KeyPeriodClockStart.Value, false, () => PeriodClockStartStop(TheScoreboard));
             Add("Stop period time", TheOptions.KeyPeriodClockStop.Value, false, TheScoreboard.PeriodClockStop);
             Add("Reset period time", TheOptions.KeyPeriodClockReset.Value, false, () => PeriodTimeResetWithConfirmation(TheScoreboard));
             Add("Show period time/time of day", TheOptions.KeyShowGameClockTimeOfDay.Value, false, TheScoreboard.ToggleTimeOfDay);
@@ -242,6 +244,14 @@ namespace Multisport_Scoreboard_Pro
                     return true;
             }
             return false;
+        }
+
+        private static void PeriodClockStartStop(MultisportScoreboardPro TheScoreboard)
+        {
+            if (TheScoreboard.PeriodTime.Running)
+                TheScoreboard.PeriodClockStop();
+            else
+                TheScoreboard.PeriodClockStart();
         }
 
         #endregion

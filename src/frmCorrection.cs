@@ -116,7 +116,18 @@ namespace Multisport_Scoreboard_Pro
             TheNumber.Value = Math.Max(0L, Math.Min(TheMaximum, TheValue));
             TheNumber.Tag = TheNumber.Value;
             TheNumber.Width = 70;
+            TheNumber.Enter += Number_Enter;
             return TheNumber;
+        }
+
+        /// <summary>
+        /// A number is typed over, not beside, its old value: Mono doesn't select the text of
+        /// the number that has the focus when the screen opens.
+        /// </summary>
+        private static void Number_Enter(object sender, EventArgs e)
+        {
+            var TheNumber = (NumericUpDown)sender;
+            TheNumber.Select(0, TheNumber.Text.Length);
         }
 
         private void SetRowVisible(NumericUpDown TheNumber, bool TheVisible)
@@ -145,8 +156,8 @@ namespace Multisport_Scoreboard_Pro
             ApplyNumber(nudTeam1Fouls, m_oScoreboard.Team1FoulsController);
             ApplyNumber(nudTeam2Fouls, m_oScoreboard.Team2FoulsController);
             ApplyNumber(nudPeriod, m_oScoreboard.PeriodController);
-            int TheMinutes = (int)nudPeriodTimeMinutes.Value;
-            int TheSeconds = (int)nudPeriodTimeSeconds.Value;
+            int TheMinutes = (int)NumberValue(nudPeriodTimeMinutes);
+            int TheSeconds = (int)NumberValue(nudPeriodTimeSeconds);
             if (TheMinutes != m_StartPeriodTimeMinutes || TheSeconds != m_StartPeriodTimeSeconds)
                 m_oScoreboard.PeriodTimeController.SetTime(new TimeSpan(0, TheMinutes, TheSeconds));
         }
@@ -156,8 +167,21 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         private static void ApplyNumber(NumericUpDown TheNumber, MD.NumberComponents.NumberController TheController)
         {
-            if (TheNumber.Value != (decimal)TheNumber.Tag)
-                TheController.SetValue((long)TheNumber.Value);
+            decimal TheValue = NumberValue(TheNumber);
+            if (TheValue != (decimal)TheNumber.Tag)
+                TheController.SetValue((long)TheValue);
+        }
+
+        /// <summary>
+        /// The number as typed. Mono doesn't count the first edit of a number whose value was set
+        /// without changing its text, so Value can miss a typed digit; the text is read instead.
+        /// </summary>
+        private static decimal NumberValue(NumericUpDown TheNumber)
+        {
+            decimal TheValue;
+            if (!decimal.TryParse(TheNumber.Text, out TheValue))
+                return TheNumber.Value;
+            return Math.Max(TheNumber.Minimum, Math.Min(TheNumber.Maximum, Math.Truncate(TheValue)));
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,53 +15,25 @@ namespace Multisport_Scoreboard_Pro.Tests
     /// </summary>
     public class OperatingTests : IDisposable
     {
-        private readonly string m_sFolder;
-        private readonly string m_sOldAppData;
-        private readonly string m_sOldConfigHome;
+        private readonly ScoreboardSession m_oSession;
         private readonly MultisportScoreboardPro m_oScoreboard;
 
         public OperatingTests()
         {
-            m_sFolder = Path.Combine(Path.GetTempPath(), "OperatingTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_sFolder);
-            // ApplicationData is APPDATA on Windows and XDG_CONFIG_HOME under Mono
-            m_sOldAppData = Environment.GetEnvironmentVariable("APPDATA");
-            m_sOldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("APPDATA", m_sFolder);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_sFolder);
-            m_oScoreboard = new MultisportScoreboardPro();
+            m_oSession = new ScoreboardSession();
+            m_oScoreboard = m_oSession.Scoreboard;
         }
 
         public void Dispose()
         {
-            foreach (Form TheForm in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (TheForm is MD.Scoreboard.BaseScoreboardForm TheScreen)
-                    TheScreen.IsClosing = true;
-                TheForm.Close();
-            }
-            Pump(100);
-            Environment.SetEnvironmentVariable("APPDATA", m_sOldAppData);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_sOldConfigHome);
-            try
-            {
-                Directory.Delete(m_sFolder, true);
-            }
-            catch (IOException)
-            {
-            }
+            m_oSession.Dispose();
         }
 
         #region "Helpers"
 
         private static void Pump(int TheMilliseconds)
         {
-            var TheEnd = DateTime.Now.AddMilliseconds(TheMilliseconds);
-            while (DateTime.Now < TheEnd)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            ScoreboardSession.Pump(TheMilliseconds);
         }
 
         /// <summary>
@@ -79,7 +50,7 @@ namespace Multisport_Scoreboard_Pro.Tests
         {
             get
             {
-                return Application.OpenForms.OfType<frmDisplayScreen>().FirstOrDefault();
+                return m_oSession.OpenForm<frmDisplayScreen>();
             }
         }
 
@@ -292,6 +263,89 @@ namespace Multisport_Scoreboard_Pro.Tests
                 Pump(700);
                 Assert.Equal(2L, TheScoreboard.Team1Fouls.Value);
             }
+        }
+
+        [Fact]
+        public void PeriodClockStartsStopsAndResetsToThePeriodLength()
+        {
+            // The default keys: the start key starts and stops, the reset key resets
+            var TheScoreboard = m_oScoreboard;
+            var TheOptions = TheScoreboard.Options;
+            Assert.Equal(Keys.None, TheOptions.KeyPeriodClockStop.Value);
+            Assert.True(KeyDown(TheOptions.KeyPeriodClockStart.Value));
+            Assert.True(TheScoreboard.PeriodTime.Running);
+            Pump(1100);
+            Assert.True(KeyDown(TheOptions.KeyPeriodClockStart.Value));
+            Assert.False(TheScoreboard.PeriodTime.Running);
+            var TheStoppedTime = TheScoreboard.PeriodTime.Time;
+            Assert.True(TheStoppedTime < TheOptions.TimePeriodLength.Value);
+            Pump(300);
+            Assert.Equal(TheStoppedTime, TheScoreboard.PeriodTime.Time);
+            Assert.True(KeyDown(TheOptions.KeyPeriodClockReset.Value));
+            Assert.Equal(TheOptions.TimePeriodLength.Value, TheScoreboard.PeriodTime.Time);
+            Assert.False(TheScoreboard.PeriodTime.Running);
+        }
+
+        [Fact]
+        public void TimeoutTakesTheMainClockAndGivesItBackWhenItEnds()
+        {
+            ChangeOptions((ScoreboardOptions TheNewOptions) => TheNewOptions.TimeTimeout1.Value = TimeSpan.FromSeconds(1));
+            var TheScoreboard = m_oScoreboard;
+            TheScoreboard.PeriodClockStart();
+            Pump(300);
+            TheScoreboard.Timeout1Toggle();
+            var ThePeriodTime = TheScoreboard.PeriodTime.Time;
+            Assert.False(TheScoreboard.PeriodTime.Running);
+            Assert.Equal(MultisportScoreboardPro.MainClockSourceEnum.Timeout, TheScoreboard.MainClockSource.Data);
+            Assert.True(TheScoreboard.TimeoutTime.Running);
+
+            Assert.True(ScoreboardSession.Pump(3000, () => TheScoreboard.TimeoutType.Data == MultisportScoreboardPro.TimeoutTypeEnum.None));
+            Assert.Equal(MultisportScoreboardPro.MainClockSourceEnum.PeriodTime, TheScoreboard.MainClockSource.Data);
+            Assert.False(TheScoreboard.TimeoutTime.Running);
+            Assert.Equal(ThePeriodTime, TheScoreboard.PeriodTime.Time);
+        }
+
+        [Fact]
+        public void NewGameClearsTheGameState()
+        {
+            var TheScoreboard = m_oScoreboard;
+            TheScoreboard.Team1ScoreController.SetValue(12L);
+            TheScoreboard.Team2ScoreController.SetValue(9L);
+            TheScoreboard.Team1FoulsController.SetValue(3L);
+            TheScoreboard.Team2FoulsController.SetValue(4L);
+            TheScoreboard.PeriodController.SetValue(3L);
+            TheScoreboard.GamePossessionSet(Possession.PossessionEnum.Team2);
+            TheScoreboard.PeriodClockStart();
+            Pump(1100);
+            TheScoreboard.Timeout1Toggle();
+
+            // The default key, with its confirmation answered Yes
+            int TheAnswered = ScoreboardSession.AnswerDialogsDuring(() => KeyDown(TheScoreboard.Options.KeyNewGame.Value), (Form TheDialog) => ScoreboardSession.ClickButton(TheDialog, "Yes"));
+            Assert.Equal(1, TheAnswered);
+            Assert.Equal(0L, TheScoreboard.Team1Score.Value);
+            Assert.Equal(0L, TheScoreboard.Team2Score.Value);
+            Assert.Equal(0L, TheScoreboard.Team1Fouls.Value);
+            Assert.Equal(0L, TheScoreboard.Team2Fouls.Value);
+            Assert.Equal(1L, TheScoreboard.Period.Value);
+            Assert.Equal(Possession.PossessionEnum.None, TheScoreboard.GamePossession.Value);
+            Assert.Equal(MultisportScoreboardPro.TimeoutTypeEnum.None, TheScoreboard.TimeoutType.Data);
+            Assert.Equal(MultisportScoreboardPro.MainClockSourceEnum.PeriodTime, TheScoreboard.MainClockSource.Data);
+            Assert.False(TheScoreboard.TimeoutTime.Running);
+            Assert.False(TheScoreboard.PeriodTime.Running);
+            Assert.Equal(TheScoreboard.Options.TimePeriodLength.Value, TheScoreboard.PeriodTime.Time);
+        }
+
+        [Fact]
+        public void CorrectionScreenAppliesTypedValuesOnOK()
+        {
+            var TheScoreboard = m_oScoreboard;
+            ScoreboardSession.AnswerDialogsDuring(() => UIHelper.ShowCorrectionScreen(new FormWrapper(DisplayScreen), TheScoreboard), (Form TheDialog) =>
+            {
+                // The first number is team 1's score; typed, as the operator does
+                ScoreboardSession.AllControls(TheDialog).OfType<NumericUpDown>().First().Text = "7";
+                ScoreboardSession.ClickButton(TheDialog, "OK");
+            });
+            Assert.Equal(7L, TheScoreboard.Team1Score.Value);
         }
     }
 }

@@ -150,7 +150,13 @@ namespace MD.Common
         public static void CenterFormInParentBounds(Form TheForm, Rectangle TheParentBounds)
         {
             TheForm.StartPosition = FormStartPosition.Manual;
-            TheForm.Location = new Point(TheParentBounds.Left + (TheParentBounds.Width - TheForm.Width) / 2, TheParentBounds.Top + (TheParentBounds.Height - TheForm.Height) / 2);
+            // A form larger than its parent is kept on the parent's screen, title bar first.
+            Rectangle TheWorkingArea = Screen.FromRectangle(TheParentBounds).WorkingArea;
+            int TheLeft = TheParentBounds.Left + (TheParentBounds.Width - TheForm.Width) / 2;
+            int TheTop = TheParentBounds.Top + (TheParentBounds.Height - TheForm.Height) / 2;
+            TheLeft = Math.Max(TheWorkingArea.Left, Math.Min(TheLeft, TheWorkingArea.Right - TheForm.Width));
+            TheTop = Math.Max(TheWorkingArea.Top, Math.Min(TheTop, TheWorkingArea.Bottom - TheForm.Height));
+            TheForm.Location = new Point(TheLeft, TheTop);
         }
 
         #endregion
