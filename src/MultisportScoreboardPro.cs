@@ -659,6 +659,8 @@ namespace Multisport_Scoreboard_Pro
             TheForm.ResizeEnd += (sender, e) => RecordScreenFormState(TheScreen);
             TheForm.Resize += (sender, e) => RecordScreenFormState(TheScreen);
             TheForm.Show();
+            // Placed again once shown: a window can only be maximised after it is on the screen.
+            PlaceScreenForm(TheScreen);
             RecordScreenFormState(TheScreen);
         }
 

@@ -72,7 +72,7 @@ namespace Multisport_Scoreboard_Pro.Tests
 
         /// <summary>
         /// Runs TheAction while a timer answers each dialog that it opens (a form other than the
-        /// scoreboard's own windows) with TheAnswer; returns how many dialogs were answered.
+        /// scoreboard's screen windows) with TheAnswer; returns how many dialogs were answered.
         /// </summary>
         public static int AnswerDialogsDuring(Action TheAction, Action<Form> TheAnswer)
         {
@@ -83,7 +83,7 @@ namespace Multisport_Scoreboard_Pro.Tests
                 TheTimer.Interval = 100;
                 TheTimer.Tick += (sender, e) =>
                 {
-                    foreach (var TheDialog in Application.OpenForms.Cast<Form>().Where(TheForm => !TheKnownForms.Contains(TheForm) && TheForm.Visible).ToList())
+                    foreach (var TheDialog in Application.OpenForms.Cast<Form>().Where(TheForm => !TheKnownForms.Contains(TheForm) && TheForm.Visible && !(TheForm is MD.Scoreboard.BaseScoreboardForm)).ToList())
                     {
                         Answered++;
                         TheKnownForms.Add(TheDialog);
