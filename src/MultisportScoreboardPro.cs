@@ -93,10 +93,11 @@ namespace Multisport_Scoreboard_Pro
             m_oSounds = new ScoreboardSounds(this);
             ApplyOptionsToGameState();
             NewGame();
+            // The banner opens before the screens, so the keyboard goes to a screen.
+            m_oScoreBannerManager = new ScoreBannerManager(this);
             LoadProfile();
             ApplyProfile();
             m_oWebRemoteServerManager.MakeServerUseOptions();
-            m_oScoreBannerManager = new ScoreBannerManager(this);
             m_oDataOutputWriter = new DataOutputWriter(this);
             if (m_oOptions.ShowIntroScreenAtStartup.Value)
             {
