@@ -839,7 +839,8 @@ namespace Multisport_Scoreboard_Pro
 
         public RegMain.FeatureStateReturn RegistrationFeatureEnable(LicensedFeatureTypeEnum TheFeature, IWin32Window owner)
         {
-            return m_oRegistrationMain.FeatureEnable(TheFeature.ToString(), owner);
+            // The feature is named in words: "ControlScreen" becomes "Control Screen".
+            return m_oRegistrationMain.FeatureEnable(System.Text.RegularExpressions.Regex.Replace(TheFeature.ToString(), "(\\B[A-Z])", " $1"), owner);
         }
 
         public void ShowPurchaseInfo(IWin32Window owner)

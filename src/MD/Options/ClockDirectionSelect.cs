@@ -1,7 +1,5 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MD.OptionsModular;
 using MD.Timing;
 
 namespace MD.Options
@@ -9,7 +7,7 @@ namespace MD.Options
     /// <summary>
     /// A label and a list to choose whether a clock counts up or down.
     /// </summary>
-    public class ClockDirectionSelect : UserControl, MD.OptionsModularUI.IOptionSelect
+    public class ClockDirectionSelect : OptionSelectBase<TimeKeeper.CountDirectionEnum>
     {
         #region "Fields"
 
@@ -17,7 +15,6 @@ namespace MD.Options
         private readonly ComboBox m_oList = new ComboBox();
         private long m_lLabelWidth = 100;
         private long m_lBoxWidth = 70;
-        private BaseOptionValue<TimeKeeper.CountDirectionEnum> m_oOption;
 
         #endregion
         #region "Creation"
@@ -33,15 +30,6 @@ namespace MD.Options
             Controls.Add(m_oLabel);
             Controls.Add(m_oList);
             Size = new Size(210, 21);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Option = null;
-            }
-            base.Dispose(disposing);
         }
 
         #endregion
@@ -97,54 +85,22 @@ namespace MD.Options
             }
         }
 
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseOptionValue<TimeKeeper.CountDirectionEnum> Option
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged -= m_oOption_ValueChanged;
-                }
-                m_oOption = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged += m_oOption_ValueChanged;
-                    ClockDirectionSetting = m_oOption.Value;
-                }
-            }
-        }
-
-        IBaseOption MD.OptionsModularUI.IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                Option = (BaseOptionValue<TimeKeeper.CountDirectionEnum>)value;
-            }
-        }
-
         #endregion
         #region "Events"
 
         private void m_oList_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (m_oOption != null)
-            {
-                m_oOption.Value = ClockDirectionSetting;
-            }
+            WriteOption(ClockDirectionSetting);
         }
 
-        private void m_oOption_ValueChanged(BaseOptionValue<TimeKeeper.CountDirectionEnum> sender, TimeKeeper.CountDirectionEnum NewValue)
+        protected override bool IsShowing(TimeKeeper.CountDirectionEnum TheValue)
         {
-            ClockDirectionSetting = m_oOption.Value;
+            return Equals(m_oList.SelectedItem, TheValue);
+        }
+
+        protected override void ShowValue(TimeKeeper.CountDirectionEnum TheValue)
+        {
+            ClockDirectionSetting = TheValue;
         }
 
         #endregion

@@ -1,14 +1,12 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MD.OptionsModular;
 
 namespace MD.Options
 {
     /// <summary>
     /// A label over a colour swatch and a button that picks the colour in a colour dialog.
     /// </summary>
-    public class ColorSelect : UserControl, MD.OptionsModularUI.IOptionSelect
+    public class ColorSelect : OptionSelectBase<Color>
     {
         #region "Fields"
 
@@ -16,7 +14,6 @@ namespace MD.Options
         private readonly Panel m_oSwatch = new Panel();
         private readonly Button m_oChangeButton = new Button();
         private Color m_oSelectedColor = Color.Empty;
-        private BaseOptionValue<Color> m_oOption;
 
         #endregion
         #region "Creation"
@@ -30,15 +27,6 @@ namespace MD.Options
             Controls.Add(m_oSwatch);
             Controls.Add(m_oChangeButton);
             Size = new Size(86, 39);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Option = null;
-            }
-            base.Dispose(disposing);
         }
 
         #endregion
@@ -79,44 +67,7 @@ namespace MD.Options
             {
                 m_oSelectedColor = value;
                 m_oSwatch.BackColor = value.IsEmpty ? SystemColors.Control : value;
-                if (m_oOption != null)
-                {
-                    m_oOption.Value = value;
-                }
-            }
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseOptionValue<Color> Option
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged -= m_oOption_ValueChanged;
-                }
-                m_oOption = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged += m_oOption_ValueChanged;
-                    SelectedColor = m_oOption.Value;
-                }
-            }
-        }
-
-        IBaseOption MD.OptionsModularUI.IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                Option = (BaseOptionValue<Color>)value;
+                WriteOption(value);
             }
         }
 
@@ -136,12 +87,14 @@ namespace MD.Options
             }
         }
 
-        private void m_oOption_ValueChanged(BaseOptionValue<Color> sender, Color NewValue)
+        protected override bool IsShowing(Color TheValue)
         {
-            if (m_oSelectedColor != m_oOption.Value)
-            {
-                SelectedColor = m_oOption.Value;
-            }
+            return m_oSelectedColor == TheValue;
+        }
+
+        protected override void ShowValue(Color TheValue)
+        {
+            SelectedColor = TheValue;
         }
 
         #endregion

@@ -1,15 +1,13 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MD.LED;
-using MD.OptionsModular;
 
 namespace MD.Options
 {
     /// <summary>
     /// A label over a list of the digit types that AllowedDigitTypes names.
     /// </summary>
-    public class DigitTypeSelect : UserControl, MD.OptionsModularUI.IOptionSelect
+    public class DigitTypeSelect : OptionSelectBase<LEDTypeEnum>
     {
         #region "Fields"
 
@@ -19,7 +17,6 @@ namespace MD.Options
         private LEDTypeEnum m_lDigitTypeSetting = LEDTypeEnum.Segments;
         private long m_lBoxWidth = 120;
         private long m_lDigitSize = 45;
-        private BaseOptionValue<LEDTypeEnum> m_oOption;
 
         #endregion
         #region "Creation"
@@ -32,15 +29,6 @@ namespace MD.Options
             Controls.Add(m_oList);
             Size = new Size(158, 55);
             FillList();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Option = null;
-            }
-            base.Dispose(disposing);
         }
 
         #endregion
@@ -81,10 +69,7 @@ namespace MD.Options
             {
                 m_lDigitTypeSetting = value;
                 m_oList.SelectedItem = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.Value = value;
-                }
+                WriteOption(value);
             }
         }
 
@@ -117,40 +102,6 @@ namespace MD.Options
             }
         }
 
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseOptionValue<LEDTypeEnum> Option
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged -= m_oOption_ValueChanged;
-                }
-                m_oOption = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged += m_oOption_ValueChanged;
-                    DigitTypeSetting = m_oOption.Value;
-                }
-            }
-        }
-
-        IBaseOption MD.OptionsModularUI.IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                Option = (BaseOptionValue<LEDTypeEnum>)value;
-            }
-        }
-
         #endregion
         #region "Events"
 
@@ -172,12 +123,14 @@ namespace MD.Options
             }
         }
 
-        private void m_oOption_ValueChanged(BaseOptionValue<LEDTypeEnum> sender, LEDTypeEnum NewValue)
+        protected override bool IsShowing(LEDTypeEnum TheValue)
         {
-            if (m_lDigitTypeSetting != m_oOption.Value)
-            {
-                DigitTypeSetting = m_oOption.Value;
-            }
+            return m_lDigitTypeSetting == TheValue;
+        }
+
+        protected override void ShowValue(LEDTypeEnum TheValue)
+        {
+            DigitTypeSetting = TheValue;
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace MD.Options
     /// bound to a key option, a key that the option disallows or that another key option of the
     /// same options already holds is refused with a message.
     /// </summary>
-    public class KeySelect : UserControl, MD.OptionsModularUI.IOptionSelect
+    public class KeySelect : OptionSelectBase<Keys>
     {
         #region "Fields"
 
@@ -23,7 +23,6 @@ namespace MD.Options
         private long m_lBoxWidth = 100;
         private Color m_oBackColorActive = Color.Yellow;
         private bool m_bRemoveButtonVisible = true;
-        private KeyOption m_oOption;
 
         #endregion
         #region "Creation"
@@ -48,15 +47,6 @@ namespace MD.Options
             Controls.Add(m_oRemoveButton);
             Size = new Size(300, 20);
             ShowKey();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Option = null;
-            }
-            base.Dispose(disposing);
         }
 
         #endregion
@@ -89,10 +79,7 @@ namespace MD.Options
                 m_lKeyCode = value;
                 m_sKeyName = null;
                 ShowKey();
-                if (m_oOption != null)
-                {
-                    m_oOption.Value = value;
-                }
+                WriteOption(value);
             }
         }
 
@@ -167,43 +154,6 @@ namespace MD.Options
             }
         }
 
-        /// <summary>
-        /// The key option this control edits; null for none.
-        /// </summary>
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public KeyOption Option
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged -= m_oOption_ValueChanged;
-                }
-                m_oOption = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged += m_oOption_ValueChanged;
-                    KeyCode = m_oOption.Value;
-                }
-            }
-        }
-
-        IBaseOption MD.OptionsModularUI.IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                Option = (KeyOption)value;
-            }
-        }
-
         #endregion
         #region "Key Selection"
 
@@ -217,15 +167,16 @@ namespace MD.Options
             {
                 return true;
             }
-            if (m_oOption != null)
+            var TheOption = Option as KeyOption;
+            if (TheOption != null)
             {
                 string sKeyName = GetKeyDisplayName(TheKey);
-                if (m_oOption.IsKeyDisallowed(TheKey))
+                if (TheOption.IsKeyDisallowed(TheKey))
                 {
                     MessageBox.Show(FindForm(), "The key \"" + sKeyName + "\" can't be used for this action. Please press another key.", "Key Not Allowed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
-                if (m_oOption.GetKeyOptionUsingKeyExcludingSelf(TheKey) != null)
+                if (TheOption.GetKeyOptionUsingKeyExcludingSelf(TheKey) != null)
                 {
                     MessageBox.Show(FindForm(), "The key \"" + sKeyName + "\" is already used by another action. Please press another key, or first change the key of the other action.", "Key Already Used", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
@@ -291,16 +242,14 @@ namespace MD.Options
             KeyCode = Keys.None;
         }
 
-        /// <summary>
-        /// The option's current value is shown, not the raised one, since a handler may already
-        /// have changed it again.
-        /// </summary>
-        private void m_oOption_ValueChanged(BaseOptionValue<Keys> sender, Keys NewValue)
+        protected override bool IsShowing(Keys TheValue)
         {
-            if (m_lKeyCode != m_oOption.Value)
-            {
-                KeyCode = m_oOption.Value;
-            }
+            return m_lKeyCode == TheValue;
+        }
+
+        protected override void ShowValue(Keys TheValue)
+        {
+            KeyCode = TheValue;
         }
 
         #endregion

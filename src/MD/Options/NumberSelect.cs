@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using MD.OptionsModular;
 
 namespace MD.Options
 {
@@ -11,7 +10,7 @@ namespace MD.Options
     /// A number box with up and down buttons, and a clear button where the number may be left
     /// empty. Bound to an integer option, the value is kept within Minimum and Maximum.
     /// </summary>
-    public class NumberSelect : UserControl, ISupportInitialize, MD.OptionsModularUI.IOptionSelect
+    public class NumberSelect : OptionSelectBase<int>, ISupportInitialize
     {
         #region "Fields"
 
@@ -25,7 +24,6 @@ namespace MD.Options
         private bool m_bInitializing;
         private bool m_bShowClearButton;
         private HorizontalAlignment m_lTextAlign = HorizontalAlignment.Left;
-        private BaseOptionValue<int> m_oOption;
 
         #endregion
         #region "Creation"
@@ -40,15 +38,6 @@ namespace MD.Options
             Controls.Add(m_oBox);
             Controls.Add(m_oClearButton);
             Size = new Size(65, 20);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Option = null;
-            }
-            base.Dispose(disposing);
         }
 
         public void BeginInit()
@@ -298,40 +287,6 @@ namespace MD.Options
             }
         }
 
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseOptionValue<int> Option
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged -= m_oOption_ValueChanged;
-                }
-                m_oOption = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged += m_oOption_ValueChanged;
-                    ShowOptionValue();
-                }
-            }
-        }
-
-        IBaseOption MD.OptionsModularUI.IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                Option = (BaseOptionValue<int>)value;
-            }
-        }
-
         #endregion
         #region "Events"
 
@@ -339,18 +294,18 @@ namespace MD.Options
         /// A value outside Minimum and Maximum is shown at the nearest end and that is written
         /// back, so the option always holds what the box shows.
         /// </summary>
-        private void ShowOptionValue()
+        protected override void ShowValue(int TheValue)
         {
-            Value = m_oOption.Value;
-            m_oOption.Value = (int)m_oBox.Value;
+            Value = TheValue;
+            WriteOption((int)m_oBox.Value);
         }
 
         private void m_oBox_ValueChanged(object sender, EventArgs e)
         {
             m_bIsEmpty = false;
-            if (m_oOption != null && !m_bInitializing)
+            if (!m_bInitializing)
             {
-                m_oOption.Value = (int)m_oBox.Value;
+                WriteOption((int)m_oBox.Value);
             }
         }
 
@@ -359,12 +314,9 @@ namespace MD.Options
             IsEmpty = true;
         }
 
-        private void m_oOption_ValueChanged(BaseOptionValue<int> sender, int NewValue)
+        protected override bool IsShowing(int TheValue)
         {
-            if (m_oBox.Value != m_oOption.Value)
-            {
-                ShowOptionValue();
-            }
+            return m_oBox.Value == TheValue;
         }
 
         #endregion

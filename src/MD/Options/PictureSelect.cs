@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using MD.OptionsModular;
 
 namespace MD.Options
 {
@@ -11,7 +10,7 @@ namespace MD.Options
     /// A label over a preview of a picture file, with buttons to choose another file or to clear
     /// it. Picture is the file's path; empty for no picture.
     /// </summary>
-    public class PictureSelect : UserControl, MD.OptionsModularUI.IOptionSelect
+    public class PictureSelect : OptionSelectBase<string>
     {
         #region "Fields"
 
@@ -21,7 +20,6 @@ namespace MD.Options
         private readonly Button m_oClearButton = new Button();
         private string m_sPicture = "";
         private Size m_oPictureSize = new Size(75, 75);
-        private BaseOptionValue<string> m_oOption;
 
         #endregion
         #region "Creation"
@@ -45,7 +43,6 @@ namespace MD.Options
         {
             if (disposing)
             {
-                Option = null;
                 ShowPreview(null);
             }
             base.Dispose(disposing);
@@ -143,44 +140,7 @@ namespace MD.Options
             {
                 m_sPicture = value ?? "";
                 ShowPreview(LoadPicture(m_sPicture));
-                if (m_oOption != null)
-                {
-                    m_oOption.Value = m_sPicture;
-                }
-            }
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseOptionValue<string> Option
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged -= m_oOption_ValueChanged;
-                }
-                m_oOption = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged += m_oOption_ValueChanged;
-                    Picture = m_oOption.Value;
-                }
-            }
-        }
-
-        IBaseOption MD.OptionsModularUI.IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                Option = (BaseOptionValue<string>)value;
+                WriteOption(m_sPicture);
             }
         }
 
@@ -245,12 +205,14 @@ namespace MD.Options
             Picture = "";
         }
 
-        private void m_oOption_ValueChanged(BaseOptionValue<string> sender, string NewValue)
+        protected override bool IsShowing(string TheValue)
         {
-            if (m_sPicture != (m_oOption.Value ?? ""))
-            {
-                Picture = m_oOption.Value;
-            }
+            return m_sPicture == (TheValue ?? "");
+        }
+
+        protected override void ShowValue(string TheValue)
+        {
+            Picture = TheValue;
         }
 
         #endregion

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using MD.OptionsModular;
 
 namespace MD.Options
 {
@@ -12,7 +11,7 @@ namespace MD.Options
     /// and to go back to the default. Sound is the file's path; an empty path is the program's
     /// own sound.
     /// </summary>
-    public class SoundSelect : UserControl, MD.OptionsModularUI.IOptionSelect
+    public class SoundSelect : OptionSelectBase<string>
     {
         #region "Fields"
 
@@ -24,7 +23,6 @@ namespace MD.Options
         private readonly ToolTip m_oToolTip = new ToolTip();
         private string m_sSound = "";
         private long m_lFileNameWidth = 100;
-        private BaseOptionValue<string> m_oOption;
 
         #endregion
         #region "Creation"
@@ -53,7 +51,6 @@ namespace MD.Options
         {
             if (disposing)
             {
-                Option = null;
                 m_oToolTip.Dispose();
             }
             base.Dispose(disposing);
@@ -137,44 +134,7 @@ namespace MD.Options
             {
                 m_sSound = value ?? "";
                 ShowSound();
-                if (m_oOption != null)
-                {
-                    m_oOption.Value = m_sSound;
-                }
-            }
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseOptionValue<string> Option
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged -= m_oOption_ValueChanged;
-                }
-                m_oOption = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged += m_oOption_ValueChanged;
-                    Sound = m_oOption.Value;
-                }
-            }
-        }
-
-        IBaseOption MD.OptionsModularUI.IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                Option = (BaseOptionValue<string>)value;
+                WriteOption(m_sSound);
             }
         }
 
@@ -214,15 +174,17 @@ namespace MD.Options
         /// </summary>
         private void m_oDefaultButton_Click(object sender, EventArgs e)
         {
-            Sound = m_oOption != null ? m_oOption.DefaultValue : "";
+            Sound = Option != null ? Option.DefaultValue : "";
         }
 
-        private void m_oOption_ValueChanged(BaseOptionValue<string> sender, string NewValue)
+        protected override bool IsShowing(string TheValue)
         {
-            if (m_sSound != (m_oOption.Value ?? ""))
-            {
-                Sound = m_oOption.Value;
-            }
+            return m_sSound == (TheValue ?? "");
+        }
+
+        protected override void ShowValue(string TheValue)
+        {
+            Sound = TheValue;
         }
 
         #endregion

@@ -1,14 +1,13 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MD.OptionsModular;
 
 namespace MD.Options
 {
     /// <summary>
     /// A label and a text box. Text is the box's text; every edit is written to the bound option.
     /// </summary>
-    public class TextSelect : UserControl, MD.OptionsModularUI.IOptionSelect
+    public class TextSelect : OptionSelectBase<string>
     {
         #region "Fields"
 
@@ -16,7 +15,6 @@ namespace MD.Options
         private readonly TextBox m_oBox = new TextBox();
         private long m_lLabelWidth = 100;
         private long m_lBoxWidth = 100;
-        private BaseOptionValue<string> m_oOption;
 
         #endregion
         #region "Creation"
@@ -28,15 +26,6 @@ namespace MD.Options
             Controls.Add(m_oLabel);
             Controls.Add(m_oBox);
             Size = new Size(200, 20);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Option = null;
-            }
-            base.Dispose(disposing);
         }
 
         #endregion
@@ -165,58 +154,23 @@ namespace MD.Options
             }
         }
 
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseOptionValue<string> Option
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged -= m_oOption_ValueChanged;
-                }
-                m_oOption = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged += m_oOption_ValueChanged;
-                    Text = m_oOption.Value;
-                }
-            }
-        }
-
-        IBaseOption MD.OptionsModularUI.IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                Option = (BaseOptionValue<string>)value;
-            }
-        }
-
         #endregion
         #region "Events"
 
         private void m_oBox_TextChanged(object sender, System.EventArgs e)
         {
-            if (m_oOption != null)
-            {
-                m_oOption.Value = m_oBox.Text;
-            }
+            WriteOption(m_oBox.Text);
             OnTextChanged(e);
         }
 
-        private void m_oOption_ValueChanged(BaseOptionValue<string> sender, string NewValue)
+        protected override bool IsShowing(string TheValue)
         {
-            if (m_oBox.Text != (m_oOption.Value ?? ""))
-            {
-                Text = m_oOption.Value;
-            }
+            return m_oBox.Text == (TheValue ?? "");
+        }
+
+        protected override void ShowValue(string TheValue)
+        {
+            Text = TheValue;
         }
 
         #endregion

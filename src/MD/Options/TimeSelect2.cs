@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MD.OptionsModular;
 
 namespace MD.Options
 {
@@ -11,7 +10,7 @@ namespace MD.Options
     /// MaxHours is above zero; without it the minutes carry the whole hours. Bound to a time
     /// option, the time is kept within the boxes' ranges.
     /// </summary>
-    public class TimeSelect2 : UserControl, ISupportInitialize, MD.OptionsModularUI.IOptionSelect
+    public class TimeSelect2 : OptionSelectBase<TimeSpan>, ISupportInitialize
     {
         #region "Fields"
 
@@ -31,7 +30,6 @@ namespace MD.Options
         private bool m_bInitializing;
         private bool m_bShowing;
         private bool m_bShowClearButton;
-        private BaseOptionValue<TimeSpan> m_oOption;
 
         #endregion
         #region "Creation"
@@ -56,15 +54,6 @@ namespace MD.Options
             Controls.Add(m_oSeconds);
             Controls.Add(m_oClearButton);
             Size = new Size(270, 20);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Option = null;
-            }
-            base.Dispose(disposing);
         }
 
         public void BeginInit()
@@ -142,7 +131,7 @@ namespace MD.Options
                 SetBoxValue(m_oMinutes, dMinutes);
                 SetBoxValue(m_oSeconds, Math.Round((decimal)dTotal, m_oSeconds.DecimalPlaces));
                 m_bShowing = false;
-                WriteOption();
+                WriteTime();
             }
         }
 
@@ -369,40 +358,6 @@ namespace MD.Options
             }
         }
 
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public BaseOptionValue<TimeSpan> Option
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged -= m_oOption_ValueChanged;
-                }
-                m_oOption = value;
-                if (m_oOption != null)
-                {
-                    m_oOption.ValueChanged += m_oOption_ValueChanged;
-                    Time = m_oOption.Value;
-                }
-            }
-        }
-
-        IBaseOption MD.OptionsModularUI.IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOption;
-            }
-            set
-            {
-                Option = (BaseOptionValue<TimeSpan>)value;
-            }
-        }
-
         #endregion
         #region "Events"
 
@@ -423,18 +378,18 @@ namespace MD.Options
             TheBox.Value = TheValue;
         }
 
-        private void WriteOption()
+        private void WriteTime()
         {
-            if (m_oOption != null && !m_bShowing && !m_bInitializing)
+            if (!m_bShowing && !m_bInitializing)
             {
-                m_oOption.Value = Time;
+                WriteOption(Time);
             }
         }
 
         private void Box_ValueChanged(object sender, EventArgs e)
         {
             m_bIsEmpty = false;
-            WriteOption();
+            WriteTime();
         }
 
         private void m_oClearButton_Click(object sender, EventArgs e)
@@ -442,12 +397,14 @@ namespace MD.Options
             IsEmpty = true;
         }
 
-        private void m_oOption_ValueChanged(BaseOptionValue<TimeSpan> sender, TimeSpan NewValue)
+        protected override bool IsShowing(TimeSpan TheValue)
         {
-            if (Time != m_oOption.Value)
-            {
-                Time = m_oOption.Value;
-            }
+            return Time == TheValue;
+        }
+
+        protected override void ShowValue(TimeSpan TheValue)
+        {
+            Time = TheValue;
         }
 
         #endregion
