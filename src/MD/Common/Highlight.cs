@@ -79,16 +79,13 @@ namespace MD.Common
         #region "Selection"
 
         /// <summary>
-        /// Frames TheElement. Null keeps the element already selected and frames it again at its
-        /// current bounds (after a stretch, or when HideHighlight changed). TheForceRedraw also
-        /// repaints the frame when its bounds did not change.
+        /// Frames TheElement. Null clears the selection, as the screens do after a stretch (the
+        /// frame's place was worked out for the old layout) or when HideHighlight changed.
+        /// TheForceRedraw also repaints the frame when its bounds did not change.
         /// </summary>
         public void SelectedElement(Control TheElement, bool TheForceRedraw)
         {
-            if (TheElement != null)
-            {
-                m_oElement = TheElement;
-            }
+            m_oElement = TheElement;
             UpdateFrame();
             if (TheForceRedraw)
             {
