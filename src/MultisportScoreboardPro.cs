@@ -77,6 +77,7 @@ namespace Multisport_Scoreboard_Pro
         private ScoreboardSounds m_oSounds;
         private readonly Dictionary<ProfileScreen, Form> m_oScreenForms = new Dictionary<ProfileScreen, Form>();
         private readonly HashSet<ProfileScreen> m_oHookedScreens = new HashSet<ProfileScreen>();
+        private readonly HashSet<string> m_oNotedMissingFiles = new HashSet<string>();
         private Profile m_oProfile;
         private bool m_PlacingScreenForm;
 
@@ -91,6 +92,7 @@ namespace Multisport_Scoreboard_Pro
             m_oWebRemoteServerManager = new MD.HttpRemote2.HttpRemoteServerManager(this);
             CreateGameState();
             m_oSounds = new ScoreboardSounds(this);
+            NoteMissingFiles();
             ApplyOptionsToGameState();
             NewGame();
             // The banner opens before the screens, so the keyboard goes to a screen.
@@ -205,6 +207,26 @@ namespace Multisport_Scoreboard_Pro
             }
         }
 
+        /// <summary>
+        /// Notes each picture or sound file that the options name and that can't be found, once
+        /// for each file.
+        /// </summary>
+        private void NoteMissingFiles()
+        {
+            var TheFiles = new List<string> { m_oOptions.SoundBuzzer.Value, m_oOptions.SoundEndOfPeriod.Value, m_oOptions.SoundEndOfTimeout.Value };
+            foreach (var ThePicture in m_oOptions.GetAllOptions<MD.OptionsModular.PictureOption>())
+            {
+                TheFiles.Add(ThePicture.Value);
+            }
+            foreach (var TheFile in TheFiles)
+            {
+                if (!string.IsNullOrEmpty(TheFile) && !File.Exists(TheFile) && m_oNotedMissingFiles.Add(TheFile))
+                {
+                    m_oNoticeLogger.AddNotice("The file " + TheFile + " can't be found.");
+                }
+            }
+        }
+
         public void SaveOptions()
         {
             m_oOptions.SaveToFile(Path.Combine(OptionsFolder, cOptionsFileName));
@@ -220,6 +242,7 @@ namespace Multisport_Scoreboard_Pro
         {
             m_oOptions.CopyFrom(TheNewOptions);
             SaveOptions();
+            NoteMissingFiles();
             ApplyOptionsToGameState();
             OptionsChanged?.Invoke(this);
         }

@@ -151,11 +151,7 @@ namespace Multisport_Scoreboard_Pro.Tests
         public void MissingLogoFilePutsANoticeInTheLog()
         {
             string TheLogo = Path.Combine(m_sFolder, "missing-logo.png");
-            var TheScoreboard = StartWith(TheOptions =>
-            {
-                ShowBanner(TheOptions);
-                TheOptions.Team1.Logo.Value = TheLogo;
-            });
+            var TheScoreboard = StartWith(TheOptions => TheOptions.Team1.Logo.Value = TheLogo);
 
             Assert.Contains(TheScoreboard.NoticeLogger.Notices, TheNotice => TheNotice.Text.Contains(TheLogo));
             using (var TheDisplay = new NoticeLog.LogDisplay())
