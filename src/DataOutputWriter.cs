@@ -114,7 +114,7 @@ namespace Multisport_Scoreboard_Pro
             AddLine(TheText, "Team1Fouls", m_oScoreboard.Team1Fouls.Text);
             AddLine(TheText, "Team2Fouls", m_oScoreboard.Team2Fouls.Text);
             AddLine(TheText, "Period", m_oScoreboard.Period.Text);
-            AddLine(TheText, "MainClock", GetMainClockSource().Text);
+            AddLine(TheText, "MainClock", m_oScoreboard.MainClockFormatted.Text);
             AddLine(TheText, "Possession", m_oScoreboard.GamePossession.Value.ToString());
             return TheText.ToString();
         }
@@ -122,28 +122,6 @@ namespace Multisport_Scoreboard_Pro
         private static void AddLine(StringBuilder TheText, string TheName, string TheValue)
         {
             TheText.Append(TheName).Append('=').Append(TheValue).Append(Environment.NewLine);
-        }
-
-        /// <summary>
-        /// The source the main clock shows, as the display screens choose it.
-        /// </summary>
-        private IStringSource GetMainClockSource()
-        {
-            switch (m_oScoreboard.MainClockSource.Data)
-            {
-                case MultisportScoreboardPro.MainClockSourceEnum.Timeout:
-                    {
-                        return m_oScoreboard.TimeoutTimeFormatted;
-                    }
-                case MultisportScoreboardPro.MainClockSourceEnum.TimeOfDay:
-                    {
-                        return m_oScoreboard.TimeOfDay;
-                    }
-                default:
-                    {
-                        return m_oScoreboard.PeriodTimeFormatted;
-                    }
-            }
         }
 
         #endregion

@@ -364,6 +364,31 @@ namespace Multisport_Scoreboard_Pro
             }
         }
 
+        /// <summary>
+        /// The source the main clock shows now, as MainClockSource chooses it.
+        /// </summary>
+        public IStringSource MainClockFormatted
+        {
+            get
+            {
+                switch (MainClockSource.Data)
+                {
+                    case MainClockSourceEnum.Timeout:
+                        {
+                            return TimeoutTimeFormatted;
+                        }
+                    case MainClockSourceEnum.TimeOfDay:
+                        {
+                            return TimeOfDay;
+                        }
+                    default:
+                        {
+                            return PeriodTimeFormatted;
+                        }
+                }
+            }
+        }
+
         #endregion
         #region "Actions"
 

@@ -173,7 +173,7 @@ namespace Multisport_Scoreboard_Pro
             m_oForm.SetItemText(ScoreBannerForm.ItemEnum.Team1Score, m_oScoreboard.Team1Score.Text);
             m_oForm.SetItemText(ScoreBannerForm.ItemEnum.Team2Score, m_oScoreboard.Team2Score.Text);
             m_oForm.SetItemText(ScoreBannerForm.ItemEnum.Period, m_oScoreboard.Period.Text);
-            m_oForm.SetItemText(ScoreBannerForm.ItemEnum.MainClock, GetMainClockSource().Text);
+            m_oForm.SetItemText(ScoreBannerForm.ItemEnum.MainClock, m_oScoreboard.MainClockFormatted.Text);
             if (m_oScoreboard.TimeoutType.Data == MultisportScoreboardPro.TimeoutTypeEnum.None)
             {
                 m_oForm.SetItemText(ScoreBannerForm.ItemEnum.Timeouts, "");
@@ -181,28 +181,6 @@ namespace Multisport_Scoreboard_Pro
             else
             {
                 m_oForm.SetItemText(ScoreBannerForm.ItemEnum.Timeouts, "Timeout " + m_oScoreboard.TimeoutTimeFormatted.Text);
-            }
-        }
-
-        /// <summary>
-        /// The source the main clock shows, as the display screens choose it.
-        /// </summary>
-        private IStringSource GetMainClockSource()
-        {
-            switch (m_oScoreboard.MainClockSource.Data)
-            {
-                case MultisportScoreboardPro.MainClockSourceEnum.Timeout:
-                    {
-                        return m_oScoreboard.TimeoutTimeFormatted;
-                    }
-                case MultisportScoreboardPro.MainClockSourceEnum.TimeOfDay:
-                    {
-                        return m_oScoreboard.TimeOfDay;
-                    }
-                default:
-                    {
-                        return m_oScoreboard.PeriodTimeFormatted;
-                    }
             }
         }
 

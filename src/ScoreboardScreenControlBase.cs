@@ -18,13 +18,6 @@ namespace Multisport_Scoreboard_Pro
         private bool m_CodeResizing;
         private bool m_IsFormActive;
 
-        /// <summary>
-        /// Only for the designer.
-        /// </summary>
-        public ScoreboardScreenControlBase()
-        {
-        }
-
         public ScoreboardScreenControlBase(MultisportScoreboardPro TheScoreboard)
         {
             m_oScoreboardBase = TheScoreboard;

@@ -126,18 +126,7 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public static bool ExecuteScoreboardActionForKeyDownScoreboardForm(KeyEventArgs e, MultisportScoreboardPro TheScoreboard, Form TheForm)
         {
-            if (e.KeyCode == Keys.None)
-                return false;
-            foreach (var TheAction in GetKeyActions(TheScoreboard, TheForm))
-            {
-                if (TheAction.Key == e.KeyCode && !TheAction.IsDebounced && TheAction.KeyDownAction != null)
-                {
-                    e.Handled = true;
-                    TheAction.KeyDownAction();
-                    return true;
-                }
-            }
-            return false;
+            return RunKeyAction(e, e.KeyCode, TheScoreboard, TheForm, TheAction => TheAction.IsDebounced ? null : TheAction.KeyDownAction);
         }
 
         /// <summary>
@@ -145,18 +134,7 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public static bool ExecuteScoreboardActionForKeyUpScoreboardForm(KeyEventArgs e, MultisportScoreboardPro TheScoreboard, Form TheForm)
         {
-            if (e.KeyCode == Keys.None)
-                return false;
-            foreach (var TheAction in GetKeyActions(TheScoreboard, TheForm))
-            {
-                if (TheAction.Key == e.KeyCode && TheAction.KeyUpAction != null)
-                {
-                    e.Handled = true;
-                    TheAction.KeyUpAction();
-                    return true;
-                }
-            }
-            return false;
+            return RunKeyAction(e, e.KeyCode, TheScoreboard, TheForm, TheAction => TheAction.KeyUpAction);
         }
 
         /// <summary>
@@ -165,13 +143,25 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public static bool ExecuteScoreboardActionForKeyDebouncedScoreboardForm(Keys TheKey, MultisportScoreboardPro TheScoreboard, Form TheForm)
         {
+            return RunKeyAction(null, TheKey, TheScoreboard, TheForm, TheAction => TheAction.IsDebounced ? TheAction.KeyDownAction : null);
+        }
+
+        /// <summary>
+        /// Runs the first action of TheKey that TheSelect picks (null picks none) and marks e, when
+        /// given, handled. Returns whether an action ran.
+        /// </summary>
+        private static bool RunKeyAction(KeyEventArgs e, Keys TheKey, MultisportScoreboardPro TheScoreboard, Form TheForm, Func<(string Description, Keys Key, bool IsDebounced, Action KeyDownAction, Action KeyUpAction), Action> TheSelect)
+        {
             if (TheKey == Keys.None)
                 return false;
             foreach (var TheAction in GetKeyActions(TheScoreboard, TheForm))
             {
-                if (TheAction.Key == TheKey && TheAction.IsDebounced && TheAction.KeyDownAction != null)
+                Action TheRun = TheAction.Key == TheKey ? TheSelect(TheAction) : null;
+                if (TheRun != null)
                 {
-                    TheAction.KeyDownAction();
+                    if (e != null)
+                        e.Handled = true;
+                    TheRun();
                     return true;
                 }
             }
@@ -327,7 +317,7 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public static void NewGameWithConfirmation(FormWrapper TheOwner, MultisportScoreboardPro TheScoreboard)
         {
-            if (TheScoreboard.Options.ConfirmNewGame.Value && !Confirm(GetOwner(TheOwner), "Start a new game? The scores, fouls, period, possession and clock go back to their start.", "New Game"))
+            if (TheScoreboard.Options.ConfirmNewGame.Value && !Confirm(TheOwner?.Owner, "Start a new game? The scores, fouls, period, possession and clock go back to their start.", "New Game"))
                 return;
             TheScoreboard.NewGame();
         }
@@ -362,16 +352,9 @@ namespace Multisport_Scoreboard_Pro
         {
             using (var TheForm = new frmCorrection(TheScoreboard))
             {
-                TheForm.ShowDialog(GetOwner(TheOwner));
+                TheForm.ShowDialog(TheOwner?.Owner);
             }
-            RestoreFocus(GetOwner(TheOwner));
-        }
-
-        private static Form GetOwner(FormWrapper TheOwner)
-        {
-            if (TheOwner == null)
-                return null;
-            return TheOwner.Owner;
+            RestoreFocus(TheOwner?.Owner);
         }
 
         /// <summary>

@@ -23,10 +23,6 @@ namespace Multisport_Scoreboard_Pro
         private NumericUpDown nudPeriodTimeMinutes;
         private NumericUpDown nudPeriodTimeSeconds;
 
-        // The period time shown when the screen opened
-        private int m_StartPeriodTimeMinutes;
-        private int m_StartPeriodTimeSeconds;
-
         private TableLayoutPanel m_oLayout;
 
         #endregion
@@ -61,10 +57,8 @@ namespace Multisport_Scoreboard_Pro
 
             // Period time as minutes and seconds
             long TheSeconds = Math.Max(0L, (long)Math.Floor(m_oScoreboard.PeriodTime.Time.TotalSeconds));
-            m_StartPeriodTimeMinutes = (int)Math.Min(999L, TheSeconds / 60);
-            m_StartPeriodTimeSeconds = (int)(TheSeconds % 60);
-            nudPeriodTimeMinutes = AddNumberRow("Period time (minutes : seconds):", 999, m_StartPeriodTimeMinutes);
-            nudPeriodTimeSeconds = CreateNumber(59, m_StartPeriodTimeSeconds);
+            nudPeriodTimeMinutes = AddNumberRow("Period time (minutes : seconds):", 999, TheSeconds / 60);
+            nudPeriodTimeSeconds = CreateNumber(59, TheSeconds % 60);
             m_oLayout.Controls.Add(nudPeriodTimeSeconds, 2, m_oLayout.RowCount - 1);
 
             // OK and Cancel
@@ -156,20 +150,22 @@ namespace Multisport_Scoreboard_Pro
             ApplyNumber(nudTeam1Fouls, m_oScoreboard.Team1FoulsController);
             ApplyNumber(nudTeam2Fouls, m_oScoreboard.Team2FoulsController);
             ApplyNumber(nudPeriod, m_oScoreboard.PeriodController);
-            int TheMinutes = (int)NumberValue(nudPeriodTimeMinutes);
-            int TheSeconds = (int)NumberValue(nudPeriodTimeSeconds);
-            if (TheMinutes != m_StartPeriodTimeMinutes || TheSeconds != m_StartPeriodTimeSeconds)
-                m_oScoreboard.PeriodTimeController.SetTime(new TimeSpan(0, TheMinutes, TheSeconds));
+            if (IsChanged(nudPeriodTimeMinutes) || IsChanged(nudPeriodTimeSeconds))
+                m_oScoreboard.PeriodTimeController.SetTime(new TimeSpan(0, (int)NumberValue(nudPeriodTimeMinutes), (int)NumberValue(nudPeriodTimeSeconds)));
+        }
+
+        private static void ApplyNumber(NumericUpDown TheNumber, MD.NumberComponents.NumberController TheController)
+        {
+            if (IsChanged(TheNumber))
+                TheController.SetValue((long)NumberValue(TheNumber));
         }
 
         /// <summary>
         /// The value the number started with is kept in its Tag.
         /// </summary>
-        private static void ApplyNumber(NumericUpDown TheNumber, MD.NumberComponents.NumberController TheController)
+        private static bool IsChanged(NumericUpDown TheNumber)
         {
-            decimal TheValue = NumberValue(TheNumber);
-            if (TheValue != (decimal)TheNumber.Tag)
-                TheController.SetValue((long)TheValue);
+            return NumberValue(TheNumber) != (decimal)TheNumber.Tag;
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public static void ShowHelp(FormWrapper TheOwner, MultisportScoreboardPro TheScoreboard)
         {
-            Form TheOwnerForm = TheOwner == null ? null : TheOwner.Owner;
+            Form TheOwnerForm = TheOwner?.Owner;
             using (var TheForm = new frmHelp(TheScoreboard))
             {
                 TheForm.ShowDialog(TheOwnerForm);

@@ -1127,10 +1127,7 @@ namespace Multisport_Scoreboard_Pro
             m_oOtherBindings.Add(o.PeriodClockDirection, cdsPeriodClockDirection);
 
             // The overtime indicator list gets an empty first item, for no indicator.
-            if (!cboOvertimePeriodIndicator.Items.Contains(""))
-            {
-                cboOvertimePeriodIndicator.Items.Insert(0, "");
-            }
+            cboOvertimePeriodIndicator.Items.Insert(0, "");
             ShowOvertimePeriodIndicator();
             cboOvertimePeriodIndicator.SelectedIndexChanged += cboOvertimePeriodIndicator_SelectedIndexChanged;
             o.OvertimePeriodIndicator.ValueChanged += OvertimePeriodIndicator_ValueChanged;
@@ -1170,14 +1167,11 @@ namespace Multisport_Scoreboard_Pro
             ctlScoreBannerColorSettings.Config = m_oScoreBannerConfig;
             ctlScoreBannerColorSettings.Options = o.ScoreBanner;
             dosDataOutput.Options = o.DataOutput;
-            if (m_oScoreboard is object)
-            {
-                pssScreens.ScreenTypeGroups = new System.Collections.Generic.List<MD.NetworkScoreboard.ProfileScreenTypeGroup> { m_oScoreboard.DisplayScreenTypeGroup, m_oScoreboard.ControlScreenTypeGroup };
-                pssScreens.Profile = m_oScoreboard.Profile;
-                m_oWebRemoteSelectManager = new MD.HttpRemote2.HttpRemoteServerSelectManager(hrssWebRemote, m_oScoreboard.WebRemoteServerManager);
-                m_oOptionsSyncingFromMainScoreboard.Add(m_oWebRemoteSelectManager);
-                ldNotices.NoticeLogger = m_oScoreboard.NoticeLogger;
-            }
+            pssScreens.ScreenTypeGroups = new System.Collections.Generic.List<MD.NetworkScoreboard.ProfileScreenTypeGroup> { m_oScoreboard.DisplayScreenTypeGroup, m_oScoreboard.ControlScreenTypeGroup };
+            pssScreens.Profile = m_oScoreboard.Profile;
+            m_oWebRemoteSelectManager = new MD.HttpRemote2.HttpRemoteServerSelectManager(hrssWebRemote, m_oScoreboard.WebRemoteServerManager);
+            m_oOptionsSyncingFromMainScoreboard.Add(m_oWebRemoteSelectManager);
+            ldNotices.NoticeLogger = m_oScoreboard.NoticeLogger;
 
             // The options whose changes this form follows.
             m_oUsePossession = o.UsePossession;
@@ -1211,10 +1205,7 @@ namespace Multisport_Scoreboard_Pro
             m_oSoundBindings.Dispose();
             m_oStringBindings.Dispose();
             m_oOtherBindings.Dispose();
-            if (m_oOptions is object)
-            {
-                m_oOptions.OvertimePeriodIndicator.ValueChanged -= OvertimePeriodIndicator_ValueChanged;
-            }
+            m_oOptions.OvertimePeriodIndicator.ValueChanged -= OvertimePeriodIndicator_ValueChanged;
         }
 
         private void ShowOvertimePeriodIndicator()
@@ -1245,7 +1236,7 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         private bool CheckOptionsValid()
         {
-            foreach (var TheSetting in m_oKeysSettings ?? new KeySetting[] { })
+            foreach (var TheSetting in m_oKeysSettings)
             {
                 var TheOther = TheSetting.Option.GetKeyOptionUsingKeyExcludingSelf(TheSetting.Option.Value);
                 if (TheOther is null)

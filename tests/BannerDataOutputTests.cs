@@ -9,52 +9,31 @@ namespace Multisport_Scoreboard_Pro.Tests
 {
     /// <summary>
     /// The score banner window and data output, set in the options file (both are licensed, so the
-    /// test sets the option itself), and the notices log. The scoreboard is created as Program.Main
-    /// creates it, with the application data folder in a temporary folder.
+    /// test sets the option itself), and the notices log, on a scoreboard created the way
+    /// Program.Main creates it.
     /// </summary>
     public class BannerDataOutputTests : IDisposable
     {
-        private readonly string m_sFolder = Path.Combine(Path.GetTempPath(), "BannerDataOutputTests-" + Guid.NewGuid().ToString("N"));
-        private readonly string m_sOldAppData = Environment.GetEnvironmentVariable("APPDATA");
-        private readonly string m_sOldXdgConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-        private MultisportScoreboardPro m_oScoreboard;
-
-        public BannerDataOutputTests()
-        {
-            Directory.CreateDirectory(m_sFolder);
-            Environment.SetEnvironmentVariable("APPDATA", m_sFolder);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_sFolder);
-        }
+        private ScoreboardSession m_oSession;
 
         public void Dispose()
         {
-            foreach (var TheForm in Application.OpenForms.Cast<Form>().ToList())
-            {
-                TheForm.Dispose();
-            }
-            Application.DoEvents();
-            m_oScoreboard?.Dispose();
-            Environment.SetEnvironmentVariable("APPDATA", m_sOldAppData);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_sOldXdgConfig);
-            try
-            {
-                Directory.Delete(m_sFolder, true);
-            }
-            catch (IOException)
-            {
-            }
+            m_oSession?.Dispose();
         }
 
+        /// <summary>
+        /// Starts the scoreboard with the teams Lions and Tigers and the options TheSetup sets.
+        /// </summary>
         private MultisportScoreboardPro StartWith(Action<ScoreboardOptions> TheSetup)
         {
-            var TheOptions = new ScoreboardOptions();
-            TheOptions.Team1.Name.Value = "Lions";
-            TheOptions.Team2.Name.Value = "Tigers";
-            TheSetup(TheOptions);
-            TheOptions.SaveToFile(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MultisportScoreboardPro", "Options.xml"));
-            m_oScoreboard = new MultisportScoreboardPro();
+            m_oSession = new ScoreboardSession(TheOptions =>
+            {
+                TheOptions.Team1.Name.Value = "Lions";
+                TheOptions.Team2.Name.Value = "Tigers";
+                TheSetup(TheOptions);
+            });
             Application.DoEvents();
-            return m_oScoreboard;
+            return m_oSession.Scoreboard;
         }
 
         private static void ShowBanner(ScoreboardOptions TheOptions)
@@ -133,12 +112,13 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void ScoreChangeRewritesTheDataOutputFile()
         {
-            string TheFile = Path.Combine(m_sFolder, "output.txt");
             var TheScoreboard = StartWith(TheOptions =>
             {
                 TheOptions.DataOutput.Enabled.Value = true;
-                TheOptions.DataOutput.FileName.Value = TheFile;
+                // The application data folder is the session's folder while it starts.
+                TheOptions.DataOutput.FileName.Value = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "output.txt");
             });
+            string TheFile = Path.Combine(m_oSession.Folder, "output.txt");
             Assert.Contains("Team1Name=Lions", File.ReadAllLines(TheFile));
             Assert.Contains("Team1Score=0", File.ReadAllLines(TheFile));
 
@@ -150,7 +130,7 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void MissingLogoFilePutsANoticeInTheLog()
         {
-            string TheLogo = Path.Combine(m_sFolder, "missing-logo.png");
+            string TheLogo = Path.Combine(Path.GetTempPath(), "missing-logo-" + Guid.NewGuid().ToString("N") + ".png");
             var TheScoreboard = StartWith(TheOptions => TheOptions.Team1.Logo.Value = TheLogo);
 
             Assert.Contains(TheScoreboard.NoticeLogger.Notices, TheNotice => TheNotice.Text.Contains(TheLogo));

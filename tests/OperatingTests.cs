@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -31,11 +30,6 @@ namespace Multisport_Scoreboard_Pro.Tests
 
         #region "Helpers"
 
-        private static void Pump(int TheMilliseconds)
-        {
-            ScoreboardSession.Pump(TheMilliseconds);
-        }
-
         /// <summary>
         /// Changes the options the way the options dialog does: on a copy put in force.
         /// </summary>
@@ -60,26 +54,16 @@ namespace Multisport_Scoreboard_Pro.Tests
         }
 
         /// <summary>
-        /// Presses TheKey while a timer closes the dialog of type T it opens; true if it opened.
+        /// Presses TheKey while the dialogs it opens are closed; true if one was of type T.
         /// </summary>
         private bool KeyDownOpensDialog<T>(Keys TheKey) where T : Form
         {
             bool Opened = false;
-            using (var TheTimer = new System.Windows.Forms.Timer())
+            ScoreboardSession.AnswerDialogsDuring(() => Assert.True(KeyDown(TheKey)), (Form TheDialog) =>
             {
-                TheTimer.Interval = 100;
-                TheTimer.Tick += (object sender, EventArgs e) =>
-                {
-                    foreach (var TheDialog in Application.OpenForms.OfType<T>().ToList())
-                    {
-                        Opened = true;
-                        TheDialog.Close();
-                    }
-                };
-                TheTimer.Start();
-                Assert.True(KeyDown(TheKey));
-                TheTimer.Stop();
-            }
+                Opened = Opened || TheDialog is T;
+                TheDialog.Close();
+            });
             return Opened;
         }
 
@@ -196,31 +180,13 @@ namespace Multisport_Scoreboard_Pro.Tests
             Assert.False(KeyDown(Keys.F12));
         }
 
+        /// <summary>
+        /// The slots' keys and the control screen's buttons run the score changes; here only how
+        /// an amount and a time are shown.
+        /// </summary>
         [Fact]
-        public void ScoreChangeAddsItsSlotAmountToTheRightTeam()
+        public void ChangeAmountsAndTimesShowAsTheScreensShowThem()
         {
-            ChangeOptions((ScoreboardOptions TheNewOptions) =>
-            {
-                TheNewOptions.ScoreChange1Value.Value = 7;
-                TheNewOptions.ScoreChange2Value.Value = 4;
-                TheNewOptions.ScoreChange3Value.Value = 6;
-                TheNewOptions.ScoreChange4Value.Value = 2;
-                TheNewOptions.ScoreChange5Value.Value = -3;
-            });
-            var TheScoreboard = m_oScoreboard;
-            var TheTeam1Changes = new List<Action<MultisportScoreboardPro>> { UIHelper.Team1ScoreChangeValue1, UIHelper.Team1ScoreChangeValue2, UIHelper.Team1ScoreChangeValue3, UIHelper.Team1ScoreChangeValue4, UIHelper.Team1ScoreChangeValue5 };
-            var TheTeam2Changes = new List<Action<MultisportScoreboardPro>> { UIHelper.Team2ScoreChangeValue1, UIHelper.Team2ScoreChangeValue2, UIHelper.Team2ScoreChangeValue3, UIHelper.Team2ScoreChangeValue4, UIHelper.Team2ScoreChangeValue5 };
-            var TheAmounts = new long[] { 7, 4, 6, 2, -3 };
-            for (int i = 0; i < 5; i++)
-            {
-                long TheTeam1 = TheScoreboard.Team1Score.Value, TheTeam2 = TheScoreboard.Team2Score.Value;
-                TheTeam1Changes[i](TheScoreboard);
-                Assert.Equal(TheTeam1 + TheAmounts[i], TheScoreboard.Team1Score.Value);
-                Assert.Equal(TheTeam2, TheScoreboard.Team2Score.Value);
-                TheTeam2Changes[i](TheScoreboard);
-                Assert.Equal(TheTeam2 + TheAmounts[i], TheScoreboard.Team2Score.Value);
-                Assert.Equal(TheTeam1 + TheAmounts[i], TheScoreboard.Team1Score.Value);
-            }
             Assert.Equal("+7", UIHelper.IntegerToChangeAmountDisplay(7, false));
             Assert.Equal("- 3", UIHelper.IntegerToChangeAmountDisplay(-3, true));
             Assert.Equal("1:00", UIHelper.FormatTimeAsMinutesAndSeconds(TimeSpan.FromMinutes(1)));
@@ -250,17 +216,17 @@ namespace Multisport_Scoreboard_Pro.Tests
                 // The same key again within the delay is a duplicate
                 TheDebounce.KeyDown(Keys.F9);
                 TheDebounce.KeyUp(Keys.F9);
-                Pump(100);
+                ScoreboardSession.Pump(100);
                 Assert.Equal(0L, TheScoreboard.Team1Fouls.Value);
 
                 // After the delay the foul counts, once
-                Pump(700);
+                ScoreboardSession.Pump(700);
                 Assert.Equal(1L, TheScoreboard.Team1Fouls.Value);
 
                 // A held key doesn't repeat until it is released
                 TheDebounce.KeyDown(Keys.F9);
                 TheDebounce.KeyDown(Keys.F9);
-                Pump(700);
+                ScoreboardSession.Pump(700);
                 Assert.Equal(2L, TheScoreboard.Team1Fouls.Value);
             }
         }
@@ -274,12 +240,12 @@ namespace Multisport_Scoreboard_Pro.Tests
             Assert.Equal(Keys.None, TheOptions.KeyPeriodClockStop.Value);
             Assert.True(KeyDown(TheOptions.KeyPeriodClockStart.Value));
             Assert.True(TheScoreboard.PeriodTime.Running);
-            Pump(1100);
+            ScoreboardSession.Pump(1100);
             Assert.True(KeyDown(TheOptions.KeyPeriodClockStart.Value));
             Assert.False(TheScoreboard.PeriodTime.Running);
             var TheStoppedTime = TheScoreboard.PeriodTime.Time;
             Assert.True(TheStoppedTime < TheOptions.TimePeriodLength.Value);
-            Pump(300);
+            ScoreboardSession.Pump(300);
             Assert.Equal(TheStoppedTime, TheScoreboard.PeriodTime.Time);
             Assert.True(KeyDown(TheOptions.KeyPeriodClockReset.Value));
             Assert.Equal(TheOptions.TimePeriodLength.Value, TheScoreboard.PeriodTime.Time);
@@ -292,7 +258,7 @@ namespace Multisport_Scoreboard_Pro.Tests
             ChangeOptions((ScoreboardOptions TheNewOptions) => TheNewOptions.TimeTimeout1.Value = TimeSpan.FromSeconds(1));
             var TheScoreboard = m_oScoreboard;
             TheScoreboard.PeriodClockStart();
-            Pump(300);
+            ScoreboardSession.Pump(300);
             TheScoreboard.Timeout1Toggle();
             var ThePeriodTime = TheScoreboard.PeriodTime.Time;
             Assert.False(TheScoreboard.PeriodTime.Running);
@@ -316,7 +282,7 @@ namespace Multisport_Scoreboard_Pro.Tests
             TheScoreboard.PeriodController.SetValue(3L);
             TheScoreboard.GamePossessionSet(Possession.PossessionEnum.Team2);
             TheScoreboard.PeriodClockStart();
-            Pump(1100);
+            ScoreboardSession.Pump(1100);
             TheScoreboard.Timeout1Toggle();
 
             // The default key, with its confirmation answered Yes

@@ -6,8 +6,8 @@ using Xunit;
 namespace Multisport_Scoreboard_Pro.Tests
 {
     /// <summary>
-    /// The options model: saving and loading a tree, the key clash and disallowed key rules,
-    /// defaults and change events.
+    /// The options model: saving and loading a tree, the key clash rule and change events (the
+    /// options dialog's tests take the disallowed keys and the resets).
     /// </summary>
     public class OptionsModelTests
     {
@@ -49,26 +49,6 @@ namespace Multisport_Scoreboard_Pro.Tests
             Assert.Same(TheOptions.KeyTeam2ScorePlus1, TheOptions.KeyTeam1ScorePlus1.GetKeyOptionUsingKeyExcludingSelf(Keys.X));
             Assert.Same(TheQueue.TriggerKey, TheOptions.KeyTeam1ScorePlus1.GetKeyOptionUsingKeyExcludingSelf(Keys.Y));
             Assert.Null(TheOptions.KeyTeam2ScorePlus1.GetKeyOptionUsingKeyExcludingSelf(Keys.X));
-        }
-
-        [Fact]
-        public void DisallowedKey_IsReported()
-        {
-            var TheOptions = new ScoreboardOptions();
-
-            Assert.True(TheOptions.KeyPeriodClockStart.IsKeyDisallowed(Keys.F1));
-            Assert.False(TheOptions.KeyPeriodClockStart.IsKeyDisallowed(Keys.X));
-        }
-
-        [Fact]
-        public void Reset_GivesTheDefault()
-        {
-            var TheOption = new StringOption("Home");
-            TheOption.Value = "Away";
-
-            TheOption.ResetToDefault();
-
-            Assert.Equal("Home", TheOption.Value);
         }
 
         [Fact]

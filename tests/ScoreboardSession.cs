@@ -17,9 +17,10 @@ namespace Multisport_Scoreboard_Pro.Tests
 
         /// <summary>
         /// WriteOptions, when given, changes the options that are saved in the folder before the
-        /// scoreboard starts (the intro screen is always turned off).
+        /// scoreboard starts (the intro screen is always turned off); WriteInteractiveOptions, when
+        /// given, changes the interactive options saved beside them.
         /// </summary>
-        public ScoreboardSession(Action<ScoreboardOptions> WriteOptions = null)
+        public ScoreboardSession(Action<ScoreboardOptions> WriteOptions = null, Action<InteractiveOptions> WriteInteractiveOptions = null)
         {
             Folder = Path.Combine(Path.GetTempPath(), "ScoreboardSession_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
@@ -32,6 +33,12 @@ namespace Multisport_Scoreboard_Pro.Tests
             TheOptions.ShowIntroScreenAtStartup.Value = false;
             WriteOptions?.Invoke(TheOptions);
             TheOptions.SaveToFile(OptionsFile);
+            if (WriteInteractiveOptions != null)
+            {
+                var TheInteractiveOptions = new InteractiveOptions();
+                WriteInteractiveOptions(TheInteractiveOptions);
+                TheInteractiveOptions.SaveToFile(Path.Combine(Folder, "MultisportScoreboardPro", "InteractiveOptions.xml"));
+            }
             Scoreboard = new MultisportScoreboardPro();
         }
 

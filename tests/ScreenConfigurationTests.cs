@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MD.NetworkScoreboard;
@@ -10,79 +9,23 @@ using Xunit;
 namespace Multisport_Scoreboard_Pro.Tests
 {
     /// <summary>
-    /// The profile's screens and the options dialog's Screen Configuration tab. Each test has its
-    /// own application data folder (Mono takes it from XDG_CONFIG_HOME).
+    /// The profile's screens and the options dialog's Screen Configuration tab, on a scoreboard
+    /// created the way Program.Main creates it.
     /// </summary>
     public class ScreenConfigurationTests : IDisposable
     {
-        private readonly string m_TempFolder;
-        private readonly string m_OldConfigHome;
+        private readonly ScoreboardSession m_oSession;
         private readonly MultisportScoreboardPro m_oScoreboard;
 
         public ScreenConfigurationTests()
         {
-            m_TempFolder = Path.Combine(Path.GetTempPath(), "ScreenConfigurationTests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_TempFolder);
-            m_OldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_TempFolder);
-            m_oScoreboard = new MultisportScoreboardPro();
+            m_oSession = new ScoreboardSession();
+            m_oScoreboard = m_oSession.Scoreboard;
         }
 
         public void Dispose()
         {
-            foreach (var TheForm in Application.OpenForms.OfType<frmOptions>().ToList())
-            {
-                TheForm.Close();
-            }
-            bool Cancel = false;
-            m_oScoreboard.FormClosing(ref Cancel, false);
-            Pump(() => Application.OpenForms.Count == 0, 3000);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_OldConfigHome);
-            Directory.Delete(m_TempFolder, true);
-        }
-
-        private static void Pump(Func<bool> TheCondition, int TheMilliseconds)
-        {
-            DateTime TheEnd = DateTime.Now.AddMilliseconds(TheMilliseconds);
-            while (!TheCondition() && DateTime.Now < TheEnd)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        /// <summary>
-        /// A timer that, once a form of the given kind is open, hands it to the action.
-        /// </summary>
-        private static Timer AnswerForm(Func<Form, bool> TheMatch, Action<Form> TheAnswer)
-        {
-            var TheTimer = new Timer();
-            TheTimer.Interval = 100;
-            TheTimer.Tick += (sender, e) =>
-            {
-                var TheForm = Application.OpenForms.Cast<Form>().FirstOrDefault(TheMatch);
-                if (TheForm != null)
-                {
-                    TheAnswer(TheForm);
-                }
-            };
-            TheTimer.Start();
-            return TheTimer;
-        }
-
-        private static IEnumerable<T> FindControls<T>(Control TheParent) where T : Control
-        {
-            foreach (Control TheChild in TheParent.Controls)
-            {
-                if (TheChild is T TheMatch)
-                {
-                    yield return TheMatch;
-                }
-                foreach (var TheFound in FindControls<T>(TheChild))
-                {
-                    yield return TheFound;
-                }
-            }
+            m_oSession.Dispose();
         }
 
         private frmOptions ShowOptions()
@@ -120,18 +63,15 @@ namespace Multisport_Scoreboard_Pro.Tests
         public void ControlScreensOn_IsRefusedByTheLicence_AndStaysOff()
         {
             var TheOptionsForm = ShowOptions();
-            var chkControl = FindControls<CheckBox>(TheOptionsForm.pssScreens).Single(TheBox => TheBox.Text == m_oScoreboard.ControlScreenTypeGroup.Name);
+            var chkControl = ScoreboardSession.AllControls(TheOptionsForm.pssScreens).OfType<CheckBox>().Single(TheBox => TheBox.Text == m_oScoreboard.ControlScreenTypeGroup.Name);
             Assert.False(chkControl.Checked);
             var TheAnswered = new List<string>();
 
-            using (AnswerForm(TheForm => TheForm.GetType().Name.Contains("MessageBox"), TheForm =>
+            ScoreboardSession.AnswerDialogsDuring(() => chkControl.Checked = true, TheForm =>
             {
                 TheAnswered.Add(TheForm.Text);
                 TheForm.Close();
-            }))
-            {
-                chkControl.Checked = true;
-            }
+            });
 
             Assert.Equal(new[] { "Licence Required" }, TheAnswered);
             Assert.False(chkControl.Checked);
@@ -147,15 +87,12 @@ namespace Multisport_Scoreboard_Pro.Tests
             TheScreen.CurrentBounds.Value = TheBounds;
             var TheOptionsForm = ShowOptions();
 
-            FindControls<ComboBox>(TheOptionsForm.pssScreens).First().SelectedItem = "Full Screen";
-            using (AnswerForm(TheForm => TheForm is SizePositionWizard, TheForm =>
+            ScoreboardSession.AllControls(TheOptionsForm.pssScreens).OfType<ComboBox>().First().SelectedItem = "Full Screen";
+            Assert.Equal(1, ScoreboardSession.AnswerDialogsDuring(() => ScoreboardSession.AllControls(TheOptionsForm.pssScreens).OfType<Button>().First(TheButton => TheButton.Text == "Size and Position...").PerformClick(), TheForm =>
             {
                 TheForm.Bounds = new Rectangle(30, 40, 500, 400);
                 TheForm.AcceptButton.PerformClick();
-            }))
-            {
-                FindControls<Button>(TheOptionsForm.pssScreens).First(TheButton => TheButton.Text == "Size and Position...").PerformClick();
-            }
+            }));
             Assert.True(TheScreen.IsFullScreen.Value);
             Assert.Equal(new Rectangle(30, 40, 500, 400), TheScreen.CurrentBounds.Value);
 

@@ -76,15 +76,15 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void LoadFromRegistry_ReadsStoredValues()
         {
-            Interaction.SaveSetting(cProgramName, "Keys", "StartStopClock", ((int)Keys.T).ToString());
-            Interaction.SaveSetting(cProgramName, "Keys", "Video1", ((int)Keys.F5).ToString());
-            Interaction.SaveSetting(cProgramName, "Colors", "FormBackground", Color.Navy.ToArgb().ToString());
-            Interaction.SaveSetting(cProgramName, "Text", "TeamNameHome", "Lions");
-            Interaction.SaveSetting(cProgramName, "Pictures", "TeamLogoHome", "/pictures/lions.png");
-            Interaction.SaveSetting(cProgramName, "Media", "Video1", "/videos/goal.avi");
-            Interaction.SaveSetting(cProgramName, "Times", "PeriodLength", new TimeSpan(0, 12, 30).ToString());
-            Interaction.SaveSetting(cProgramName, "ClockDirections", "PeriodDirection", "0");
-            Interaction.SaveSetting(cProgramName, "DigitTypes", "DigitType", "1");
+            SaveKey(cProgramName, "StartStopClock", Keys.T);
+            SaveKey(cProgramName, "Video1", Keys.F5);
+            SaveColor(cProgramName, "FormBackground", Color.Navy);
+            Save(cProgramName, "Text", "TeamNameHome", "Lions");
+            Save(cProgramName, "Pictures", "TeamLogoHome", "/pictures/lions.png");
+            Save(cProgramName, "Media", "Video1", "/videos/goal.avi");
+            Save(cProgramName, "Times", "PeriodLength", new TimeSpan(0, 12, 30));
+            Save(cProgramName, "ClockDirections", "PeriodDirection", "0");
+            Save(cProgramName, "DigitTypes", "DigitType", "1");
 
             OptionStore TheStore = NewStore();
             TheStore.LoadFromRegistry(cProgramName);
@@ -112,10 +112,10 @@ namespace Multisport_Scoreboard_Pro.Tests
             Assert.Equal(new TimeSpan(0, 20, 0), NothingStored.get_Time("PeriodLength"));
 
             // Another entry stored, and text that doesn't read as its kind: the defaults stay.
-            Interaction.SaveSetting(cProgramName, "Text", "Title", "Field Name");
-            Interaction.SaveSetting(cProgramName, "Colors", "FormBackground", "green");
-            Interaction.SaveSetting(cProgramName, "Times", "PeriodLength", "twenty");
-            Interaction.SaveSetting(cProgramName, "DigitTypes", "DigitType", "7");
+            Save(cProgramName, "Text", "Title", "Field Name");
+            Save(cProgramName, "Colors", "FormBackground", "green");
+            Save(cProgramName, "Times", "PeriodLength", "twenty");
+            Save(cProgramName, "DigitTypes", "DigitType", "7");
             OptionStore PartlyStored = NewStore();
             PartlyStored.LoadFromRegistry(cProgramName);
             Assert.Equal(Keys.S, PartlyStored["StartStopClock"]);
@@ -129,7 +129,7 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void LoadFromRegistry_RefusesDisallowedKeys()
         {
-            Interaction.SaveSetting(cProgramName, "Keys", "StartStopClock", ((int)Keys.Left).ToString());
+            SaveKey(cProgramName, "StartStopClock", Keys.Left);
 
             OptionStore TheStore = NewStore();
             TheStore.KeyAdd("PossessionLeft", Keys.Left);
@@ -138,7 +138,8 @@ namespace Multisport_Scoreboard_Pro.Tests
             Assert.Equal(Keys.S, TheStore["StartStopClock"]);
             Assert.Equal(Keys.None, TheStore["PossessionLeft"]);
         }
-            #region "Upgraders"
+
+        #region "Upgraders"
 
         private const string cFutsal = "Futsal Scoreboard Pro";
         private const string cMultisport = "Multisport Scoreboard Standard";

@@ -20,48 +20,23 @@ namespace Multisport_Scoreboard_Pro.Tests
     /// </summary>
     public class VideoWebRemoteTests : IDisposable
     {
-        private readonly string m_TempFolder;
-        private readonly string m_OldConfigHome;
-        private MultisportScoreboardPro m_oScoreboard;
-
-        public VideoWebRemoteTests()
-        {
-            m_TempFolder = Path.Combine(Path.GetTempPath(), "VideoWebRemoteTests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_TempFolder);
-            // Mono's application data folder follows XDG_CONFIG_HOME.
-            m_OldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_TempFolder);
-        }
+        private ScoreboardSession m_oSession;
 
         public void Dispose()
         {
-            if (m_oScoreboard != null)
-            {
-                m_oScoreboard.InteractiveOptions.WebRemoteOptions.Running.Value = false;
-                m_oScoreboard.WebRemoteServerManager.MakeServerUseOptions();
-                m_oScoreboard.VideoPlayerController.Stop();
-            }
-            foreach (Form TheForm in Application.OpenForms.Cast<Form>().ToList())
-            {
-                TheForm.Dispose();
-            }
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_OldConfigHome);
-            Directory.Delete(m_TempFolder, true);
+            m_oSession?.Dispose();
         }
 
         #region "Helpers"
 
         /// <summary>
-        /// Writes the options files, then starts the scoreboard as Program.Main does.
+        /// Starts the scoreboard as Program.Main does, with the options files that TheSetOptions
+        /// and TheSetInteractiveOptions, when given, write first.
         /// </summary>
-        private MultisportScoreboardPro StartScoreboard(ScoreboardOptions TheOptions, InteractiveOptions TheInteractiveOptions)
+        private MultisportScoreboardPro StartScoreboard(Action<ScoreboardOptions> TheSetOptions = null, Action<InteractiveOptions> TheSetInteractiveOptions = null)
         {
-            string TheFolder = Path.Combine(m_TempFolder, "MultisportScoreboardPro");
-            TheOptions.ShowIntroScreenAtStartup.Value = false;
-            TheOptions.SaveToFile(Path.Combine(TheFolder, "Options.xml"));
-            TheInteractiveOptions.SaveToFile(Path.Combine(TheFolder, "InteractiveOptions.xml"));
-            m_oScoreboard = new MultisportScoreboardPro();
-            return m_oScoreboard;
+            m_oSession = new ScoreboardSession(TheSetOptions, TheSetInteractiveOptions);
+            return m_oSession.Scoreboard;
         }
 
         private static VideoPlayerOptionVideoQueue AddQueue(ScoreboardOptions TheOptions, string TheName, Keys TheTriggerKey, params string[] TheFiles)
@@ -165,10 +140,11 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void QueueOfThreeVideosPlaysThemInOrderOnceEachThenStops()
         {
-            var TheOptions = new ScoreboardOptions();
-            TheOptions.VideosEnabled.Value = true;
-            AddQueue(TheOptions, "Goal", Keys.F5, "/videos/a.avi", "/videos/b.avi", "/videos/c.avi");
-            var TheScoreboard = StartScoreboard(TheOptions, new InteractiveOptions());
+            var TheScoreboard = StartScoreboard(TheOptions =>
+            {
+                TheOptions.VideosEnabled.Value = true;
+                AddQueue(TheOptions, "Goal", Keys.F5, "/videos/a.avi", "/videos/b.avi", "/videos/c.avi");
+            });
             var TheController = TheScoreboard.VideoPlayerController;
 
             Assert.True(TheController.PlayQueue("Goal"));
@@ -181,14 +157,15 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void NextVideoStartAndRandomOrderGiveTheirOrders()
         {
-            var TheOptions = new ScoreboardOptions();
-            TheOptions.VideosEnabled.Value = true;
-            var TheNextQueue = AddQueue(TheOptions, "Next", Keys.None, "a", "b", "c");
-            TheNextQueue.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.OneVideo;
-            TheNextQueue.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.NextVideo;
-            var TheRandomQueue = AddQueue(TheOptions, "Random", Keys.None, "x", "y", "z");
-            TheRandomQueue.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.Random;
-            var TheController = StartScoreboard(TheOptions, new InteractiveOptions()).VideoPlayerController;
+            var TheController = StartScoreboard(TheOptions =>
+            {
+                TheOptions.VideosEnabled.Value = true;
+                var TheNextQueue = AddQueue(TheOptions, "Next", Keys.None, "a", "b", "c");
+                TheNextQueue.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.OneVideo;
+                TheNextQueue.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.NextVideo;
+                var TheRandomQueue = AddQueue(TheOptions, "Random", Keys.None, "x", "y", "z");
+                TheRandomQueue.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.Random;
+            }).VideoPlayerController;
 
             // One video a time, each play starting after the one played last.
             var ThePlayed = new List<string>();
@@ -208,10 +185,11 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void TriggerKeyPlaysItsQueueOnlyWhileVideosAreEnabled()
         {
-            var TheOptions = new ScoreboardOptions();
-            TheOptions.VideosEnabled.Value = false;
-            AddQueue(TheOptions, "Goal", Keys.F5, "/videos/goal.avi");
-            var TheScoreboard = StartScoreboard(TheOptions, new InteractiveOptions());
+            var TheScoreboard = StartScoreboard(TheOptions =>
+            {
+                TheOptions.VideosEnabled.Value = false;
+                AddQueue(TheOptions, "Goal", Keys.F5, "/videos/goal.avi");
+            });
             var TheController = TheScoreboard.VideoPlayerController;
 
             // The screens' key path.
@@ -235,11 +213,12 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void RunningRemoteScoreActionChangesTheScore()
         {
-            var TheInteractiveOptions = new InteractiveOptions();
-            TheInteractiveOptions.WebRemoteOptions.PortAuto.Value = true;
-            TheInteractiveOptions.WebRemoteOptions.PortAutoPreferred.Value = 18080;
-            TheInteractiveOptions.WebRemoteOptions.Running.Value = true;
-            var TheScoreboard = StartScoreboard(new ScoreboardOptions(), TheInteractiveOptions);
+            var TheScoreboard = StartScoreboard(null, TheInteractiveOptions =>
+            {
+                TheInteractiveOptions.WebRemoteOptions.PortAuto.Value = true;
+                TheInteractiveOptions.WebRemoteOptions.PortAutoPreferred.Value = 18080;
+                TheInteractiveOptions.WebRemoteOptions.Running.Value = true;
+            });
             var TheEndPoint = TheScoreboard.WebRemoteServerManager.LocalEndPoint;
             Assert.NotNull(TheEndPoint);
             Assert.Equal(IPAddress.Loopback, TheEndPoint.Address);
@@ -258,7 +237,7 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void WrongPasswordIsRefused()
         {
-            var TheScoreboard = StartScoreboard(new ScoreboardOptions(), new InteractiveOptions());
+            var TheScoreboard = StartScoreboard();
             var TheWebOptions = TheScoreboard.InteractiveOptions.WebRemoteOptions;
             TheWebOptions.PortAutoPreferred.Value = 18180;
             TheWebOptions.Username.Value = "referee";
@@ -280,7 +259,7 @@ namespace Multisport_Scoreboard_Pro.Tests
         [Fact]
         public void TurningRunningOffStopsTheServer()
         {
-            var TheScoreboard = StartScoreboard(new ScoreboardOptions(), new InteractiveOptions());
+            var TheScoreboard = StartScoreboard();
             var TheWebOptions = TheScoreboard.InteractiveOptions.WebRemoteOptions;
             TheWebOptions.PortAuto.Value = false;
             TheWebOptions.Port.Value = 18280;

@@ -5,7 +5,8 @@ using System.Collections.ObjectModel;
 namespace Microsoft.VisualBasic.PowerPacks
 {
     /// <summary>
-    /// The shapes of a ShapeContainer; adding a shape makes the container its parent.
+    /// The shapes of a ShapeContainer; adding a shape makes the container its parent. The designer
+    /// code only adds shapes.
     /// </summary>
     public class ShapeCollection : Collection<Shape>
     {
@@ -28,31 +29,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         {
             base.InsertItem(index, item);
             item.Parent = m_oOwner;
-            m_oOwner.Invalidate();
-        }
-
-        protected override void SetItem(int index, Shape item)
-        {
-            this[index].Parent = null;
-            base.SetItem(index, item);
-            item.Parent = m_oOwner;
-            m_oOwner.Invalidate();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Parent = null;
-            base.RemoveItem(index);
-            m_oOwner.Invalidate();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (var TheShape in this)
-            {
-                TheShape.Parent = null;
-            }
-            base.ClearItems();
             m_oOwner.Invalidate();
         }
     }

@@ -28,6 +28,8 @@ namespace VideoRenderer
         #region "Fields"
 
         private Label m_oFileNameLabel;
+
+        // The file that plays, or null when nothing plays.
         private string m_sVideoFile;
 
         #endregion
@@ -50,20 +52,6 @@ namespace VideoRenderer
             m_oFileNameLabel.Click += Renderer_Click;
             Controls.Add(m_oFileNameLabel);
             Click += Renderer_Click;
-        }
-
-        #endregion
-        #region "Properties"
-
-        /// <summary>
-        /// The file that plays, or null when nothing plays.
-        /// </summary>
-        public string VideoFile
-        {
-            get
-            {
-                return m_sVideoFile;
-            }
         }
 
         #endregion

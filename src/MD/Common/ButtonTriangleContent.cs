@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace MD.Common
@@ -91,31 +90,7 @@ namespace MD.Common
                 return;
             }
             var TheBounds = new Rectangle((ClientSize.Width - TheWidth) / 2, (ClientSize.Height - TheHeight) / 2, TheWidth, TheHeight);
-            Point[] ThePoints;
-            if (m_TriangleDirection == TriangleDirectionEnum.Left)
-            {
-                ThePoints = new Point[] { new Point(TheBounds.Left, TheBounds.Top + TheBounds.Height / 2), new Point(TheBounds.Right, TheBounds.Top), new Point(TheBounds.Right, TheBounds.Bottom) };
-            }
-            else
-            {
-                ThePoints = new Point[] { new Point(TheBounds.Right, TheBounds.Top + TheBounds.Height / 2), new Point(TheBounds.Left, TheBounds.Top), new Point(TheBounds.Left, TheBounds.Bottom) };
-            }
-            pevent.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            if (ForeColor.A != 0)
-            {
-                using (var TheBrush = new SolidBrush(ForeColor))
-                {
-                    pevent.Graphics.FillPolygon(TheBrush, ThePoints);
-                }
-            }
-            if (m_BorderWidth > 0 && m_BorderColor.A != 0)
-            {
-                using (var ThePen = new Pen(m_BorderColor, m_BorderWidth))
-                {
-                    ThePen.LineJoin = LineJoin.Round;
-                    pevent.Graphics.DrawPolygon(ThePen, ThePoints);
-                }
-            }
+            TriangleShape.DrawTriangle(pevent.Graphics, TheBounds, m_TriangleDirection == TriangleDirectionEnum.Left, ForeColor, m_BorderColor, m_BorderWidth);
         }
 
         #endregion

@@ -41,24 +41,15 @@ namespace MD.Common
         }
 
         /// <summary>
-        /// Sets the digit type of every LED display (each control with a DigitType property)
-        /// inside TheContainer, at any depth, except those in TheExceptions (which may be null).
+        /// Sets the digit type of every LED display inside TheContainer, at any depth, except
+        /// those in TheExceptions (which may be null).
         /// </summary>
         public static void SetDigitType(Control TheContainer, LEDTypeEnum TheDigitType, ref Collection TheExceptions)
         {
-            foreach (Control TheControl in TheContainer.Controls)
-            {
-                if (IsException(TheControl, TheExceptions))
-                {
-                    continue;
-                }
-                var TheProperty = TheControl.GetType().GetProperty("DigitType", BindingFlags.Public | BindingFlags.Instance);
-                if (TheProperty != null && TheProperty.PropertyType == typeof(LEDTypeEnum) && TheProperty.CanWrite)
-                {
-                    TheProperty.SetValue(TheControl, TheDigitType, null);
-                }
-                SetDigitType(TheControl, TheDigitType, ref TheExceptions);
-            }
+            Type TheControlType = typeof(LEDBase);
+            string ThePropertyName = nameof(LEDBase.DigitType);
+            object ThePropertyValue = TheDigitType;
+            SetProperty(ref TheContainer, ref TheControlType, ref ThePropertyName, ref ThePropertyValue, ref TheExceptions);
         }
 
         private static bool IsException(Control TheControl, Collection TheExceptions)

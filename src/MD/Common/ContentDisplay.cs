@@ -14,11 +14,6 @@ namespace MD.Common
     /// </summary>
     public class ContentDisplay : Control
     {
-        // The range and step of the message sizes tried, in points.
-        private const float MIN_SIZE = 1f;
-        private const float MAX_SIZE = 1000f;
-        private const float SIZE_STEP = 0.25f;
-
         private ContentDisplayOption m_oOptions;
         private Font m_oMessageFont;
         private bool m_AllowMessageWordWrap;
@@ -148,7 +143,6 @@ namespace MD.Common
             catch (Exception)
             {
                 // Not a picture: nothing is shown.
-                m_oPicture = null;
             }
         }
 
@@ -185,40 +179,24 @@ namespace MD.Common
                 return;
             }
             var TheFlags = GetMessageFlags();
-            // Binary search for the largest size, in steps of SIZE_STEP, at which the message fits.
-            int TheLow = 0;
-            int TheHigh = (int)((MAX_SIZE - MIN_SIZE) / SIZE_STEP);
-            while (TheLow < TheHigh)
+            var TheProposed = m_AllowMessageWordWrap ? new Size(ClientSize.Width, int.MaxValue) : new Size(int.MaxValue, int.MaxValue);
+            float TheSize = TextAutoSize.LargestFittingSize((float TheTrySize) =>
             {
-                int TheMiddle = (TheLow + TheHigh + 1) / 2;
-                using (var TheTryFont = CreateMessageFont(MIN_SIZE + TheMiddle * SIZE_STEP))
+                using (var TheTryFont = TextAutoSize.FontOfSize(m_oMessageFont, TheTrySize))
                 {
-                    var TheProposed = m_AllowMessageWordWrap ? new Size(ClientSize.Width, int.MaxValue) : new Size(int.MaxValue, int.MaxValue);
                     var TheNeeded = TextRenderer.MeasureText(TheGraphics, TheMessage, TheTryFont, TheProposed, TheFlags);
-                    if (TheNeeded.Width <= ClientSize.Width && TheNeeded.Height <= ClientSize.Height)
-                    {
-                        TheLow = TheMiddle;
-                    }
-                    else
-                    {
-                        TheHigh = TheMiddle - 1;
-                    }
+                    return TheNeeded.Width <= ClientSize.Width && TheNeeded.Height <= ClientSize.Height;
                 }
-            }
-            using (var TheFont = CreateMessageFont(MIN_SIZE + TheLow * SIZE_STEP))
+            });
+            using (var TheFont = TextAutoSize.FontOfSize(m_oMessageFont, TheSize))
             {
                 TextRenderer.DrawText(TheGraphics, TheMessage, TheFont, ClientRectangle, ForeColor, TheFlags);
             }
         }
 
-        private Font CreateMessageFont(float TheSize)
-        {
-            return new Font(m_oMessageFont.FontFamily, TheSize, m_oMessageFont.Style, GraphicsUnit.Point, m_oMessageFont.GdiCharSet);
-        }
-
         private void DrawPicture(Graphics TheGraphics)
         {
-            if (m_oPicture == null || m_oPicture.Width <= 0 || m_oPicture.Height <= 0)
+            if (m_oPicture == null)
             {
                 return;
             }

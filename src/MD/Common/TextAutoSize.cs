@@ -35,13 +35,30 @@ namespace MD.Common
         /// </summary>
         public void RefreshFont()
         {
-            // Binary search over the sizes, in steps of SIZE_STEP.
+            float TheSize = LargestFittingSize(AllFit);
+            foreach (var TheControl in m_oControls)
+            {
+                var TheFont = TheControl.Font;
+                if (TheFont.SizeInPoints != TheSize || TheFont.Unit != GraphicsUnit.Point)
+                {
+                    TheControl.Font = FontOfSize(TheFont, TheSize);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The largest size in points, in steps of SIZE_STEP, for which TheFits holds (the
+        /// smallest size when none does). ContentDisplay fits its message here too.
+        /// </summary>
+        internal static float LargestFittingSize(Predicate<float> TheFits)
+        {
+            // Binary search over the sizes.
             int TheLow = 0;
             int TheHigh = (int)((MAX_SIZE - MIN_SIZE) / SIZE_STEP);
             while (TheLow < TheHigh)
             {
                 int TheMiddle = (TheLow + TheHigh + 1) / 2;
-                if (AllFit(MIN_SIZE + TheMiddle * SIZE_STEP))
+                if (TheFits(MIN_SIZE + TheMiddle * SIZE_STEP))
                 {
                     TheLow = TheMiddle;
                 }
@@ -50,15 +67,15 @@ namespace MD.Common
                     TheHigh = TheMiddle - 1;
                 }
             }
-            float TheSize = MIN_SIZE + TheLow * SIZE_STEP;
-            foreach (var TheControl in m_oControls)
-            {
-                var TheFont = TheControl.Font;
-                if (TheFont.SizeInPoints != TheSize || TheFont.Unit != GraphicsUnit.Point)
-                {
-                    TheControl.Font = new Font(TheFont.FontFamily, TheSize, TheFont.Style, GraphicsUnit.Point, TheFont.GdiCharSet);
-                }
-            }
+            return MIN_SIZE + TheLow * SIZE_STEP;
+        }
+
+        /// <summary>
+        /// TheFont's typeface and style at TheSize points.
+        /// </summary>
+        internal static Font FontOfSize(Font TheFont, float TheSize)
+        {
+            return new Font(TheFont.FontFamily, TheSize, TheFont.Style, GraphicsUnit.Point, TheFont.GdiCharSet);
         }
 
         private bool AllFit(float TheSize)
@@ -84,8 +101,7 @@ namespace MD.Common
             var TheFlags = TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding;
             TheFlags |= m_WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine;
             string TheText = string.IsNullOrEmpty(TheControl.Text) ? " " : TheControl.Text;
-            var TheOldFont = TheControl.Font;
-            using (var TheFont = new Font(TheOldFont.FontFamily, TheSize, TheOldFont.Style, GraphicsUnit.Point, TheOldFont.GdiCharSet))
+            using (var TheFont = FontOfSize(TheControl.Font, TheSize))
             {
                 var TheProposed = m_WordWrap ? new Size(TheBox.Width, int.MaxValue) : new Size(int.MaxValue, int.MaxValue);
                 var TheNeeded = TextRenderer.MeasureText(TheText, TheFont, TheProposed, TheFlags);

@@ -102,8 +102,18 @@ namespace MD.Common
                 float TheHalf = m_BorderWidth / 2f;
                 TheBounds = Rectangle.Round(new RectangleF(TheHalf, TheHalf, TheBounds.Width - m_BorderWidth, TheBounds.Height - m_BorderWidth));
             }
+            DrawTriangle(e.Graphics, TheBounds, m_TriangleDirection == TriangleDirectionEnum.Left, BackColor, m_BorderColor, m_BorderWidth);
+        }
+
+        /// <summary>
+        /// Draws a triangle across TheBounds pointing left (or right), filled with TheFillColor
+        /// and outlined in TheBorderColor, TheBorderWidth thick; a transparent colour or a width
+        /// of 0 leaves that part out. ButtonTriangleContent draws its triangle here too.
+        /// </summary>
+        internal static void DrawTriangle(Graphics TheGraphics, Rectangle TheBounds, bool PointsLeft, Color TheFillColor, Color TheBorderColor, int TheBorderWidth)
+        {
             Point[] ThePoints;
-            if (m_TriangleDirection == TriangleDirectionEnum.Left)
+            if (PointsLeft)
             {
                 ThePoints = new Point[] { new Point(TheBounds.Left, TheBounds.Top + TheBounds.Height / 2), new Point(TheBounds.Right, TheBounds.Top), new Point(TheBounds.Right, TheBounds.Bottom) };
             }
@@ -111,20 +121,20 @@ namespace MD.Common
             {
                 ThePoints = new Point[] { new Point(TheBounds.Right, TheBounds.Top + TheBounds.Height / 2), new Point(TheBounds.Left, TheBounds.Top), new Point(TheBounds.Left, TheBounds.Bottom) };
             }
-            e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            if (BackColor.A != 0)
+            TheGraphics.SmoothingMode = SmoothingMode.AntiAlias;
+            if (TheFillColor.A != 0)
             {
-                using (var TheBrush = new SolidBrush(BackColor))
+                using (var TheBrush = new SolidBrush(TheFillColor))
                 {
-                    e.Graphics.FillPolygon(TheBrush, ThePoints);
+                    TheGraphics.FillPolygon(TheBrush, ThePoints);
                 }
             }
-            if (m_BorderWidth > 0 && m_BorderColor.A != 0)
+            if (TheBorderWidth > 0 && TheBorderColor.A != 0)
             {
-                using (var ThePen = new Pen(m_BorderColor, m_BorderWidth))
+                using (var ThePen = new Pen(TheBorderColor, TheBorderWidth))
                 {
                     ThePen.LineJoin = LineJoin.Round;
-                    e.Graphics.DrawPolygon(ThePen, ThePoints);
+                    TheGraphics.DrawPolygon(ThePen, ThePoints);
                 }
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
+using MD.OptionsModular;
 
 namespace MD.HttpRemote2
 {
@@ -203,58 +204,46 @@ namespace MD.HttpRemote2
                 m_Loading = false;
                 return;
             }
-            m_oOptions.Running.Value = chkRunning.Checked;
-            OptionsEdited?.Invoke(this);
+            WriteOption(m_oOptions.Running, chkRunning.Checked);
         }
 
         private void chkPortAuto_CheckedChanged(object sender, EventArgs e)
         {
             UpdateForPortAuto();
-            if (m_Loading || m_oOptions == null)
-            {
-                return;
-            }
-            m_oOptions.PortAuto.Value = chkPortAuto.Checked;
-            OptionsEdited?.Invoke(this);
+            WriteOption(m_oOptions?.PortAuto, chkPortAuto.Checked);
         }
 
         private void nudPortAutoPreferred_ValueChanged(object sender, EventArgs e)
         {
-            if (m_Loading || m_oOptions == null)
-            {
-                return;
-            }
-            m_oOptions.PortAutoPreferred.Value = (int)nudPortAutoPreferred.Value;
-            OptionsEdited?.Invoke(this);
+            WriteOption(m_oOptions?.PortAutoPreferred, (int)nudPortAutoPreferred.Value);
         }
 
         private void nudPort_ValueChanged(object sender, EventArgs e)
         {
-            if (m_Loading || m_oOptions == null)
-            {
-                return;
-            }
-            m_oOptions.Port.Value = (int)nudPort.Value;
-            OptionsEdited?.Invoke(this);
+            WriteOption(m_oOptions?.Port, (int)nudPort.Value);
         }
 
         private void txtUsername_TextChanged(object sender, EventArgs e)
         {
-            if (m_Loading || m_oOptions == null)
-            {
-                return;
-            }
-            m_oOptions.Username.Value = txtUsername.Text;
-            OptionsEdited?.Invoke(this);
+            WriteOption(m_oOptions?.Username, txtUsername.Text);
         }
 
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
-            if (m_Loading || m_oOptions == null)
+            WriteOption(m_oOptions?.Password, txtPassword.Text);
+        }
+
+        /// <summary>
+        /// Writes the user's edit to TheOption (null while no options are shown) and raises
+        /// OptionsEdited; not while the controls are filled from the options.
+        /// </summary>
+        private void WriteOption<T>(BaseOptionValue<T> TheOption, T TheValue)
+        {
+            if (m_Loading || TheOption == null)
             {
                 return;
             }
-            m_oOptions.Password.Value = txtPassword.Text;
+            TheOption.Value = TheValue;
             OptionsEdited?.Invoke(this);
         }
 

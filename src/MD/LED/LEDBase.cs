@@ -33,7 +33,7 @@ namespace MD.LED
         private const float SEGMENT_THICKER_THICKNESS_RATIO = 0.27f;
 
         // Segments of each character, in the order a (top), b, c, d, e, f, g (middle).
-        private const string SEGMENTS_DIGITS = "1111110|0110000|1101101|1111001|0110011|1011011|1011111|1110000|1111111|1111011";
+        private static readonly string[] SEGMENTS_DIGITS = { "1111110", "0110000", "1101101", "1111001", "0110011", "1011011", "1011111", "1110000", "1111111", "1111011" };
         private const string SEGMENTS_MINUS = "0000001";
 
         private LEDTypeEnum m_lDigitType = LEDTypeEnum.Segments;
@@ -195,7 +195,7 @@ namespace MD.LED
             string TheSegments;
             if (TheChar >= '0' && TheChar <= '9')
             {
-                TheSegments = SEGMENTS_DIGITS.Split('|')[TheChar - '0'];
+                TheSegments = SEGMENTS_DIGITS[TheChar - '0'];
             }
             else if (TheChar == '-')
             {

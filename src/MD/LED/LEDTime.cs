@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -46,7 +45,7 @@ namespace MD.LED
             }
             set
             {
-                m_Parts = value ?? new long[0];
+                m_Parts = value;
                 Invalidate();
             }
         }
@@ -134,8 +133,8 @@ namespace MD.LED
             {
                 TheNaturalWidth += (DigitCountFor(ThePart) - 1) * Spacing;
             }
-            TheNaturalWidth += Math.Max(0, m_Parts.Length - 1) * (2 * m_PaddingSeparator + TheSeparatorWidth);
-            if (m_Parts.Length == 0 || !ScaleToClient(e.Graphics, TheNaturalWidth))
+            TheNaturalWidth += (m_Parts.Length - 1) * (2 * m_PaddingSeparator + TheSeparatorWidth);
+            if (!ScaleToClient(e.Graphics, TheNaturalWidth))
             {
                 return;
             }

@@ -505,7 +505,7 @@ namespace MD.NetworkScoreboard
 
         private void Coordinates_ValueChanged(ProfileScreen TheScreen, List<NumericUpDown> TheNumbers)
         {
-            if (m_Refreshing || TheNumbers.Count < 4)
+            if (m_Refreshing)
             {
                 return;
             }

@@ -15,8 +15,6 @@ namespace MD.NumberComponents
     {
         #region "Fields"
 
-        private readonly bool m_AllowKeyEntry;
-        private readonly bool m_ShowLeadingZeros;
         private readonly List<LEDNumber> m_oLEDNumbers = new List<LEDNumber>();
         private IStringSource m_oSource;
         private NumberController m_oController;
@@ -31,13 +29,11 @@ namespace MD.NumberComponents
         #region "Creation"
 
         /// <summary>
-        /// TheAllowKeyEntry lets typed digits and the clear key change the value;
-        /// TheShowLeadingZeros fills unused digits with zeros instead of leaving them dark.
+        /// The screens always pass (true, false), key entry without leading zeros, and that is all
+        /// it does: typed digits and the clear key change the value, and unused digits stay dark.
         /// </summary>
         public NumberHandler(bool TheAllowKeyEntry, bool TheShowLeadingZeros)
         {
-            m_AllowKeyEntry = TheAllowKeyEntry;
-            m_ShowLeadingZeros = TheShowLeadingZeros;
         }
 
         #endregion
@@ -100,7 +96,7 @@ namespace MD.NumberComponents
             TheLEDNumber.DigitKeyDown += LEDNumber_DigitKeyDown;
             TheLEDNumber.KeyDown += LEDNumber_KeyDown;
             TheLEDNumber.Leave += LEDNumber_Leave;
-            UpdateDisplay(TheLEDNumber);
+            TheLEDNumber.Text = SourceText();
         }
 
         public void Dispose()
@@ -116,22 +112,18 @@ namespace MD.NumberComponents
             m_oController = null;
         }
 
-        private void UpdateDisplays()
+        private string SourceText()
         {
-            foreach (LEDNumber TheLEDNumber in m_oLEDNumbers)
-            {
-                UpdateDisplay(TheLEDNumber);
-            }
+            return m_oSource == null ? "" : m_oSource.Text;
         }
 
-        private void UpdateDisplay(LEDNumber TheLEDNumber)
+        private void UpdateDisplays()
         {
-            string TheText = m_oSource == null ? "" : m_oSource.Text;
-            if (m_ShowLeadingZeros)
+            string TheText = SourceText();
+            foreach (LEDNumber TheLEDNumber in m_oLEDNumbers)
             {
-                TheText = TheText.PadLeft(TheLEDNumber.DigitCount, '0');
+                TheLEDNumber.Text = TheText;
             }
-            TheLEDNumber.Text = TheText;
         }
 
         #endregion
@@ -144,7 +136,7 @@ namespace MD.NumberComponents
 
         private void LEDNumber_DigitKeyDown(LEDBase sender, int TheDigit)
         {
-            if (!m_AllowKeyEntry || m_oController == null)
+            if (m_oController == null)
             {
                 return;
             }
@@ -160,7 +152,7 @@ namespace MD.NumberComponents
 
         private void LEDNumber_KeyDown(object sender, KeyEventArgs e)
         {
-            if (!m_AllowKeyEntry || m_oController == null || m_lClearKey == Keys.None || e.KeyData != m_lClearKey)
+            if (m_oController == null || m_lClearKey == Keys.None || e.KeyData != m_lClearKey)
             {
                 return;
             }

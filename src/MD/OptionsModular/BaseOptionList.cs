@@ -8,7 +8,6 @@ namespace MD.OptionsModular
     internal interface IBaseOptionList : IBaseOption
     {
         IEnumerable<IBaseOption> Items { get; }
-        void LinkChildren();
         void WriteXml(XmlElement TheElement);
         void ReadXml(XmlElement TheElement);
     }
@@ -43,11 +42,7 @@ namespace MD.OptionsModular
 
         public void Add(T TheItem)
         {
-            TheItem.Parent = this;
-            if (TheItem is BaseOptionObject TheObject)
-            {
-                TheObject.LinkChildren();
-            }
+            BaseOptionObject.Link(TheItem, this);
             m_oItems.Add(TheItem);
             ListChanged?.Invoke(this);
         }
@@ -95,18 +90,6 @@ namespace MD.OptionsModular
             }
         }
 
-        void IBaseOptionList.LinkChildren()
-        {
-            foreach (var TheItem in m_oItems)
-            {
-                TheItem.Parent = this;
-                if (TheItem is BaseOptionObject TheObject)
-                {
-                    TheObject.LinkChildren();
-                }
-            }
-        }
-
         void IBaseOptionList.WriteXml(XmlElement TheElement)
         {
             foreach (var TheItem in m_oItems)
@@ -126,11 +109,7 @@ namespace MD.OptionsModular
                 {
                     var TheItem = new T();
                     BaseOptionObject.ReadOptionXml(TheItem, TheItemElement);
-                    TheItem.Parent = this;
-                    if (TheItem is BaseOptionObject TheObject)
-                    {
-                        TheObject.LinkChildren();
-                    }
+                    BaseOptionObject.Link(TheItem, this);
                     m_oItems.Add(TheItem);
                 }
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml;
 
@@ -21,7 +22,7 @@ namespace MD.OptionsModular
         /// <summary>
         /// The option members of this object, by name, in declaration order.
         /// </summary>
-        public IEnumerable<KeyValuePair<string, IBaseOption>> GetChildOptions()
+        private IEnumerable<KeyValuePair<string, IBaseOption>> GetChildOptions()
         {
             foreach (MemberInfo TheMember in GetType().GetMembers(BindingFlags.Public | BindingFlags.Instance))
             {
@@ -47,18 +48,40 @@ namespace MD.OptionsModular
         /// </summary>
         public void LinkChildren()
         {
-            foreach (var TheChild in GetChildOptions())
+            foreach (var TheChild in GetChildren(this))
             {
-                TheChild.Value.Parent = this;
-                if (TheChild.Value is BaseOptionObject TheObject)
-                {
-                    TheObject.LinkChildren();
-                }
-                else if (TheChild.Value is IBaseOptionList TheList)
-                {
-                    TheList.LinkChildren();
-                }
+                Link(TheChild, this);
             }
+        }
+
+        /// <summary>
+        /// Points TheOption at TheParent, and every option below it at the object or list that
+        /// holds it.
+        /// </summary>
+        internal static void Link(IBaseOption TheOption, IBaseOption TheParent)
+        {
+            TheOption.Parent = TheParent;
+            foreach (var TheChild in GetChildren(TheOption))
+            {
+                Link(TheChild, TheOption);
+            }
+        }
+
+        /// <summary>
+        /// The options right below TheOption: an object's members or a list's items; none below a
+        /// value.
+        /// </summary>
+        private static IEnumerable<IBaseOption> GetChildren(IBaseOption TheOption)
+        {
+            if (TheOption is BaseOptionObject TheObject)
+            {
+                return TheObject.GetChildOptions().Select(TheChild => TheChild.Value);
+            }
+            if (TheOption is IBaseOptionList TheList)
+            {
+                return TheList.Items;
+            }
+            return Enumerable.Empty<IBaseOption>();
         }
 
         /// <summary>
@@ -75,28 +98,11 @@ namespace MD.OptionsModular
             {
                 yield return TheMatch;
             }
-            IEnumerable<IBaseOption> TheChildren = null;
-            if (TheOption is BaseOptionObject TheObject)
+            foreach (var TheChild in GetChildren(TheOption))
             {
-                var TheList = new List<IBaseOption>();
-                foreach (var TheChild in TheObject.GetChildOptions())
+                foreach (var TheFound in GetAllOptions<T>(TheChild))
                 {
-                    TheList.Add(TheChild.Value);
-                }
-                TheChildren = TheList;
-            }
-            else if (TheOption is IBaseOptionList TheOptionList)
-            {
-                TheChildren = TheOptionList.Items;
-            }
-            if (TheChildren != null)
-            {
-                foreach (var TheChild in TheChildren)
-                {
-                    foreach (var TheFound in GetAllOptions<T>(TheChild))
-                    {
-                        yield return TheFound;
-                    }
+                    yield return TheFound;
                 }
             }
         }
@@ -123,11 +129,7 @@ namespace MD.OptionsModular
             {
                 Directory.CreateDirectory(TheFolder);
             }
-            var TheDocument = new XmlDocument();
-            var TheRoot = TheDocument.CreateElement(GetType().Name);
-            TheDocument.AppendChild(TheRoot);
-            WriteXml(TheRoot);
-            TheDocument.Save(ThePath);
+            CreateXml().OwnerDocument.Save(ThePath);
         }
 
         public void LoadFromFile(string ThePath)
@@ -152,20 +154,12 @@ namespace MD.OptionsModular
         /// </summary>
         public void CopyFrom(BaseOptionObject TheSource)
         {
-            var TheDocument = new XmlDocument();
-            var TheRoot = TheDocument.CreateElement("Copy");
-            TheDocument.AppendChild(TheRoot);
-            TheSource.WriteXml(TheRoot);
-            ReadXml(TheRoot);
+            ReadXml(TheSource.CreateXml());
         }
 
         public string ToXmlText()
         {
-            var TheDocument = new XmlDocument();
-            var TheRoot = TheDocument.CreateElement(GetType().Name);
-            TheDocument.AppendChild(TheRoot);
-            WriteXml(TheRoot);
-            return TheRoot.InnerXml;
+            return CreateXml().InnerXml;
         }
 
         public void FromXmlText(string TheText)
@@ -174,6 +168,18 @@ namespace MD.OptionsModular
             var TheRoot = TheDocument.CreateElement(GetType().Name);
             TheRoot.InnerXml = TheText;
             ReadXml(TheRoot);
+        }
+
+        /// <summary>
+        /// A new document whose root element, named after the type, holds this object.
+        /// </summary>
+        private XmlElement CreateXml()
+        {
+            var TheDocument = new XmlDocument();
+            var TheRoot = TheDocument.CreateElement(GetType().Name);
+            TheDocument.AppendChild(TheRoot);
+            WriteXml(TheRoot);
+            return TheRoot;
         }
 
         internal void WriteXml(XmlElement TheElement)

@@ -10,11 +10,6 @@ namespace MD.OptionsModularUI
     /// </summary>
     public class CheckboxBindingList : GenericBindingList<CheckBox>
     {
-        public void Add(BooleanOption TheOption, CheckBox TheControl)
-        {
-            base.Add(TheOption, TheControl);
-        }
-
         protected override Action Bind(IBaseOption TheOption, CheckBox TheControl)
         {
             var TheBoolean = (BaseOptionValue<bool>)TheOption;

@@ -19,7 +19,6 @@ namespace MD.OptionsModularUI
         private readonly RadioButton m_oShowPicture = new RadioButton();
         private readonly MD.Options.TextSelect m_oMessage = new MD.Options.TextSelect();
         private readonly MD.Options.PictureSelect m_oPicture = new MD.Options.PictureSelect();
-        private int m_iMessageBoxWidth = 170;
         private ContentDisplayOption m_oOptions;
 
         #endregion
@@ -31,6 +30,7 @@ namespace MD.OptionsModularUI
             m_oShowMessage.CheckedChanged += ShowItem_CheckedChanged;
             m_oShowPicture.CheckedChanged += ShowItem_CheckedChanged;
             m_oMessage.LabelWidth = 0;
+            m_oMessage.BoxWidth = 170;
             m_oPicture.PictureLabel = "";
             m_oPicture.PictureSize = new Size(230, 55);
             Controls.Add(m_oHeader);
@@ -93,11 +93,10 @@ namespace MD.OptionsModularUI
         {
             get
             {
-                return m_iMessageBoxWidth;
+                return (int)m_oMessage.BoxWidth;
             }
             set
             {
-                m_iMessageBoxWidth = value;
                 m_oMessage.BoxWidth = value;
                 PerformLayout();
             }
@@ -199,9 +198,9 @@ namespace MD.OptionsModularUI
             base.OnLayout(e);
             int iChoiceWidth = 150;
             int iPictureWidth = m_oPicture.PictureSize.Width + 70;
-            m_oHeader.SetBounds(0, 0, iChoiceWidth + m_iMessageBoxWidth, 18);
+            m_oHeader.SetBounds(0, 0, iChoiceWidth + MessageBoxWidth, 18);
             m_oShowMessage.SetBounds(0, 22, iChoiceWidth, 20);
-            m_oMessage.SetBounds(iChoiceWidth, 22, m_iMessageBoxWidth, 20);
+            m_oMessage.SetBounds(iChoiceWidth, 22, MessageBoxWidth, 20);
             m_oShowPicture.SetBounds(0, 48, iChoiceWidth, 20);
             m_oPicture.SetBounds(18, 56, iPictureWidth, m_oPicture.PictureSize.Height + 17);
         }

@@ -25,7 +25,7 @@ namespace MD.OptionsModularUI
         public delegate void ApplyDelegate(FileOptionApplier sender, string TheUseFilePath);
 
         private PictureOption m_oOption;
-        private ApplyDelegate m_oApplyCallback;
+        private readonly ApplyDelegate m_oApplyCallback;
 
         public FileOptionApplier(PictureOption TheOption, PictureBox ThePictureBox, PictureBoxPropertyEnum TheProperty) : this(TheOption, CreateApplyCallbackForPictureBox(ThePictureBox, TheProperty))
         {
@@ -40,22 +40,18 @@ namespace MD.OptionsModularUI
         }
 
         /// <summary>
-        /// A callback that sets ThePictureBox's TheProperty to the file path; "" removes the picture.
+        /// A callback that sets ThePictureBox's TheProperty (ImageLocation, the only one) to the
+        /// file path; "" removes the picture.
         /// </summary>
         public static ApplyDelegate CreateApplyCallbackForPictureBox(PictureBox ThePictureBox, PictureBoxPropertyEnum TheProperty)
         {
             return (FileOptionApplier sender, string TheUseFilePath) =>
             {
-                switch (TheProperty)
+                ThePictureBox.ImageLocation = TheUseFilePath;
+                if (string.IsNullOrEmpty(TheUseFilePath))
                 {
-                    case PictureBoxPropertyEnum.ImageLocation:
-                        ThePictureBox.ImageLocation = TheUseFilePath;
-                        if (string.IsNullOrEmpty(TheUseFilePath))
-                        {
-                            // Mono keeps the last picture when the location is emptied.
-                            ThePictureBox.Image = null;
-                        }
-                        break;
+                    // Mono keeps the last picture when the location is emptied.
+                    ThePictureBox.Image = null;
                 }
             };
         }

@@ -9,7 +9,7 @@ namespace MD.OptionsModularUI
     /// A label over a box naming a font, with a button that picks the font in a font dialog.
     /// Options is the font option it edits.
     /// </summary>
-    public class FontSelect : UserControl, IOptionSelect
+    public class FontSelect : MD.Options.OptionSelectBase<Font>
     {
         #region "Fields"
 
@@ -17,7 +17,6 @@ namespace MD.OptionsModularUI
         private readonly TextBox m_oBox = new TextBox();
         private readonly Button m_oChangeButton = new Button();
         private long m_lBoxWidth = 175;
-        private FontOption m_oOptions;
 
         #endregion
         #region "Creation"
@@ -32,15 +31,6 @@ namespace MD.OptionsModularUI
             Controls.Add(m_oBox);
             Controls.Add(m_oChangeButton);
             Size = new Size(238, 39);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Options = null;
-            }
-            base.Dispose(disposing);
         }
 
         #endregion
@@ -83,37 +73,19 @@ namespace MD.OptionsModularUI
             }
         }
 
+        /// <summary>
+        /// The bound option under the name the options dialog uses.
+        /// </summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public FontOption Options
         {
             get
             {
-                return m_oOptions;
+                return (FontOption)Option;
             }
             set
             {
-                if (m_oOptions != null)
-                {
-                    m_oOptions.ValueChanged -= m_oOptions_ValueChanged;
-                }
-                m_oOptions = value;
-                if (m_oOptions != null)
-                {
-                    m_oOptions.ValueChanged += m_oOptions_ValueChanged;
-                }
-                ShowFont();
-            }
-        }
-
-        IBaseOption IOptionSelect.BoundOption
-        {
-            get
-            {
-                return m_oOptions;
-            }
-            set
-            {
-                Options = (FontOption)value;
+                Option = value;
             }
         }
 
@@ -123,41 +95,44 @@ namespace MD.OptionsModularUI
         /// <summary>
         /// The box names the font, its size and style.
         /// </summary>
-        private void ShowFont()
+        private static string GetFontText(Font TheFont)
         {
-            var TheFont = m_oOptions?.Value;
             if (TheFont == null)
             {
-                m_oBox.Text = "";
-                return;
+                return "";
             }
             string sText = TheFont.Name + ", " + TheFont.SizeInPoints.ToString("0.##") + "pt";
             if (TheFont.Style != FontStyle.Regular)
             {
                 sText += ", " + TheFont.Style.ToString();
             }
-            m_oBox.Text = sText;
+            return sText;
         }
 
         private void m_oChangeButton_Click(object sender, System.EventArgs e)
         {
-            if (m_oOptions == null)
+            if (Option == null)
             {
                 return;
             }
             using (var TheDialog = new FontDialog())
             {
-                TheDialog.Font = m_oOptions.Value;
+                TheDialog.Font = Option.Value;
                 if (TheDialog.ShowDialog(FindForm()) == DialogResult.OK)
                 {
-                    m_oOptions.Value = TheDialog.Font;
+                    WriteOption(TheDialog.Font);
                 }
             }
         }
 
-        private void m_oOptions_ValueChanged(BaseOptionValue<Font> sender, Font NewValue)
+        protected override bool IsShowing(Font TheValue)
         {
-            ShowFont();
+            return m_oBox.Text == GetFontText(TheValue);
+        }
+
+        protected override void ShowValue(Font TheValue)
+        {
+            m_oBox.Text = GetFontText(TheValue);
         }
 
         #endregion

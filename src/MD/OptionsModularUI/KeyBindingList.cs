@@ -1,5 +1,3 @@
-using MD.OptionsModular;
-
 namespace MD.OptionsModularUI
 {
     /// <summary>
@@ -7,9 +5,5 @@ namespace MD.OptionsModularUI
     /// </summary>
     public class KeyBindingList : GenericBindingList<MD.Options.KeySelect>
     {
-        public void Add(KeyOption TheOption, MD.Options.KeySelect TheControl)
-        {
-            base.Add(TheOption, TheControl);
-        }
     }
 }

@@ -1,5 +1,3 @@
-using MD.OptionsModular;
-
 namespace MD.OptionsModularUI
 {
     /// <summary>
@@ -7,9 +5,5 @@ namespace MD.OptionsModularUI
     /// </summary>
     public class PictureBindingList : GenericBindingList<MD.Options.PictureSelect>
     {
-        public void Add(PictureOption TheOption, MD.Options.PictureSelect TheControl)
-        {
-            base.Add(TheOption, TheControl);
-        }
     }
 }

@@ -1,5 +1,3 @@
-using MD.OptionsModular;
-
 namespace MD.OptionsModularUI
 {
     /// <summary>
@@ -7,9 +5,5 @@ namespace MD.OptionsModularUI
     /// </summary>
     public class SoundBindingList : GenericBindingList<MD.Options.SoundSelect>
     {
-        public void Add(BaseOptionValue<string> TheOption, MD.Options.SoundSelect TheControl)
-        {
-            base.Add(TheOption, TheControl);
-        }
     }
 }

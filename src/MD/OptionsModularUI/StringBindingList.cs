@@ -1,5 +1,3 @@
-using MD.OptionsModular;
-
 namespace MD.OptionsModularUI
 {
     /// <summary>
@@ -7,9 +5,5 @@ namespace MD.OptionsModularUI
     /// </summary>
     public class StringBindingList : GenericBindingList<MD.Options.TextSelect>
     {
-        public void Add(StringOption TheOption, MD.Options.TextSelect TheControl)
-        {
-            base.Add(TheOption, TheControl);
-        }
     }
 }

@@ -89,19 +89,16 @@ namespace MD.OptionsModularUI
 
             lblNumberOfVideosToPlay.Text = "Videos to play:";
             lblNumberOfVideosToPlay.SetBounds(3, 179, 100, 16);
-            cboNumberOfVideosToPlay.DropDownStyle = ComboBoxStyle.DropDownList;
             cboNumberOfVideosToPlay.SetBounds(110, 176, 200, 21);
             FillEnumComboBox(cboNumberOfVideosToPlay, typeof(VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum));
             cboNumberOfVideosToPlay.SelectedIndexChanged += cboNumberOfVideosToPlay_SelectedIndexChanged;
             lblPlayOrder.Text = "Play order:";
             lblPlayOrder.SetBounds(3, 206, 100, 16);
-            cboPlayOrder.DropDownStyle = ComboBoxStyle.DropDownList;
             cboPlayOrder.SetBounds(110, 203, 200, 21);
             FillEnumComboBox(cboPlayOrder, typeof(VideoPlayerOptionVideoQueue.PlayOrderEnum));
             cboPlayOrder.SelectedIndexChanged += cboPlayOrder_SelectedIndexChanged;
             lblWhereToStart.Text = "Where to start:";
             lblWhereToStart.SetBounds(3, 233, 100, 16);
-            cboWhereToStart.DropDownStyle = ComboBoxStyle.DropDownList;
             cboWhereToStart.SetBounds(110, 230, 200, 21);
             FillEnumComboBox(cboWhereToStart, typeof(VideoPlayerOptionVideoQueue.WhereToStartEnum));
             cboWhereToStart.SelectedIndexChanged += cboWhereToStart_SelectedIndexChanged;
@@ -243,11 +240,11 @@ namespace MD.OptionsModularUI
         }
 
         /// <summary>
-        /// The combo box holds the enum's values and shows each name with spaces between its
-        /// words.
+        /// The combo box lists the enum's values, each name shown with spaces between its words.
         /// </summary>
         private static void FillEnumComboBox(ComboBox TheComboBox, Type TheEnumType)
         {
+            TheComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             TheComboBox.FormattingEnabled = true;
             TheComboBox.Format += EnumComboBox_Format;
             foreach (object TheValue in Enum.GetValues(TheEnumType))
@@ -350,32 +347,31 @@ namespace MD.OptionsModularUI
 
         private void cboNumberOfVideosToPlay_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var TheQueue = SelectedQueue;
-            if (m_Loading || TheQueue == null || cboNumberOfVideosToPlay.SelectedItem == null)
-            {
-                return;
-            }
-            TheQueue.NumberOfVideosToPlay.Value = (VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum)cboNumberOfVideosToPlay.SelectedItem;
+            WriteQueueOption(cboNumberOfVideosToPlay, TheQueue => TheQueue.NumberOfVideosToPlay);
         }
 
         private void cboPlayOrder_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var TheQueue = SelectedQueue;
-            if (m_Loading || TheQueue == null || cboPlayOrder.SelectedItem == null)
-            {
-                return;
-            }
-            TheQueue.PlayOrder.Value = (VideoPlayerOptionVideoQueue.PlayOrderEnum)cboPlayOrder.SelectedItem;
+            WriteQueueOption(cboPlayOrder, TheQueue => TheQueue.PlayOrder);
         }
 
         private void cboWhereToStart_SelectedIndexChanged(object sender, EventArgs e)
         {
+            WriteQueueOption(cboWhereToStart, TheQueue => TheQueue.WhereToStart);
+        }
+
+        /// <summary>
+        /// Writes the value chosen in TheComboBox to the selected queue's option; not while the
+        /// controls are filled from the options.
+        /// </summary>
+        private void WriteQueueOption<T>(ComboBox TheComboBox, Func<VideoPlayerOptionVideoQueue, BaseOptionValue<T>> TheOption)
+        {
             var TheQueue = SelectedQueue;
-            if (m_Loading || TheQueue == null || cboWhereToStart.SelectedItem == null)
+            if (m_Loading || TheQueue == null || TheComboBox.SelectedItem == null)
             {
                 return;
             }
-            TheQueue.WhereToStart.Value = (VideoPlayerOptionVideoQueue.WhereToStartEnum)cboWhereToStart.SelectedItem;
+            TheOption(TheQueue).Value = (T)TheComboBox.SelectedItem;
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using MD.OptionsModular;
 using MD.OptionsModularUI;
 
 namespace MD.ScoreBanner
@@ -172,27 +171,22 @@ namespace MD.ScoreBanner
             {
                 return;
             }
-            BindColor(m_oOptions.ColorBackground, csBackground);
-            BindColor(m_oOptions.ColorChromaKeyBackground, csChromaKeyBackground);
-            BindColor(m_oOptions.ColorSeparators, csSeparators);
-            BindColor(m_oOptions.ColorTitleForeColor, csTitleForeColor);
-            BindColor(m_oOptions.ColorPeriodForeColor, csPeriodForeColor);
-            BindColor(m_oOptions.ColorPeriodBackColor, csPeriodBackColor);
-            BindColor(m_oOptions.ColorTimeForeColor, csTimeForeColor);
-            BindColor(m_oOptions.ColorTimeBackColor, csTimeBackColor);
-            BindColor(m_oOptions.ColorNameForeColorHome, csNameForeColorHome);
-            BindColor(m_oOptions.ColorNameBackColorHome, csNameBackColorHome);
-            BindColor(m_oOptions.ColorScoreForeColorHome, csScoreForeColorHome);
-            BindColor(m_oOptions.ColorScoreBackColorHome, csScoreBackColorHome);
-            BindColor(m_oOptions.ColorNameForeColorVisitor, csNameForeColorVisitor);
-            BindColor(m_oOptions.ColorNameBackColorVisitor, csNameBackColorVisitor);
-            BindColor(m_oOptions.ColorScoreForeColorVisitor, csScoreForeColorVisitor);
-            BindColor(m_oOptions.ColorScoreBackColorVisitor, csScoreBackColorVisitor);
-        }
-
-        private void BindColor(ColorOption TheOption, MD.Options.ColorSelect TheSelect)
-        {
-            m_oColorBindings.Add(TheOption, TheSelect);
+            m_oColorBindings.Add(m_oOptions.ColorBackground, csBackground);
+            m_oColorBindings.Add(m_oOptions.ColorChromaKeyBackground, csChromaKeyBackground);
+            m_oColorBindings.Add(m_oOptions.ColorSeparators, csSeparators);
+            m_oColorBindings.Add(m_oOptions.ColorTitleForeColor, csTitleForeColor);
+            m_oColorBindings.Add(m_oOptions.ColorPeriodForeColor, csPeriodForeColor);
+            m_oColorBindings.Add(m_oOptions.ColorPeriodBackColor, csPeriodBackColor);
+            m_oColorBindings.Add(m_oOptions.ColorTimeForeColor, csTimeForeColor);
+            m_oColorBindings.Add(m_oOptions.ColorTimeBackColor, csTimeBackColor);
+            m_oColorBindings.Add(m_oOptions.ColorNameForeColorHome, csNameForeColorHome);
+            m_oColorBindings.Add(m_oOptions.ColorNameBackColorHome, csNameBackColorHome);
+            m_oColorBindings.Add(m_oOptions.ColorScoreForeColorHome, csScoreForeColorHome);
+            m_oColorBindings.Add(m_oOptions.ColorScoreBackColorHome, csScoreBackColorHome);
+            m_oColorBindings.Add(m_oOptions.ColorNameForeColorVisitor, csNameForeColorVisitor);
+            m_oColorBindings.Add(m_oOptions.ColorNameBackColorVisitor, csNameBackColorVisitor);
+            m_oColorBindings.Add(m_oOptions.ColorScoreForeColorVisitor, csScoreForeColorVisitor);
+            m_oColorBindings.Add(m_oOptions.ColorScoreBackColorVisitor, csScoreBackColorVisitor);
         }
 
         private void UpdateCaptions()

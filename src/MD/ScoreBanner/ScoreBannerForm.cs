@@ -196,18 +196,8 @@ namespace MD.ScoreBanner
         /// </summary>
         private static List<ItemEnum> GetItemOrder(ScoreBannerOption TheOptions)
         {
-            var TheTeam1Items = new[]
-            {
-                new KeyValuePair<int, ItemEnum>(TheOptions.TeamIndexTeamLogo.Value, ItemEnum.Team1Logo),
-                new KeyValuePair<int, ItemEnum>(TheOptions.TeamIndexTeamName.Value, ItemEnum.Team1Name),
-                new KeyValuePair<int, ItemEnum>(TheOptions.TeamIndexTeamScore.Value, ItemEnum.Team1Score)
-            }.OrderBy(TheItem => TheItem.Key).Select(TheItem => TheItem.Value).ToList();
-            var TheTeam2Items = new[]
-            {
-                new KeyValuePair<int, ItemEnum>(TheOptions.TeamIndexTeamLogo.Value, ItemEnum.Team2Logo),
-                new KeyValuePair<int, ItemEnum>(TheOptions.TeamIndexTeamName.Value, ItemEnum.Team2Name),
-                new KeyValuePair<int, ItemEnum>(TheOptions.TeamIndexTeamScore.Value, ItemEnum.Team2Score)
-            }.OrderBy(TheItem => TheItem.Key).Select(TheItem => TheItem.Value).ToList();
+            var TheTeam1Items = GetTeamItemOrder(TheOptions, ItemEnum.Team1Logo, ItemEnum.Team1Name, ItemEnum.Team1Score);
+            var TheTeam2Items = GetTeamItemOrder(TheOptions, ItemEnum.Team2Logo, ItemEnum.Team2Name, ItemEnum.Team2Score);
             if (TheOptions.MirrorTeamDisplayOrder.Value)
             {
                 TheTeam2Items.Reverse();
@@ -236,6 +226,19 @@ namespace MD.ScoreBanner
                 TheOrder.Add(ItemEnum.Timeouts);
             }
             return TheOrder;
+        }
+
+        /// <summary>
+        /// A team's logo, name and score in the order of the team indices.
+        /// </summary>
+        private static List<ItemEnum> GetTeamItemOrder(ScoreBannerOption TheOptions, ItemEnum TheLogo, ItemEnum TheName, ItemEnum TheScore)
+        {
+            return new[]
+            {
+                new KeyValuePair<int, ItemEnum>(TheOptions.TeamIndexTeamLogo.Value, TheLogo),
+                new KeyValuePair<int, ItemEnum>(TheOptions.TeamIndexTeamName.Value, TheName),
+                new KeyValuePair<int, ItemEnum>(TheOptions.TeamIndexTeamScore.Value, TheScore)
+            }.OrderBy(TheItem => TheItem.Key).Select(TheItem => TheItem.Value).ToList();
         }
 
         /// <summary>

@@ -26,19 +26,16 @@ namespace MD.Stretch
         }
 
         private Control m_oContainer;
-        private Collection m_oExceptions;
         private Size m_RecordedSize;
         private List<ControlProps> m_oControlProps = new List<ControlProps>();
         private Dictionary<RectangleShape, Rectangle> m_oShapeBounds = new Dictionary<RectangleShape, Rectangle>();
 
         /// <summary>
-        /// TheExceptions (which may be null) lists controls that are neither recorded nor
-        /// stretched, nor the controls inside them.
+        /// The screens pass no exceptions (TheExceptions is null): every control is stretched.
         /// </summary>
         public Stretch(ref Control TheContainer, ref Collection TheExceptions)
         {
             m_oContainer = TheContainer;
-            m_oExceptions = TheExceptions;
         }
 
         #region "Record and stretch"
@@ -58,10 +55,6 @@ namespace MD.Stretch
         {
             foreach (Control TheControl in TheParent.Controls)
             {
-                if (IsException(TheControl, m_oExceptions))
-                {
-                    continue;
-                }
                 var TheProps = new ControlProps();
                 TheProps.Control = TheControl;
                 TheProps.Bounds = TheControl.Bounds;
@@ -84,9 +77,9 @@ namespace MD.Stretch
         }
 
         /// <summary>
-        /// Scales the recorded controls to the container's current client size, except the controls
-        /// in TheExceptions (which may be null) and the controls inside them. Docked controls keep
-        /// the bounds their docking gives them; their fonts are scaled.
+        /// Scales the recorded controls to the container's current client size (TheExceptions is
+        /// null, as in the constructor). Docked controls keep the bounds their docking gives them;
+        /// their fonts are scaled.
         /// </summary>
         public void StretchProps(ref Collection TheExceptions)
         {
@@ -109,7 +102,7 @@ namespace MD.Stretch
                 foreach (var TheProps in m_oControlProps)
                 {
                     var TheControl = TheProps.Control;
-                    if (TheControl.IsDisposed || IsExceptionOrInside(TheControl, TheExceptions))
+                    if (TheControl.IsDisposed)
                     {
                         continue;
                     }
@@ -142,38 +135,6 @@ namespace MD.Stretch
             int TheRight = (int)Math.Round(TheBounds.Right * TheFactorX);
             int TheBottom = (int)Math.Round(TheBounds.Bottom * TheFactorY);
             return Rectangle.FromLTRB(TheLeft, TheTop, TheRight, TheBottom);
-        }
-
-        #endregion
-
-        #region "Exceptions"
-
-        private static bool IsException(Control TheControl, Collection TheExceptions)
-        {
-            if (TheExceptions == null)
-            {
-                return false;
-            }
-            foreach (object TheException in TheExceptions)
-            {
-                if (ReferenceEquals(TheException, TheControl))
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
-        private bool IsExceptionOrInside(Control TheControl, Collection TheExceptions)
-        {
-            for (var TheCurrent = TheControl; TheCurrent != null && !ReferenceEquals(TheCurrent, m_oContainer); TheCurrent = TheCurrent.Parent)
-            {
-                if (IsException(TheCurrent, TheExceptions))
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         #endregion

@@ -169,14 +169,7 @@ namespace MD.Common.VideoPlayer
             {
                 return false;
             }
-            foreach (VideoPlayerOptionVideoQueue TheQueue in m_oVideoPlayerOptions.VideoQueues)
-            {
-                if (TheQueue.TriggerKey.Value == TheKey)
-                {
-                    return PlayQueue(TheQueue);
-                }
-            }
-            return false;
+            return PlayFirstQueue(TheQueue => TheQueue.TriggerKey.Value == TheKey);
         }
 
         /// <summary>
@@ -185,9 +178,18 @@ namespace MD.Common.VideoPlayer
         /// </summary>
         public bool PlayQueue(string TheQueueName)
         {
+            return PlayFirstQueue(TheQueue => TheQueue.Name.Value == TheQueueName);
+        }
+
+        /// <summary>
+        /// Plays the first queue that TheMatch picks. Returns false when there is none or it has
+        /// no video.
+        /// </summary>
+        private bool PlayFirstQueue(Predicate<VideoPlayerOptionVideoQueue> TheMatch)
+        {
             foreach (VideoPlayerOptionVideoQueue TheQueue in m_oVideoPlayerOptions.VideoQueues)
             {
-                if (TheQueue.Name.Value == TheQueueName)
+                if (TheMatch(TheQueue))
                 {
                     return PlayQueue(TheQueue);
                 }
