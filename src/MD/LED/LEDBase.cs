@@ -57,6 +57,17 @@ namespace MD.LED
         #endregion
         #region "Properties"
 
+        /// <summary>
+        /// How many digits the control shows.
+        /// </summary>
+        public virtual int DigitCount
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
         public LEDTypeEnum DigitType
         {
             get

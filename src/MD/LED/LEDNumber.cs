@@ -26,7 +26,7 @@ namespace MD.LED
             }
         }
 
-        public int DigitCount
+        public override int DigitCount
         {
             get
             {

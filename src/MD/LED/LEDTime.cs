@@ -108,7 +108,7 @@ namespace MD.LED
         /// <summary>
         /// The digits of all parts together.
         /// </summary>
-        public int DigitCount
+        public override int DigitCount
         {
             get
             {

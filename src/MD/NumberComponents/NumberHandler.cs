@@ -1,8 +1,5 @@
-using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using MD.LED;
-using MD.StringComponents;
 
 namespace MD.NumberComponents
 {
@@ -11,19 +8,12 @@ namespace MD.NumberComponents
     /// focus, typed digits set the value through the controller (several digits in a row make one
     /// number) and the clear key clears it.
     /// </summary>
-    public class NumberHandler : IDisposable
+    public class NumberHandler : LEDHandlerBase<LEDNumber>
     {
         #region "Fields"
 
-        private readonly List<LEDNumber> m_oLEDNumbers = new List<LEDNumber>();
-        private IStringSource m_oSource;
         private NumberController m_oController;
         private Keys m_lClearKey = Keys.None;
-
-        /// <summary>
-        /// The digits typed since the focused LED number got focus.
-        /// </summary>
-        private string m_sEntry = "";
 
         #endregion
         #region "Creation"
@@ -38,27 +28,6 @@ namespace MD.NumberComponents
 
         #endregion
         #region "Properties"
-
-        public IStringSource Source
-        {
-            get
-            {
-                return m_oSource;
-            }
-            set
-            {
-                if (m_oSource != null)
-                {
-                    m_oSource.TextChanged -= m_oSource_TextChanged;
-                }
-                m_oSource = value;
-                if (m_oSource != null)
-                {
-                    m_oSource.TextChanged += m_oSource_TextChanged;
-                }
-                UpdateDisplays();
-            }
-        }
 
         /// <summary>
         /// Changes the value when the user types on an LED number; null leaves the value alone.
@@ -87,68 +56,40 @@ namespace MD.NumberComponents
             }
         }
 
+        protected override bool CanApplyEntry
+        {
+            get
+            {
+                return m_oController != null;
+            }
+        }
+
         #endregion
         #region "Methods"
 
         public void AddLEDNumber(ref LEDNumber TheLEDNumber)
         {
-            m_oLEDNumbers.Add(TheLEDNumber);
-            TheLEDNumber.DigitKeyDown += LEDNumber_DigitKeyDown;
+            AddLED(TheLEDNumber);
             TheLEDNumber.KeyDown += LEDNumber_KeyDown;
-            TheLEDNumber.Leave += LEDNumber_Leave;
-            TheLEDNumber.Text = SourceText();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Source = null;
-            foreach (LEDNumber TheLEDNumber in m_oLEDNumbers)
+            foreach (LEDNumber TheLEDNumber in LEDs)
             {
-                TheLEDNumber.DigitKeyDown -= LEDNumber_DigitKeyDown;
                 TheLEDNumber.KeyDown -= LEDNumber_KeyDown;
-                TheLEDNumber.Leave -= LEDNumber_Leave;
             }
-            m_oLEDNumbers.Clear();
+            base.Dispose();
             m_oController = null;
         }
 
-        private string SourceText()
+        protected override void ApplyEntry(long TheEntry)
         {
-            return m_oSource == null ? "" : m_oSource.Text;
-        }
-
-        private void UpdateDisplays()
-        {
-            string TheText = SourceText();
-            foreach (LEDNumber TheLEDNumber in m_oLEDNumbers)
-            {
-                TheLEDNumber.Text = TheText;
-            }
+            m_oController.SetValue(TheEntry);
         }
 
         #endregion
         #region "Event Handlers"
-
-        private void m_oSource_TextChanged(IStringSource sender, string NewText)
-        {
-            UpdateDisplays();
-        }
-
-        private void LEDNumber_DigitKeyDown(LEDBase sender, int TheDigit)
-        {
-            if (m_oController == null)
-            {
-                return;
-            }
-            // Digits shift in from the right; the oldest is dropped once the LED is full.
-            m_sEntry += TheDigit.ToString();
-            int TheDigitCount = ((LEDNumber)sender).DigitCount;
-            if (m_sEntry.Length > TheDigitCount)
-            {
-                m_sEntry = m_sEntry.Substring(m_sEntry.Length - TheDigitCount);
-            }
-            m_oController.SetValue(long.Parse(m_sEntry));
-        }
 
         private void LEDNumber_KeyDown(object sender, KeyEventArgs e)
         {
@@ -156,14 +97,9 @@ namespace MD.NumberComponents
             {
                 return;
             }
-            m_sEntry = "";
+            ClearEntry();
             m_oController.Clear();
             e.Handled = true;
-        }
-
-        private void LEDNumber_Leave(object sender, EventArgs e)
-        {
-            m_sEntry = "";
         }
 
         #endregion
