@@ -132,6 +132,7 @@ namespace Multisport_Scoreboard_Pro
             Team2FoulsController = new NumberController(Team2Fouls);
             Period = new NumberSource(0, 9);
             PeriodController = new NumberController(Period);
+            PeriodFormatted = new PeriodStringSource(Period, m_oOptions.NumberOfRegularPeriodsInGame, m_oOptions.OvertimePeriodIndicator);
             GamePossession = new Possession();
             CreatedBy = new SourceGeneric<string>("www.vendor.example");
             TimeoutType = new SourceGeneric<TimeoutTypeEnum>(TimeoutTypeEnum.None);
@@ -356,13 +357,10 @@ namespace Multisport_Scoreboard_Pro
             }
         }
 
-        public IStringSource PeriodFormatted
-        {
-            get
-            {
-                return Period;
-            }
-        }
+        /// <summary>
+        /// The period as the screens show it, the overtime period indicator past the regular periods.
+        /// </summary>
+        public IStringSource PeriodFormatted { get; private set; }
 
         /// <summary>
         /// The source the main clock shows now, as MainClockSource chooses it.

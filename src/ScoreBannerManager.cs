@@ -38,7 +38,7 @@ namespace Multisport_Scoreboard_Pro
             m_oScoreboard.OptionsChanged += m_oScoreboard_OptionsChanged;
             m_oScoreboard.Team1Score.TextChanged += Source_TextChanged;
             m_oScoreboard.Team2Score.TextChanged += Source_TextChanged;
-            m_oScoreboard.Period.TextChanged += Source_TextChanged;
+            m_oScoreboard.PeriodFormatted.TextChanged += Source_TextChanged;
             m_oScoreboard.PeriodTimeFormatted.TextChanged += Source_TextChanged;
             m_oScoreboard.TimeoutTimeFormatted.TextChanged += Source_TextChanged;
             m_oScoreboard.TimeOfDay.TextChanged += Source_TextChanged;
@@ -56,7 +56,7 @@ namespace Multisport_Scoreboard_Pro
             m_oScoreboard.OptionsChanged -= m_oScoreboard_OptionsChanged;
             m_oScoreboard.Team1Score.TextChanged -= Source_TextChanged;
             m_oScoreboard.Team2Score.TextChanged -= Source_TextChanged;
-            m_oScoreboard.Period.TextChanged -= Source_TextChanged;
+            m_oScoreboard.PeriodFormatted.TextChanged -= Source_TextChanged;
             m_oScoreboard.PeriodTimeFormatted.TextChanged -= Source_TextChanged;
             m_oScoreboard.TimeoutTimeFormatted.TextChanged -= Source_TextChanged;
             m_oScoreboard.TimeOfDay.TextChanged -= Source_TextChanged;
@@ -172,7 +172,7 @@ namespace Multisport_Scoreboard_Pro
             }
             m_oForm.SetItemText(ScoreBannerForm.ItemEnum.Team1Score, m_oScoreboard.Team1Score.Text);
             m_oForm.SetItemText(ScoreBannerForm.ItemEnum.Team2Score, m_oScoreboard.Team2Score.Text);
-            m_oForm.SetItemText(ScoreBannerForm.ItemEnum.Period, m_oScoreboard.Period.Text);
+            m_oForm.SetItemText(ScoreBannerForm.ItemEnum.Period, m_oScoreboard.PeriodFormatted.Text);
             m_oForm.SetItemText(ScoreBannerForm.ItemEnum.MainClock, m_oScoreboard.MainClockFormatted.Text);
             if (m_oScoreboard.TimeoutType.Data == MultisportScoreboardPro.TimeoutTypeEnum.None)
             {

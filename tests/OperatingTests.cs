@@ -302,6 +302,26 @@ namespace Multisport_Scoreboard_Pro.Tests
         }
 
         [Fact]
+        public void PeriodPastTheRegularPeriodsShowsTheOvertimeIndicator()
+        {
+            var ThePeriodLED = DisplayScreen.Controls.Find("lednPeriod", true).Single();
+            ChangeOptions((ScoreboardOptions TheNewOptions) =>
+            {
+                TheNewOptions.NumberOfRegularPeriodsInGame.Value = 2;
+                TheNewOptions.OvertimePeriodIndicator.Value = "o";
+            });
+            m_oScoreboard.PeriodController.SetValue(3L);
+            Assert.Equal("o", ThePeriodLED.Text);
+            m_oScoreboard.PeriodController.SetValue(2L);
+            Assert.Equal("2", ThePeriodLED.Text);
+
+            // Back past the regular periods, then the indicator emptied in the dialog
+            m_oScoreboard.PeriodController.SetValue(3L);
+            ChangeOptions((ScoreboardOptions TheNewOptions) => TheNewOptions.OvertimePeriodIndicator.Value = "");
+            Assert.Equal("3", ThePeriodLED.Text);
+        }
+
+        [Fact]
         public void CorrectionScreenAppliesTypedValuesOnOK()
         {
             var TheScoreboard = m_oScoreboard;
