@@ -768,7 +768,9 @@ namespace Multisport_Scoreboard_Pro
             {
                 TheScreen.IsMaximized.Value = !TheScreen.IsFullScreen.Value;
             }
-            else if (TheScreen.IsMaximized.Value && TheForm.Bounds != System.Windows.Forms.Screen.FromRectangle(TheForm.Bounds).WorkingArea)
+            // Mono under a window manager reads Normal for a while after maximising, with the frame
+            // in Bounds, so only a window that no longer covers its working area was restored.
+            else if (TheScreen.IsMaximized.Value && !TheForm.Bounds.Contains(System.Windows.Forms.Screen.FromRectangle(TheForm.Bounds).WorkingArea))
             {
                 TheScreen.IsMaximized.Value = false;
             }

@@ -196,9 +196,10 @@ namespace Multisport_Scoreboard_Pro
         }
 
         /// <summary>
-        /// Focuses the LED display after (or before) TheControl among the focusable LED displays of
+        /// Selects the LED display after (or before) TheControl among the focusable LED displays of
         /// its container, in tab order. From a control that isn't an LED display, the first (or
-        /// last) one is focused.
+        /// last) one is selected. Select, unlike Focus under Mono, raises the Enter event that
+        /// moves the screens' highlight frame.
         /// </summary>
         private static void SelectNextLED(Control TheControl, bool TheForward)
         {
@@ -223,7 +224,7 @@ namespace Multisport_Scoreboard_Pro
                 TheIndex = TheForward ? 0 : TheLEDs.Count - 1;
             else
                 TheIndex = (TheIndex + (TheForward ? 1 : TheLEDs.Count - 1)) % TheLEDs.Count;
-            TheLEDs[TheIndex].Focus();
+            TheLEDs[TheIndex].Select();
         }
 
         private static bool ContainsLED(Control TheContainer)

@@ -105,5 +105,23 @@ namespace Multisport_Scoreboard_Pro.Tests
             Assert.Equal(FormBorderStyle.Sizable, TheWindow.FormBorderStyle);
             Assert.Equal(TheBounds, TheWindow.Bounds);
         }
+
+        [Fact]
+        public void MaximizedScreen_StaysMaximizedWhileItsWindowCoversTheWorkingArea()
+        {
+            var TheScreen = m_oScoreboard.Profile.Screens.Single(TheItem => TheItem.ScreenTypeId.Value == "display");
+            TheScreen.IsMaximized.Value = true;
+            var TheWindow = Application.OpenForms.OfType<frmDisplayScreen>().Single();
+            var TheWorkingArea = Screen.FromControl(TheWindow).WorkingArea;
+
+            // A window manager's frame around a maximised window that Mono still reads as Normal
+            TheWindow.Bounds = Rectangle.Inflate(TheWorkingArea, 4, 4);
+            Assert.True(TheScreen.IsMaximized.Value);
+
+            // Restored to a smaller window, whose place is then kept
+            TheWindow.Bounds = new Rectangle(50, 60, 400, 300);
+            Assert.False(TheScreen.IsMaximized.Value);
+            Assert.Equal(new Rectangle(50, 60, 400, 300), TheScreen.CurrentBounds.Value);
+        }
     }
 }

@@ -248,8 +248,8 @@ namespace MD.Common
                 ThePageBox.Image = ThePage;
                 ThePreview.Text = "Print preview (no printer is installed)";
                 ThePreview.ShowInTaskbar = false;
-                ThePreview.StartPosition = FormStartPosition.CenterParent;
                 ThePreview.Size = new Size(620, 800);
+                CenterFormInParentBounds(ThePreview, TheOwner.Bounds);
                 ThePreview.Controls.Add(ThePageBox);
                 ThePreview.ShowDialog(TheOwner);
             }
