@@ -32,12 +32,10 @@ namespace MD.LED
         private const float SEGMENT_THICKNESS_RATIO = 0.18f;
         private const float SEGMENT_THICKER_THICKNESS_RATIO = 0.27f;
 
-        // Segments of each character, in the order a (top), b, c, d, e, f, g (middle).
-        private static readonly string[] SEGMENTS_DIGITS = { "1111110", "0110000", "1101101", "1111001", "0110011", "1011011", "1011111", "1110000", "1111111", "1111011" };
-        private const string SEGMENTS_MINUS = "0000001";
-        // The letters that the LED displays draw, and their segments.
-        private const string LETTERS = "AbCcdEFgHhIiJLoPSUuy";
-        private static readonly string[] SEGMENTS_LETTERS = { "1110111", "0011111", "1001110", "0001101", "0111101", "1001111", "1000111", "1111011", "0110111", "0010111", "0000110", "0000100", "0111100", "0001110", "0011101", "1100111", "1011011", "0111110", "0011100", "0111011" };
+        // The characters that the displays draw, and the segments of each in the order a (top), b,
+        // c, d, e, f, g (middle).
+        private const string CHARACTERS = "0123456789-AbCcdEFgHhIiJLoPSUuy";
+        private static readonly string[] SEGMENTS = { "1111110", "0110000", "1101101", "1111001", "0110011", "1011011", "1011111", "1110000", "1111111", "1111011", "0000001", "1110111", "0011111", "1001110", "0001101", "0111101", "1001111", "1000111", "1111011", "0110111", "0010111", "0000110", "0000100", "0111100", "0001110", "0011101", "1100111", "1011011", "0111110", "0011100", "0111011" };
 
         private LEDTypeEnum m_lDigitType = LEDTypeEnum.Segments;
         private Font m_oFontDigitFont;
@@ -186,7 +184,7 @@ namespace MD.LED
 
         /// <summary>
         /// Draws TheText right-aligned in TheDigitCount digits starting at TheLeft (design units);
-        /// returns the x after the last digit. Characters other than digits, '-' and LETTERS stay dark.
+        /// returns the x after the last digit. Characters not in CHARACTERS stay dark.
         /// </summary>
         protected float DrawDigits(Graphics TheGraphics, Brush TheBrush, float TheLeft, string TheText, int TheDigitCount)
         {
@@ -206,23 +204,12 @@ namespace MD.LED
 
         private void DrawDigit(Graphics TheGraphics, Brush TheBrush, float TheLeft, char TheChar)
         {
-            string TheSegments;
-            if (TheChar >= '0' && TheChar <= '9')
-            {
-                TheSegments = SEGMENTS_DIGITS[TheChar - '0'];
-            }
-            else if (TheChar == '-')
-            {
-                TheSegments = SEGMENTS_MINUS;
-            }
-            else if (LETTERS.IndexOf(TheChar) >= 0)
-            {
-                TheSegments = SEGMENTS_LETTERS[LETTERS.IndexOf(TheChar)];
-            }
-            else
+            int TheIndex = CHARACTERS.IndexOf(TheChar);
+            if (TheIndex < 0)
             {
                 return;
             }
+            string TheSegments = SEGMENTS[TheIndex];
             float w = DigitWidth;
             float t = w * (m_lDigitType == LEDTypeEnum.SegmentsThicker ? SEGMENT_THICKER_THICKNESS_RATIO : SEGMENT_THICKNESS_RATIO);
             float Gap = t * 0.15f;
