@@ -79,7 +79,7 @@ namespace Multisport_Scoreboard_Pro
                 CloseForm();
                 return;
             }
-            bool bIsNew = m_oForm == null;
+            bool bIsNew = m_oForm == null || m_oForm.IsDisposed;
             if (bIsNew)
             {
                 m_oForm = new ScoreBannerForm();

@@ -1092,13 +1092,14 @@ namespace Multisport_Scoreboard_Pro
         }
 
         /// <summary>
-        /// Key-up requirements are cleared when the form loses focus, because a key released in
-        /// another window would never send its KeyUp here.
+        /// Key-up requirements are cleared, and a held buzzer stopped, when the form loses focus,
+        /// because a key released in another window would never send its KeyUp here.
         /// </summary>
         private void frmControlScreen_Deactivate(object sender, EventArgs e)
         {
             IsFormActive = false;
             m_oKeyDebounce.ClearKeyUpRequirements();
+            m_oScoreboard.SoundBuzzerStop();
         }
 
         private bool IsFormActive

@@ -128,10 +128,15 @@ namespace Multisport_Scoreboard_Pro
             m_oScreen.IsFormActive = true;
         }
 
+        /// <summary>
+        /// A key released in another window never sends its KeyUp here: key-up requirements are
+        /// cleared and a held buzzer stopped.
+        /// </summary>
         private void frmDisplayScreen_Deactivate(object sender, EventArgs e)
         {
             m_oScreen.IsFormActive = false;
             m_oKeyDebounce.ClearKeyUpRequirements();
+            m_oScoreboard.SoundBuzzerStop();
         }
 
         private void frmDisplayScreen_CodeResizingChanged(MD.Scoreboard.BaseScoreboardForm sender, bool IsCodeResizing)

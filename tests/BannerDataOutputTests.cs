@@ -78,6 +78,11 @@ namespace Multisport_Scoreboard_Pro.Tests
             TheScoreboard.ApplyNewOptions(TheNewOptions);
             AssertLeftToRight("lblTeam1Name", "lblTeam1Score", "picTeam1Logo", "picTeam2Logo", "lblTeam2Score", "lblTeam2Name");
 
+            // Closed by the user (Alt+F4), it opens again on the next apply
+            Banner().Close();
+            TheScoreboard.ApplyNewOptions(TheNewOptions);
+            Assert.Equal("Lions", Item("lblTeam1Name").Text);
+
             TheNewOptions.ShowScoreBanner.Value = false;
             TheScoreboard.ApplyNewOptions(TheNewOptions);
             Assert.Empty(Application.OpenForms.OfType<ScoreBannerForm>());

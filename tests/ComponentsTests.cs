@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MD.LED;
@@ -46,6 +47,21 @@ namespace Multisport_Scoreboard_Pro.Tests
         }
 
         [Fact]
+        public void RunningClockTurnedToCountDownCountsDownFromTheTimeReached()
+        {
+            var TheKeeper = new TimeKeeper();
+            TheKeeper.CountDirection = TimeKeeper.CountDirectionEnum.Up;
+            TheKeeper.Start();
+            Thread.Sleep(300);
+            TheKeeper.CountDirection = TimeKeeper.CountDirectionEnum.Down;
+            Thread.Sleep(100);
+            TheKeeper.UpdateTime();
+            Assert.True(TheKeeper.Running);
+            Assert.InRange(TheKeeper.Time, TimeSpan.FromMilliseconds(50), TimeSpan.FromMilliseconds(300));
+            TheKeeper.Stop();
+        }
+
+        [Fact]
         public void NumberHandlerControllerChangesAndClearsTheValueOnItsLED()
         {
             var TheSource = new NumberSource(0L, 999L);
@@ -58,6 +74,18 @@ namespace Multisport_Scoreboard_Pro.Tests
             Assert.Equal("3", TheLED.Text);
             TheHandler.Controller.Clear();
             Assert.Equal("0", TheLED.Text);
+
+            // Digits typed in a row make one number; once the value changed in another way, the
+            // next digit starts a new one
+            var OnKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (Keys TheKey in new[] { Keys.D1, Keys.D2 })
+            {
+                OnKeyDown.Invoke(TheLED, new object[] { new KeyEventArgs(TheKey) });
+            }
+            Assert.Equal("12", TheLED.Text);
+            TheHandler.Controller.ChangeValue(2L);
+            OnKeyDown.Invoke(TheLED, new object[] { new KeyEventArgs(Keys.D5) });
+            Assert.Equal("5", TheLED.Text);
             TheHandler.Dispose();
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MD.Common;
@@ -159,6 +160,13 @@ namespace Multisport_Scoreboard_Pro.Tests
             // Buzzer sounds while held; show scoreboard
             Assert.True(KeyDown(TheOptions.KeyBuzzerSound.Value));
             Assert.True(UIHelper.ExecuteScoreboardActionForKeyUpScoreboardForm(new KeyEventArgs(TheOptions.KeyBuzzerSound.Value), TheScoreboard, DisplayScreen));
+            // Released in another window, it stops when the screen loses focus
+            Assert.True(KeyDown(TheOptions.KeyBuzzerSound.Value));
+            var TheSounds = typeof(MultisportScoreboardPro).GetField("m_oSounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TheScoreboard);
+            var TheBuzzerPlayer = TheSounds.GetType().GetField("m_oBuzzerPlayer", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.NotNull(TheBuzzerPlayer.GetValue(TheSounds));
+            typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(DisplayScreen, new object[] { EventArgs.Empty });
+            Assert.Null(TheBuzzerPlayer.GetValue(TheSounds));
             Assert.True(KeyDown(TheOptions.KeyShowScoreboard.Value));
 
             // Dialogs: the correction screen and help (F1, a fixed key)
@@ -332,6 +340,17 @@ namespace Multisport_Scoreboard_Pro.Tests
                 ScoreboardSession.ClickButton(TheDialog, "OK");
             });
             Assert.Equal(7L, TheScoreboard.Team1Score.Value);
+
+            // The period time shows as the screens show it: a count-down clock's part second counts
+            TheScoreboard.PeriodTimeController.SetTime(TimeSpan.FromSeconds(1198.5));
+            string TheShownTime = null;
+            ScoreboardSession.AnswerDialogsDuring(() => UIHelper.ShowCorrectionScreen(new FormWrapper(DisplayScreen), TheScoreboard), (Form TheDialog) =>
+            {
+                var TheNumbers = ScoreboardSession.AllControls(TheDialog).OfType<NumericUpDown>().ToList();
+                TheShownTime = TheNumbers[TheNumbers.Count - 2].Value + ":" + TheNumbers.Last().Value.ToString("00");
+                TheDialog.Close();
+            });
+            Assert.Equal(TheScoreboard.PeriodTimeFormatted.Text, TheShownTime);
         }
     }
 }

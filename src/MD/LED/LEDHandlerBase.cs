@@ -7,7 +7,8 @@ namespace MD.LED
     /// <summary>
     /// Shows a text source on LED controls and takes the digits typed on them: while one has
     /// focus, digits shift in from the right (the oldest dropped once the LED is full) and the
-    /// entry so far is handed to ApplyEntry. Leaving the control starts a new entry.
+    /// entry so far is handed to ApplyEntry. Leaving the control starts a new entry, and so does
+    /// a change of the text made in another way (a key, a button), unless KeepsEntryWhenTextChanges.
     /// </summary>
     public abstract class LEDHandlerBase<TLED> : IDisposable where TLED : LEDBase
     {
@@ -20,6 +21,11 @@ namespace MD.LED
         /// The digits typed since the focused LED got focus.
         /// </summary>
         private string m_sEntry = "";
+
+        /// <summary>
+        /// The source's text after the last typed digit was applied.
+        /// </summary>
+        private string m_sEntryText = "";
 
         #endregion
         #region "Properties"
@@ -83,6 +89,17 @@ namespace MD.LED
 
         protected abstract void ApplyEntry(long TheEntry);
 
+        /// <summary>
+        /// Whether typing goes on with the entry after the text changed in another way.
+        /// </summary>
+        protected virtual bool KeepsEntryWhenTextChanges
+        {
+            get
+            {
+                return false;
+            }
+        }
+
         protected void ClearEntry()
         {
             m_sEntry = "";
@@ -116,12 +133,17 @@ namespace MD.LED
             {
                 return;
             }
+            if (!KeepsEntryWhenTextChanges && SourceText() != m_sEntryText)
+            {
+                m_sEntry = "";
+            }
             m_sEntry += TheDigit.ToString();
             if (m_sEntry.Length > sender.DigitCount)
             {
                 m_sEntry = m_sEntry.Substring(m_sEntry.Length - sender.DigitCount);
             }
             ApplyEntry(long.Parse(m_sEntry));
+            m_sEntryText = SourceText();
         }
 
         private void LED_Leave(object sender, EventArgs e)

@@ -79,6 +79,17 @@ namespace MD.TimeComponents
             }
         }
 
+        /// <summary>
+        /// A running clock changes its text every second while the time is typed.
+        /// </summary>
+        protected override bool KeepsEntryWhenTextChanges
+        {
+            get
+            {
+                return true;
+            }
+        }
+
         #endregion
         #region "Methods"
 

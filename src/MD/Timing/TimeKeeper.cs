@@ -71,9 +71,10 @@ namespace MD.Timing
             }
             set
             {
-                // The time passed so far is counted in the old direction.
+                // The time passed so far is counted in the old direction, the rest from here in the new one.
                 UpdateTime();
                 m_lCountDirection = value;
+                Time = m_Time;
             }
         }
 
