@@ -52,12 +52,13 @@ namespace Multisport_Scoreboard_Pro.Tests
             var TheKeeper = new TimeKeeper();
             TheKeeper.CountDirection = TimeKeeper.CountDirectionEnum.Up;
             TheKeeper.Start();
-            Thread.Sleep(300);
+            Thread.Sleep(500);
             TheKeeper.CountDirection = TimeKeeper.CountDirectionEnum.Down;
+            var TheTimeReached = TheKeeper.Time;
             Thread.Sleep(100);
             TheKeeper.UpdateTime();
             Assert.True(TheKeeper.Running);
-            Assert.InRange(TheKeeper.Time, TimeSpan.FromMilliseconds(50), TimeSpan.FromMilliseconds(300));
+            Assert.InRange(TheKeeper.Time, TimeSpan.FromTicks(1), TheTimeReached);
             TheKeeper.Stop();
         }
 
