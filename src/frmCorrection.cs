@@ -56,8 +56,7 @@ namespace Multisport_Scoreboard_Pro
             nudPeriod = AddNumberRow(TheOptions.TextPeriod.Value + ":", 99, m_oScoreboard.Period.Value);
 
             // Period time as minutes and seconds, rounded as the screens show it
-            double TheTotalSeconds = m_oScoreboard.PeriodTime.Time.TotalSeconds;
-            long TheSeconds = Math.Max(0L, (long)(m_oScoreboard.PeriodTime.CountDirection == MD.Timing.TimeKeeper.CountDirectionEnum.Down ? Math.Ceiling(TheTotalSeconds) : Math.Floor(TheTotalSeconds)));
+            long TheSeconds = Math.Max(0L, MD.TimeComponents.TimeKeeperStringSource.WholeSeconds(m_oScoreboard.PeriodTime));
             nudPeriodTimeMinutes = AddNumberRow("Period time (minutes : seconds):", 999, TheSeconds / 60);
             nudPeriodTimeSeconds = CreateNumber(59, TheSeconds % 60);
             m_oLayout.Controls.Add(nudPeriodTimeSeconds, 2, m_oLayout.RowCount - 1);

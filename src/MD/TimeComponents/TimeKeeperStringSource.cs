@@ -33,11 +33,19 @@ namespace MD.TimeComponents
             }
         }
 
+        /// <summary>
+        /// The time of TheTimeKeeper in whole seconds, rounded as the text shows it.
+        /// </summary>
+        public static long WholeSeconds(TimeKeeper TheTimeKeeper)
+        {
+            double TheSeconds = TheTimeKeeper.Time.TotalSeconds;
+            return (long)(TheTimeKeeper.CountDirection == TimeKeeper.CountDirectionEnum.Down ? Math.Ceiling(TheSeconds) : Math.Floor(TheSeconds));
+        }
+
         private string FormatTime()
         {
-            double TheSeconds = m_oTimeKeeper.Time.TotalSeconds;
-            long WholeSeconds = (long)(m_oTimeKeeper.CountDirection == TimeKeeper.CountDirectionEnum.Down ? Math.Ceiling(TheSeconds) : Math.Floor(TheSeconds));
-            return (WholeSeconds / 60).ToString() + ":" + (WholeSeconds % 60).ToString("00");
+            long TheWholeSeconds = WholeSeconds(m_oTimeKeeper);
+            return (TheWholeSeconds / 60).ToString() + ":" + (TheWholeSeconds % 60).ToString("00");
         }
 
         private void m_oTimeKeeper_TimeChanged(TimeKeeper sender, TimeSpan NewTime)
