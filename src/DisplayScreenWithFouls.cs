@@ -688,24 +688,24 @@ namespace Multisport_Scoreboard_Pro
             // The possession triangles read ColorPossessionOn/Off from the options, so they are
             // repainted whenever options change.
             UpdatePossessionIndicators();
-            var fontName = lblTeamNameLeft.Font;
-            UIHelper.AdjustFont(ref fontName, TheOptions.FontTeam1.Value);
-            lblTeamNameLeft.Font = fontName;
-            fontName = lblTeamNameRight.Font;
-            UIHelper.AdjustFont(ref fontName, TheOptions.FontTeam2.Value);
-            lblTeamNameRight.Font = fontName;
-            var fontName2 = cdTopDisplayContent.MessageFont;
-            UIHelper.AdjustFont(ref fontName2, TheOptions.FontScoreboardTitle.Value);
-            cdTopDisplayContent.MessageFont = fontName2;
-            fontName = lblPeriod.Font;
-            UIHelper.AdjustFont(ref fontName, TheOptions.FontOtherFieldHeaders.Value);
-            lblPeriod.Font = fontName;
-            fontName = lblLeftFouls.Font;
-            UIHelper.AdjustFont(ref fontName, TheOptions.FontOtherFieldHeaders.Value);
-            lblLeftFouls.Font = fontName;
-            fontName = lblRightFouls.Font;
-            UIHelper.AdjustFont(ref fontName, TheOptions.FontOtherFieldHeaders.Value);
-            lblRightFouls.Font = fontName;
+            var TheFont = lblTeamNameLeft.Font;
+            UIHelper.AdjustFont(ref TheFont, TheOptions.FontTeam1.Value);
+            lblTeamNameLeft.Font = TheFont;
+            TheFont = lblTeamNameRight.Font;
+            UIHelper.AdjustFont(ref TheFont, TheOptions.FontTeam2.Value);
+            lblTeamNameRight.Font = TheFont;
+            TheFont = cdTopDisplayContent.MessageFont;
+            UIHelper.AdjustFont(ref TheFont, TheOptions.FontScoreboardTitle.Value);
+            cdTopDisplayContent.MessageFont = TheFont;
+            TheFont = lblPeriod.Font;
+            UIHelper.AdjustFont(ref TheFont, TheOptions.FontOtherFieldHeaders.Value);
+            lblPeriod.Font = TheFont;
+            TheFont = lblLeftFouls.Font;
+            UIHelper.AdjustFont(ref TheFont, TheOptions.FontOtherFieldHeaders.Value);
+            lblLeftFouls.Font = TheFont;
+            TheFont = lblRightFouls.Font;
+            UIHelper.AdjustFont(ref TheFont, TheOptions.FontOtherFieldHeaders.Value);
+            lblRightFouls.Font = TheFont;
             // Runs after the fonts are adjusted, so auto-sizing starts from the chosen typefaces.
             RefreshTextAutoSizes();
             pnlLeftIndicatorsPoss.Visible = TheOptions.UsePossession.Value;
@@ -744,7 +744,7 @@ namespace Multisport_Scoreboard_Pro
         {
             // The highlight is hidden when the option is off or the form is not active.
             // SelectedElement(null, false) then clears any current selection.
-            ctlHighlight.HideHighlight = (!m_oScoreboard.Options.SelectedElementDisplayScreenEnabled.Value || !IsFormActive) ? true : false;
+            ctlHighlight.HideHighlight = !m_oScoreboard.Options.SelectedElementDisplayScreenEnabled.Value || !IsFormActive;
             ctlHighlight.SelectedElement(null, false);
         }
 
@@ -905,9 +905,7 @@ namespace Multisport_Scoreboard_Pro
             // covers calls made before the designer fields exist.
             if (ShapeContainer1 != null)
             {
-                var ShapeContainer1Local = ShapeContainer1;
-                CommonFunctions.ScaleShapes(ref ShapeContainer1Local, factor, BoundsSpecified.All);
-                ShapeContainer1 = ShapeContainer1Local;
+                CommonFunctions.ScaleShapes(ref ShapeContainer1, factor, BoundsSpecified.All);
             }
             base.ScaleControl(factor, specified);
         }

@@ -97,10 +97,10 @@ namespace Multisport_Scoreboard_Pro
 
 		public DisplayScreenWithoutFouls(MultisportScoreboardPro TheScoreboard) : base(TheScoreboard)
 		{
-			this.SizeChanged += DisplayScreenWithFouls_SizeChanged;
-			this.CodeResizingChanged += DisplayScreenWithFouls_CodeResizingChanged;
-			this.IsFormActiveChanged += DisplayScreenWithFouls_IsFormActiveChanged;
-			this.Disposed += DisplayScreenWithFouls_Disposed;
+			this.SizeChanged += DisplayScreenWithoutFouls_SizeChanged;
+			this.CodeResizingChanged += DisplayScreenWithoutFouls_CodeResizingChanged;
+			this.IsFormActiveChanged += DisplayScreenWithoutFouls_IsFormActiveChanged;
+			this.Disposed += DisplayScreenWithoutFouls_Disposed;
 
 			m_oMainClockSourceSelector = new SourceSelector<MultisportScoreboardPro.MainClockSourceEnum, MainClockSourceOption>(m_oMainClockSourceSelector_SetSource);
 			m_oMainClockHandler = new TimeHandler(TimeHandler.TimeModeEnum.MinutesSeconds, TimeHandler.TimeChangeUnitEnum.Minutes, TimeHandler.TimeChangeEntryModeEnum.MultiDigit);
@@ -191,7 +191,7 @@ namespace Multisport_Scoreboard_Pro
         /// This releases the handlers that listen to scoreboard sources, so the screen stops
         /// reacting to them after disposal.
         /// </summary>
-        private void DisplayScreenWithFouls_Disposed(object sender, System.EventArgs e)
+        private void DisplayScreenWithoutFouls_Disposed(object sender, System.EventArgs e)
         {
 			m_oMainClockSourceSelector.Dispose();
 			m_oMainClockHandler.Dispose();
@@ -209,7 +209,7 @@ namespace Multisport_Scoreboard_Pro
 		/// While code is resizing, intermediate sizes are ignored; the handler below stretches once
 		/// when resizing ends.
 		/// </summary>
-		private void DisplayScreenWithFouls_SizeChanged(object sender, System.EventArgs e)
+		private void DisplayScreenWithoutFouls_SizeChanged(object sender, System.EventArgs e)
 		{
 			if (this.CodeResizing)
 			{
@@ -222,7 +222,7 @@ namespace Multisport_Scoreboard_Pro
 		/// The client size is recorded at the start of a code resize so that the stretch at the end
 		/// is skipped when the size came back unchanged.
 		/// </summary>
-		private void DisplayScreenWithFouls_CodeResizingChanged(ScoreboardScreenControlBase sender, bool IsCodeResizing)
+		private void DisplayScreenWithoutFouls_CodeResizingChanged(ScoreboardScreenControlBase sender, bool IsCodeResizing)
 		{
 			if (IsCodeResizing)
 			{
@@ -330,7 +330,7 @@ namespace Multisport_Scoreboard_Pro
 			ctlHighlight.ElementNotSelected((Control)sender);
 		}
 
-		private void DisplayScreenWithFouls_IsFormActiveChanged(ScoreboardScreenControlBase sender, bool IsFormActive)
+		private void DisplayScreenWithoutFouls_IsFormActiveChanged(ScoreboardScreenControlBase sender, bool IsFormActive)
 		{
 			UpdateHighlightVisible();
 		}
