@@ -41,21 +41,21 @@ namespace Multisport_Scoreboard_Pro
         {
             get
             {
-                return m_oMainClockRunningStateClocksVar;
+                return m_oMainClockRunningStateClockVar;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (m_oMainClockRunningStateClocksVar is not null)
-                    m_oMainClockRunningStateClocksVar.RunningChanged -= m_oMainClockRunningStateClock_RunningChanged;
-                m_oMainClockRunningStateClocksVar = value;
-                if (m_oMainClockRunningStateClocksVar is not null)
-                    m_oMainClockRunningStateClocksVar.RunningChanged += m_oMainClockRunningStateClock_RunningChanged;
+                if (m_oMainClockRunningStateClockVar is not null)
+                    m_oMainClockRunningStateClockVar.RunningChanged -= m_oMainClockRunningStateClock_RunningChanged;
+                m_oMainClockRunningStateClockVar = value;
+                if (m_oMainClockRunningStateClockVar is not null)
+                    m_oMainClockRunningStateClockVar.RunningChanged += m_oMainClockRunningStateClock_RunningChanged;
             }
         }
 
-        private MD.TimeComponents.IClockSource m_oMainClockRunningStateClocksVar;
+        private MD.TimeComponents.IClockSource m_oMainClockRunningStateClockVar;
         private MainClockSourceOption.ConstantRunningStateEnum m_lMainClockConstantRunningState;
         /// <summary>
         /// Runs when the main clock source changes. The handler's source and controller are
@@ -530,39 +530,11 @@ namespace Multisport_Scoreboard_Pro
             m_oPeriodHandler.ClearKey = oScoreboardOptions.KeyClearValue.Value;
             
             // Update score-change values and buttons
-            {
-                // The score-change buttons go through properties that rewire their Click handlers,
-                // so they are copied into locals, passed by ref, and written back. If the callee
-                // swaps an instance, the setter moves the handler onto the new button.
-                Button btnLeftTemp = btnLeftScoreChangeValue1, btnRightTemp = btnRightScoreChangeValue1;
-                UpdateTextAndVisualForScoreChangeValueButton(ref btnLeftTemp, ref btnRightTemp, m_oScoreboard.Options.ScoreChange1Value.Value);
-                btnRightScoreChangeValue1 = btnRightTemp;
-                btnLeftScoreChangeValue1 = btnLeftTemp;
-            }
-            {
-                Button btnLeftTemp = btnLeftScoreChangeValue2, btnRightTemp = btnRightScoreChangeValue2;
-                UpdateTextAndVisualForScoreChangeValueButton(ref btnLeftTemp, ref btnRightTemp, m_oScoreboard.Options.ScoreChange2Value.Value);
-                btnRightScoreChangeValue2 = btnRightTemp;
-                btnLeftScoreChangeValue2 = btnLeftTemp;
-            }
-            {
-                Button btnLeftTemp = btnLeftScoreChangeValue3, btnRightTemp = btnRightScoreChangeValue3;
-                UpdateTextAndVisualForScoreChangeValueButton(ref btnLeftTemp, ref btnRightTemp, m_oScoreboard.Options.ScoreChange3Value.Value);
-                btnRightScoreChangeValue3 = btnRightTemp;
-                btnLeftScoreChangeValue3 = btnLeftTemp;
-            }
-            {
-                Button btnLeftTemp = btnLeftScoreChangeValue4, btnRightTemp = btnRightScoreChangeValue4;
-                UpdateTextAndVisualForScoreChangeValueButton(ref btnLeftTemp, ref btnRightTemp, m_oScoreboard.Options.ScoreChange4Value.Value);
-                btnRightScoreChangeValue4 = btnRightTemp;
-                btnLeftScoreChangeValue4 = btnLeftTemp;
-            }
-            {
-                Button btnLeftTemp = btnLeftScoreChangeValue5, btnRightTemp = btnRightScoreChangeValue5;
-                UpdateTextAndVisualForScoreChangeValueButton(ref btnLeftTemp, ref btnRightTemp, m_oScoreboard.Options.ScoreChange5Value.Value);
-                btnRightScoreChangeValue5 = btnRightTemp;
-                btnLeftScoreChangeValue5 = btnLeftTemp;
-            }
+            UpdateTextAndVisualForScoreChangeValueButton(btnLeftScoreChangeValue1, btnRightScoreChangeValue1, m_oScoreboard.Options.ScoreChange1Value.Value);
+            UpdateTextAndVisualForScoreChangeValueButton(btnLeftScoreChangeValue2, btnRightScoreChangeValue2, m_oScoreboard.Options.ScoreChange2Value.Value);
+            UpdateTextAndVisualForScoreChangeValueButton(btnLeftScoreChangeValue3, btnRightScoreChangeValue3, m_oScoreboard.Options.ScoreChange3Value.Value);
+            UpdateTextAndVisualForScoreChangeValueButton(btnLeftScoreChangeValue4, btnRightScoreChangeValue4, m_oScoreboard.Options.ScoreChange4Value.Value);
+            UpdateTextAndVisualForScoreChangeValueButton(btnLeftScoreChangeValue5, btnRightScoreChangeValue5, m_oScoreboard.Options.ScoreChange5Value.Value);
 
             // Turning off possession, fouls or period can hide the focused control, so focus is
             // fixed after all the visibility changes.
@@ -577,7 +549,7 @@ namespace Multisport_Scoreboard_Pro
         /// sides stay matched. Zero counts as a gain and shows green; only negative values show
         /// red.
         /// </summary>
-        private void UpdateTextAndVisualForScoreChangeValueButton(ref Button btnScoreChangeValueLeft, ref Button btnScoreChangeValueRight, int ScoreChangeValue)
+        private void UpdateTextAndVisualForScoreChangeValueButton(Button btnScoreChangeValueLeft, Button btnScoreChangeValueRight, int ScoreChangeValue)
         {
             string Temp = UIHelper.IntegerToChangeAmountDisplay(ScoreChangeValue, true);
             btnScoreChangeValueLeft.Text = Temp;
@@ -746,21 +718,18 @@ namespace Multisport_Scoreboard_Pro
 
         /// <summary>
         /// The debouncer sees every key before the shared action handler, so a partly typed number
-        /// such as the "1" of "10" waits instead of acting at once. The return is the last
-        /// statement, so the result of the call has no effect.
+        /// such as the "1" of "10" waits instead of acting at once.
         /// </summary>
         private void frmControlScreen_KeyDown(object sender, KeyEventArgs e)
         {
             m_oKeyDebounce.KeyDown(e.KeyCode);
-            if (UIHelper.ExecuteScoreboardActionForKeyDownScoreboardForm(e, m_oScoreboard, this))
-                return;
+            UIHelper.ExecuteScoreboardActionForKeyDownScoreboardForm(e, m_oScoreboard, this);
         }
 
         private void frmControlScreen_KeyUp(object sender, KeyEventArgs e)
         {
             m_oKeyDebounce.KeyUp(e.KeyCode);
-            if (UIHelper.ExecuteScoreboardActionForKeyUpScoreboardForm(e, m_oScoreboard, this))
-                return;
+            UIHelper.ExecuteScoreboardActionForKeyUpScoreboardForm(e, m_oScoreboard, this);
         }
 
         /// <summary>
@@ -770,8 +739,7 @@ namespace Multisport_Scoreboard_Pro
         private void m_oKeyDebounce_DebouncedKeyDown(object sender, Keys TheKey)
         {
             // Note this key debounce is only for left and right fouls and period
-            if (UIHelper.ExecuteScoreboardActionForKeyDebouncedScoreboardForm(TheKey, m_oScoreboard, this))
-                return;
+            UIHelper.ExecuteScoreboardActionForKeyDebouncedScoreboardForm(TheKey, m_oScoreboard, this);
         }
 
         /// <summary>
