@@ -271,19 +271,19 @@ namespace Multisport_Scoreboard_Pro
             // tcTabs
             // 
             this.tcTabs.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabGameSetup);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabTeams);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabScreenConfiguration);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabVideos);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabKeys);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabColors);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabSounds);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabText);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabWebRemote);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabScoreBannerDisplay);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabScoreBannerColors);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabDataOutput);
-            this.tcTabs.Controls.Add((System.Windows.Forms.Control)this.tabOther);
+            this.tcTabs.Controls.Add(this.tabGameSetup);
+            this.tcTabs.Controls.Add(this.tabTeams);
+            this.tcTabs.Controls.Add(this.tabScreenConfiguration);
+            this.tcTabs.Controls.Add(this.tabVideos);
+            this.tcTabs.Controls.Add(this.tabKeys);
+            this.tcTabs.Controls.Add(this.tabColors);
+            this.tcTabs.Controls.Add(this.tabSounds);
+            this.tcTabs.Controls.Add(this.tabText);
+            this.tcTabs.Controls.Add(this.tabWebRemote);
+            this.tcTabs.Controls.Add(this.tabScoreBannerDisplay);
+            this.tcTabs.Controls.Add(this.tabScoreBannerColors);
+            this.tcTabs.Controls.Add(this.tabDataOutput);
+            this.tcTabs.Controls.Add(this.tabOther);
             this.tcTabs.Location = new System.Drawing.Point(12, 12);
             this.tcTabs.Name = "tcTabs";
             this.tcTabs.SelectedIndex = 0;
@@ -292,29 +292,29 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabGameSetup
             // 
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.nsScoreChangeValue5);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.nsScoreChangeValue4);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.nsScoreChangeValue3);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.nsScoreChangeValue2);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.nsScoreChangeValue1);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.Label6);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.Label2);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.Label5);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.Label1);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.lblScoreIncrement1Value);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.chkUsePeriod);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.chkUseFouls);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.chkUsePossession);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.nsNumberOfRegularPeriodsInGame);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.tsTimeout2);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.tsTimeout1);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.tsPeriodLength);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.cdsPeriodClockDirection);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.cboOvertimePeriodIndicator);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.lblOvertimePeriodIndicator);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.lblNumberOfRegularPeriodsInGame);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.Label3);
-            this.tabGameSetup.Controls.Add((System.Windows.Forms.Control)this.Label4);
+            this.tabGameSetup.Controls.Add(this.nsScoreChangeValue5);
+            this.tabGameSetup.Controls.Add(this.nsScoreChangeValue4);
+            this.tabGameSetup.Controls.Add(this.nsScoreChangeValue3);
+            this.tabGameSetup.Controls.Add(this.nsScoreChangeValue2);
+            this.tabGameSetup.Controls.Add(this.nsScoreChangeValue1);
+            this.tabGameSetup.Controls.Add(this.Label6);
+            this.tabGameSetup.Controls.Add(this.Label2);
+            this.tabGameSetup.Controls.Add(this.Label5);
+            this.tabGameSetup.Controls.Add(this.Label1);
+            this.tabGameSetup.Controls.Add(this.lblScoreIncrement1Value);
+            this.tabGameSetup.Controls.Add(this.chkUsePeriod);
+            this.tabGameSetup.Controls.Add(this.chkUseFouls);
+            this.tabGameSetup.Controls.Add(this.chkUsePossession);
+            this.tabGameSetup.Controls.Add(this.nsNumberOfRegularPeriodsInGame);
+            this.tabGameSetup.Controls.Add(this.tsTimeout2);
+            this.tabGameSetup.Controls.Add(this.tsTimeout1);
+            this.tabGameSetup.Controls.Add(this.tsPeriodLength);
+            this.tabGameSetup.Controls.Add(this.cdsPeriodClockDirection);
+            this.tabGameSetup.Controls.Add(this.cboOvertimePeriodIndicator);
+            this.tabGameSetup.Controls.Add(this.lblOvertimePeriodIndicator);
+            this.tabGameSetup.Controls.Add(this.lblNumberOfRegularPeriodsInGame);
+            this.tabGameSetup.Controls.Add(this.Label3);
+            this.tabGameSetup.Controls.Add(this.Label4);
             this.tabGameSetup.Location = new System.Drawing.Point(4, 22);
             this.tabGameSetup.Name = "tabGameSetup";
             this.tabGameSetup.Padding = new System.Windows.Forms.Padding(3);
@@ -696,14 +696,14 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabTeams
             // 
-            this.tabTeams.Controls.Add((System.Windows.Forms.Control)this.Button2);
-            this.tabTeams.Controls.Add((System.Windows.Forms.Control)this.Button1);
-            this.tabTeams.Controls.Add((System.Windows.Forms.Control)this.btnTeam2Import);
-            this.tabTeams.Controls.Add((System.Windows.Forms.Control)this.btnTeam2Export);
-            this.tabTeams.Controls.Add((System.Windows.Forms.Control)this.gbTeam2);
-            this.tabTeams.Controls.Add((System.Windows.Forms.Control)this.btnTeam1Import);
-            this.tabTeams.Controls.Add((System.Windows.Forms.Control)this.btnTeam1Export);
-            this.tabTeams.Controls.Add((System.Windows.Forms.Control)this.gbTeam1);
+            this.tabTeams.Controls.Add(this.Button2);
+            this.tabTeams.Controls.Add(this.Button1);
+            this.tabTeams.Controls.Add(this.btnTeam2Import);
+            this.tabTeams.Controls.Add(this.btnTeam2Export);
+            this.tabTeams.Controls.Add(this.gbTeam2);
+            this.tabTeams.Controls.Add(this.btnTeam1Import);
+            this.tabTeams.Controls.Add(this.btnTeam1Export);
+            this.tabTeams.Controls.Add(this.gbTeam1);
             this.tabTeams.Location = new System.Drawing.Point(4, 22);
             this.tabTeams.Name = "tabTeams";
             this.tabTeams.Size = new System.Drawing.Size(932, 520);
@@ -751,8 +751,8 @@ namespace Multisport_Scoreboard_Pro
             // 
             // gbTeam2
             // 
-            this.gbTeam2.Controls.Add((System.Windows.Forms.Control)this.tsTeamNameTeam2);
-            this.gbTeam2.Controls.Add((System.Windows.Forms.Control)this.psTeamLogoTeam2);
+            this.gbTeam2.Controls.Add(this.tsTeamNameTeam2);
+            this.gbTeam2.Controls.Add(this.psTeamLogoTeam2);
             this.gbTeam2.Location = new System.Drawing.Point(536, 75);
             this.gbTeam2.Name = "gbTeam2";
             this.gbTeam2.Size = new System.Drawing.Size(222, 216);
@@ -814,8 +814,8 @@ namespace Multisport_Scoreboard_Pro
             // 
             // gbTeam1
             // 
-            this.gbTeam1.Controls.Add((System.Windows.Forms.Control)this.tsTeamNameTeam1);
-            this.gbTeam1.Controls.Add((System.Windows.Forms.Control)this.psTeamLogoTeam1);
+            this.gbTeam1.Controls.Add(this.tsTeamNameTeam1);
+            this.gbTeam1.Controls.Add(this.psTeamLogoTeam1);
             this.gbTeam1.Location = new System.Drawing.Point(174, 75);
             this.gbTeam1.Name = "gbTeam1";
             this.gbTeam1.Size = new System.Drawing.Size(222, 216);
@@ -859,7 +859,7 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabScreenConfiguration
             // 
-            this.tabScreenConfiguration.Controls.Add((System.Windows.Forms.Control)this.tlpScreenConfiguration);
+            this.tabScreenConfiguration.Controls.Add(this.tlpScreenConfiguration);
             this.tabScreenConfiguration.Location = new System.Drawing.Point(4, 22);
             this.tabScreenConfiguration.Name = "tabScreenConfiguration";
             this.tabScreenConfiguration.Size = new System.Drawing.Size(932, 520);
@@ -872,7 +872,7 @@ namespace Multisport_Scoreboard_Pro
             this.tlpScreenConfiguration.ColumnCount = 1;
             this.tlpScreenConfiguration.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 100.0f));
             this.tlpScreenConfiguration.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20.0f));
-            this.tlpScreenConfiguration.Controls.Add((System.Windows.Forms.Control)this.tlpScreenConfigurationMain, 0, 0);
+            this.tlpScreenConfiguration.Controls.Add(this.tlpScreenConfigurationMain, 0, 0);
             this.tlpScreenConfiguration.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpScreenConfiguration.Location = new System.Drawing.Point(0, 0);
             this.tlpScreenConfiguration.Name = "tlpScreenConfiguration";
@@ -889,8 +889,8 @@ namespace Multisport_Scoreboard_Pro
             this.tlpScreenConfigurationMain.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.tlpScreenConfigurationMain.ColumnCount = 1;
             this.tlpScreenConfigurationMain.ColumnStyles.Add(new ColumnStyle());
-            this.tlpScreenConfigurationMain.Controls.Add((System.Windows.Forms.Control)this.gbBackgroundPictures, 0, 1);
-            this.tlpScreenConfigurationMain.Controls.Add((System.Windows.Forms.Control)this.tlpScreenConfigurationItems, 0, 0);
+            this.tlpScreenConfigurationMain.Controls.Add(this.gbBackgroundPictures, 0, 1);
+            this.tlpScreenConfigurationMain.Controls.Add(this.tlpScreenConfigurationItems, 0, 0);
             this.tlpScreenConfigurationMain.Location = new System.Drawing.Point(318, 0);
             this.tlpScreenConfigurationMain.Margin = new System.Windows.Forms.Padding(0);
             this.tlpScreenConfigurationMain.Name = "tlpScreenConfigurationMain";
@@ -903,7 +903,7 @@ namespace Multisport_Scoreboard_Pro
             // gbBackgroundPictures
             // 
             this.gbBackgroundPictures.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.gbBackgroundPictures.Controls.Add((System.Windows.Forms.Control)this.psPictureBackgroundPictureDisplayScreen);
+            this.gbBackgroundPictures.Controls.Add(this.psPictureBackgroundPictureDisplayScreen);
             this.gbBackgroundPictures.Location = new System.Drawing.Point(62, 205);
             this.gbBackgroundPictures.Margin = new System.Windows.Forms.Padding(0, 30, 0, 0);
             this.gbBackgroundPictures.Name = "gbBackgroundPictures";
@@ -934,8 +934,8 @@ namespace Multisport_Scoreboard_Pro
             this.tlpScreenConfigurationItems.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.tlpScreenConfigurationItems.ColumnCount = 1;
             this.tlpScreenConfigurationItems.ColumnStyles.Add(new ColumnStyle());
-            this.tlpScreenConfigurationItems.Controls.Add((System.Windows.Forms.Control)this.pnlScoreBanner, 0, 1);
-            this.tlpScreenConfigurationItems.Controls.Add((System.Windows.Forms.Control)this.pssScreens, 0, 0);
+            this.tlpScreenConfigurationItems.Controls.Add(this.pnlScoreBanner, 0, 1);
+            this.tlpScreenConfigurationItems.Controls.Add(this.pssScreens, 0, 0);
             this.tlpScreenConfigurationItems.Location = new System.Drawing.Point(3, 3);
             this.tlpScreenConfigurationItems.Name = "tlpScreenConfigurationItems";
             this.tlpScreenConfigurationItems.RowCount = 2;
@@ -948,8 +948,8 @@ namespace Multisport_Scoreboard_Pro
             // 
             this.pnlScoreBanner.AutoSize = true;
             this.pnlScoreBanner.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.pnlScoreBanner.Controls.Add((System.Windows.Forms.Control)this.btnResetScoreBannerWindowState);
-            this.pnlScoreBanner.Controls.Add((System.Windows.Forms.Control)this.chkShowScoreBanner);
+            this.pnlScoreBanner.Controls.Add(this.btnResetScoreBannerWindowState);
+            this.pnlScoreBanner.Controls.Add(this.chkShowScoreBanner);
             this.pnlScoreBanner.Location = new System.Drawing.Point(3, 143);
             this.pnlScoreBanner.Name = "pnlScoreBanner";
             this.pnlScoreBanner.Size = new System.Drawing.Size(283, 23);
@@ -988,8 +988,8 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabVideos
             // 
-            this.tabVideos.Controls.Add((System.Windows.Forms.Control)this.chkVideosEnabled);
-            this.tabVideos.Controls.Add((System.Windows.Forms.Control)this.vpsVideoPlayer);
+            this.tabVideos.Controls.Add(this.chkVideosEnabled);
+            this.tabVideos.Controls.Add(this.vpsVideoPlayer);
             this.tabVideos.Location = new System.Drawing.Point(4, 22);
             this.tabVideos.Name = "tabVideos";
             this.tabVideos.Size = new System.Drawing.Size(932, 520);
@@ -1020,51 +1020,51 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabKeys
             // 
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblScoreChangeValue5Details);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblScoreChangeValue3Details);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblScoreChangeValue2Details);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblScoreChangeValue1Details);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam2ScoreChangeValue4);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam1ScoreChangeValue4);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblScoreChangeValue4Details);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksShowCorrectionScreen);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksResetTeamFouls);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksPeriodClockStop);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksPeriodClockStart);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.btnKeysPrint);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.btnKeysReset);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblKeysOther);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblKeysPossession);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblKeysPeriod);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblKeysClock);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblKeysClick);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblKeysTeam2);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.lblKeysTeam1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam2FoulsMinus1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam2FoulsPlus1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam2ScoreChangeValue5);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam2ScoreChangeValue3);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam2ScoreChangeValue2);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam2ScoreChangeValue1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam1FoulsMinus1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam1FoulsPlus1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam1ScoreChangeValue5);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam1ScoreChangeValue3);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam1ScoreChangeValue2);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTeam1ScoreChangeValue1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksShowScoreboard);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksBuzzerSound);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksNewGame);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksClearValue);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksPossessionNone);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksPossessionTeam2);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksPossessionTeam1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksPeriodMinus1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksPeriodPlus1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksShowGameClockTimeOfDay);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTimeout2);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksTimeout1);
-            this.tabKeys.Controls.Add((System.Windows.Forms.Control)this.ksPeriodClockReset);
+            this.tabKeys.Controls.Add(this.lblScoreChangeValue5Details);
+            this.tabKeys.Controls.Add(this.lblScoreChangeValue3Details);
+            this.tabKeys.Controls.Add(this.lblScoreChangeValue2Details);
+            this.tabKeys.Controls.Add(this.lblScoreChangeValue1Details);
+            this.tabKeys.Controls.Add(this.ksTeam2ScoreChangeValue4);
+            this.tabKeys.Controls.Add(this.ksTeam1ScoreChangeValue4);
+            this.tabKeys.Controls.Add(this.lblScoreChangeValue4Details);
+            this.tabKeys.Controls.Add(this.ksShowCorrectionScreen);
+            this.tabKeys.Controls.Add(this.ksResetTeamFouls);
+            this.tabKeys.Controls.Add(this.ksPeriodClockStop);
+            this.tabKeys.Controls.Add(this.ksPeriodClockStart);
+            this.tabKeys.Controls.Add(this.btnKeysPrint);
+            this.tabKeys.Controls.Add(this.btnKeysReset);
+            this.tabKeys.Controls.Add(this.lblKeysOther);
+            this.tabKeys.Controls.Add(this.lblKeysPossession);
+            this.tabKeys.Controls.Add(this.lblKeysPeriod);
+            this.tabKeys.Controls.Add(this.lblKeysClock);
+            this.tabKeys.Controls.Add(this.lblKeysClick);
+            this.tabKeys.Controls.Add(this.lblKeysTeam2);
+            this.tabKeys.Controls.Add(this.lblKeysTeam1);
+            this.tabKeys.Controls.Add(this.ksTeam2FoulsMinus1);
+            this.tabKeys.Controls.Add(this.ksTeam2FoulsPlus1);
+            this.tabKeys.Controls.Add(this.ksTeam2ScoreChangeValue5);
+            this.tabKeys.Controls.Add(this.ksTeam2ScoreChangeValue3);
+            this.tabKeys.Controls.Add(this.ksTeam2ScoreChangeValue2);
+            this.tabKeys.Controls.Add(this.ksTeam2ScoreChangeValue1);
+            this.tabKeys.Controls.Add(this.ksTeam1FoulsMinus1);
+            this.tabKeys.Controls.Add(this.ksTeam1FoulsPlus1);
+            this.tabKeys.Controls.Add(this.ksTeam1ScoreChangeValue5);
+            this.tabKeys.Controls.Add(this.ksTeam1ScoreChangeValue3);
+            this.tabKeys.Controls.Add(this.ksTeam1ScoreChangeValue2);
+            this.tabKeys.Controls.Add(this.ksTeam1ScoreChangeValue1);
+            this.tabKeys.Controls.Add(this.ksShowScoreboard);
+            this.tabKeys.Controls.Add(this.ksBuzzerSound);
+            this.tabKeys.Controls.Add(this.ksNewGame);
+            this.tabKeys.Controls.Add(this.ksClearValue);
+            this.tabKeys.Controls.Add(this.ksPossessionNone);
+            this.tabKeys.Controls.Add(this.ksPossessionTeam2);
+            this.tabKeys.Controls.Add(this.ksPossessionTeam1);
+            this.tabKeys.Controls.Add(this.ksPeriodMinus1);
+            this.tabKeys.Controls.Add(this.ksPeriodPlus1);
+            this.tabKeys.Controls.Add(this.ksShowGameClockTimeOfDay);
+            this.tabKeys.Controls.Add(this.ksTimeout2);
+            this.tabKeys.Controls.Add(this.ksTimeout1);
+            this.tabKeys.Controls.Add(this.ksPeriodClockReset);
             this.tabKeys.Location = new System.Drawing.Point(4, 22);
             this.tabKeys.Name = "tabKeys";
             this.tabKeys.Padding = new System.Windows.Forms.Padding(3);
@@ -1703,22 +1703,22 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabColors
             // 
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.nsSelectedElementDisplayScreenThickness);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.lblSelectedElementDisplayScreenThickness);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csSelectedElementDisplayScreenColor);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorPossessionOff);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorTeam1Name);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorTeam2Name);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorPossessionOn);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.btnColorsReset);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorFouls);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorPeriod);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorScores);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorPeriodClock);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorTextAndBorders);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorNumberBackground);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.csColorBackground);
-            this.tabColors.Controls.Add((System.Windows.Forms.Control)this.chkSelectedElementDisplayScreenEnabled);
+            this.tabColors.Controls.Add(this.nsSelectedElementDisplayScreenThickness);
+            this.tabColors.Controls.Add(this.lblSelectedElementDisplayScreenThickness);
+            this.tabColors.Controls.Add(this.csSelectedElementDisplayScreenColor);
+            this.tabColors.Controls.Add(this.csColorPossessionOff);
+            this.tabColors.Controls.Add(this.csColorTeam1Name);
+            this.tabColors.Controls.Add(this.csColorTeam2Name);
+            this.tabColors.Controls.Add(this.csColorPossessionOn);
+            this.tabColors.Controls.Add(this.btnColorsReset);
+            this.tabColors.Controls.Add(this.csColorFouls);
+            this.tabColors.Controls.Add(this.csColorPeriod);
+            this.tabColors.Controls.Add(this.csColorScores);
+            this.tabColors.Controls.Add(this.csColorPeriodClock);
+            this.tabColors.Controls.Add(this.csColorTextAndBorders);
+            this.tabColors.Controls.Add(this.csColorNumberBackground);
+            this.tabColors.Controls.Add(this.csColorBackground);
+            this.tabColors.Controls.Add(this.chkSelectedElementDisplayScreenEnabled);
             this.tabColors.Location = new System.Drawing.Point(4, 22);
             this.tabColors.Name = "tabColors";
             this.tabColors.Size = new System.Drawing.Size(932, 520);
@@ -1913,9 +1913,9 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabSounds
             // 
-            this.tabSounds.Controls.Add((System.Windows.Forms.Control)this.ssEndOfTimeout);
-            this.tabSounds.Controls.Add((System.Windows.Forms.Control)this.ssEndOfPeriod);
-            this.tabSounds.Controls.Add((System.Windows.Forms.Control)this.ssBuzzer);
+            this.tabSounds.Controls.Add(this.ssEndOfTimeout);
+            this.tabSounds.Controls.Add(this.ssEndOfPeriod);
+            this.tabSounds.Controls.Add(this.ssBuzzer);
             this.tabSounds.Location = new System.Drawing.Point(4, 22);
             this.tabSounds.Name = "tabSounds";
             this.tabSounds.Padding = new System.Windows.Forms.Padding(3);
@@ -1968,19 +1968,19 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabText
             // 
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.tsTextPeriodTime);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.lblFonts);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.lblText);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.fsFontScoreboardTitle);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.btnFontReset);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.fsFontOtherFieldHeaders);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.fsFontTeam2);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.fsFontTeam1);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.btnTextReset);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.tsTextFouls);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.tsTextScore);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.tsTextPossession);
-            this.tabText.Controls.Add((System.Windows.Forms.Control)this.tsTextPeriod);
+            this.tabText.Controls.Add(this.tsTextPeriodTime);
+            this.tabText.Controls.Add(this.lblFonts);
+            this.tabText.Controls.Add(this.lblText);
+            this.tabText.Controls.Add(this.fsFontScoreboardTitle);
+            this.tabText.Controls.Add(this.btnFontReset);
+            this.tabText.Controls.Add(this.fsFontOtherFieldHeaders);
+            this.tabText.Controls.Add(this.fsFontTeam2);
+            this.tabText.Controls.Add(this.fsFontTeam1);
+            this.tabText.Controls.Add(this.btnTextReset);
+            this.tabText.Controls.Add(this.tsTextFouls);
+            this.tabText.Controls.Add(this.tsTextScore);
+            this.tabText.Controls.Add(this.tsTextPossession);
+            this.tabText.Controls.Add(this.tsTextPeriod);
             this.tabText.Location = new System.Drawing.Point(4, 22);
             this.tabText.Name = "tabText";
             this.tabText.Size = new System.Drawing.Size(932, 520);
@@ -2171,7 +2171,7 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabWebRemote
             // 
-            this.tabWebRemote.Controls.Add((System.Windows.Forms.Control)this.hrssWebRemote);
+            this.tabWebRemote.Controls.Add(this.hrssWebRemote);
             this.tabWebRemote.Location = new System.Drawing.Point(4, 22);
             this.tabWebRemote.Name = "tabWebRemote";
             this.tabWebRemote.Padding = new System.Windows.Forms.Padding(3);
@@ -2191,7 +2191,7 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabScoreBannerDisplay
             // 
-            this.tabScoreBannerDisplay.Controls.Add((System.Windows.Forms.Control)this.ctlScoreBannerDisplaySettings);
+            this.tabScoreBannerDisplay.Controls.Add(this.ctlScoreBannerDisplaySettings);
             this.tabScoreBannerDisplay.Location = new System.Drawing.Point(4, 22);
             this.tabScoreBannerDisplay.Name = "tabScoreBannerDisplay";
             this.tabScoreBannerDisplay.Size = new System.Drawing.Size(932, 520);
@@ -2211,7 +2211,7 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabScoreBannerColors
             // 
-            this.tabScoreBannerColors.Controls.Add((System.Windows.Forms.Control)this.tlpScoreBannerColors);
+            this.tabScoreBannerColors.Controls.Add(this.tlpScoreBannerColors);
             this.tabScoreBannerColors.Location = new System.Drawing.Point(4, 22);
             this.tabScoreBannerColors.Name = "tabScoreBannerColors";
             this.tabScoreBannerColors.Size = new System.Drawing.Size(932, 520);
@@ -2224,7 +2224,7 @@ namespace Multisport_Scoreboard_Pro
             this.tlpScoreBannerColors.ColumnCount = 1;
             this.tlpScoreBannerColors.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 100.0f));
             this.tlpScoreBannerColors.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20.0f));
-            this.tlpScoreBannerColors.Controls.Add((System.Windows.Forms.Control)this.ctlScoreBannerColorSettings, 0, 0);
+            this.tlpScoreBannerColors.Controls.Add(this.ctlScoreBannerColorSettings, 0, 0);
             this.tlpScoreBannerColors.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpScoreBannerColors.Location = new System.Drawing.Point(0, 0);
             this.tlpScoreBannerColors.Name = "tlpScoreBannerColors";
@@ -2251,7 +2251,7 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabDataOutput
             // 
-            this.tabDataOutput.Controls.Add((System.Windows.Forms.Control)this.dosDataOutput);
+            this.tabDataOutput.Controls.Add(this.dosDataOutput);
             this.tabDataOutput.Location = new System.Drawing.Point(4, 22);
             this.tabDataOutput.Name = "tabDataOutput";
             this.tabDataOutput.Padding = new System.Windows.Forms.Padding(3);
@@ -2270,19 +2270,19 @@ namespace Multisport_Scoreboard_Pro
             // 
             // tabOther
             // 
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.lblOtherConfirm);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.chkConfirmCloseScoreboard);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.chkConfirmResetTeamFouls);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.chkShowIntroScreenAtStartup);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.chkConfirmPeriodTimeReset);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.chkConfirmNewGame);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.kdsKeyDebounce);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.psPictureTopRightPicture);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.psPictureTopLeftPicture);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.dtsDigitType);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.cdsTopDisplayContent);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.psScoreboardLogo);
-            this.tabOther.Controls.Add((System.Windows.Forms.Control)this.ldNotices);
+            this.tabOther.Controls.Add(this.lblOtherConfirm);
+            this.tabOther.Controls.Add(this.chkConfirmCloseScoreboard);
+            this.tabOther.Controls.Add(this.chkConfirmResetTeamFouls);
+            this.tabOther.Controls.Add(this.chkShowIntroScreenAtStartup);
+            this.tabOther.Controls.Add(this.chkConfirmPeriodTimeReset);
+            this.tabOther.Controls.Add(this.chkConfirmNewGame);
+            this.tabOther.Controls.Add(this.kdsKeyDebounce);
+            this.tabOther.Controls.Add(this.psPictureTopRightPicture);
+            this.tabOther.Controls.Add(this.psPictureTopLeftPicture);
+            this.tabOther.Controls.Add(this.dtsDigitType);
+            this.tabOther.Controls.Add(this.cdsTopDisplayContent);
+            this.tabOther.Controls.Add(this.psScoreboardLogo);
+            this.tabOther.Controls.Add(this.ldNotices);
             this.tabOther.Location = new System.Drawing.Point(4, 22);
             this.tabOther.Name = "tabOther";
             this.tabOther.Padding = new System.Windows.Forms.Padding(3);
@@ -2461,12 +2461,12 @@ namespace Multisport_Scoreboard_Pro
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(964, 599);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnApply);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnUpgradeOptions);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnRegistration);
-            this.Controls.Add((System.Windows.Forms.Control)this.tcTabs);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnCancel);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnOk);
+            this.Controls.Add(this.btnApply);
+            this.Controls.Add(this.btnUpgradeOptions);
+            this.Controls.Add(this.btnRegistration);
+            this.Controls.Add(this.tcTabs);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnOk);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "frmOptions";

@@ -30,7 +30,6 @@ namespace Multisport_Scoreboard_Pro
             Load += new System.EventHandler(this.frmOptions_Load);
 
             this.InitializeComponent();
-            return;
         }
 
         [DebuggerNonUserCode]
@@ -47,7 +46,6 @@ namespace Multisport_Scoreboard_Pro
             {
                 base.Dispose(disposing);
             }
-            return;
         }
 
         // Fields

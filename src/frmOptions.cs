@@ -851,11 +851,10 @@ namespace Multisport_Scoreboard_Pro
             Activate();
 
             // Re-show all the messages after upgrading.
-            var argTheShowOptionsInfo = TheShowOptionsInfo;
             // The completion message names the program the settings came from, and the review
             // message asks the user to check the imported values.
-            argTheShowOptionsInfo.ShowImportCompletedMessageProgramName = UpgradeResult.PreviousVersionProgramName;
-            argTheShowOptionsInfo.ShowImportReviewMessage = true;
+            TheShowOptionsInfo.ShowImportCompletedMessageProgramName = UpgradeResult.PreviousVersionProgramName;
+            TheShowOptionsInfo.ShowImportReviewMessage = true;
             ShowMessages(TheShowOptionsInfo);
         }
 
@@ -1435,7 +1434,7 @@ namespace Multisport_Scoreboard_Pro
         /// Omitted arguments default to no controller, an empty display text, no clock and
         /// ConstantRunningStateEnum.None.
         /// </summary>
-        public MainClockSourceOption(MD.StringComponents.IStringSource TheSource) : this(TheSource, (ExternalController)null)
+        public MainClockSourceOption(MD.StringComponents.IStringSource TheSource) : this(TheSource, null)
         {
         }
 
@@ -1443,7 +1442,7 @@ namespace Multisport_Scoreboard_Pro
         {
         }
 
-        public MainClockSourceOption(MD.StringComponents.IStringSource TheSource, ExternalController TheController, string TheDisplayText) : this(TheSource, TheController, TheDisplayText, (MD.TimeComponents.IClockSource)null)
+        public MainClockSourceOption(MD.StringComponents.IStringSource TheSource, ExternalController TheController, string TheDisplayText) : this(TheSource, TheController, TheDisplayText, null)
         {
         }
 

@@ -197,7 +197,7 @@ namespace MD.Options
             }
             if (TheKey >= Keys.D0 && TheKey <= Keys.D9)
             {
-                return ((int)(TheKey - Keys.D0)).ToString();
+                return (TheKey - Keys.D0).ToString();
             }
             return TheKey.ToString();
         }
