@@ -372,9 +372,9 @@ namespace Multisport_Scoreboard_Pro
 			OptionStore.PictureAdd(cPTeamLogoVisitor, "");
 			OptionStore.PictureAdd(cPScoreboard, "");
 			
-			OptionStore.MediaAdd("Video1", "");
-			OptionStore.MediaAdd("Video2", "");
-			OptionStore.MediaAdd("Video3", "");
+			OptionStore.MediaAdd(cMVideo1, "");
+			OptionStore.MediaAdd(cMVideo2, "");
+			OptionStore.MediaAdd(cMVideo3, "");
 			
 			// A period length of 20 minutes is used only when the older registry has no saved
 			// length.
@@ -385,8 +385,8 @@ namespace Multisport_Scoreboard_Pro
 			OptionStore.TextAdd(cTSaveWindowState, "1");
 			OptionStore.TextAdd(cTShowHelpAfterSplash, "1");
 			OptionStore.TextAdd(cTTitle, "Field Name");
-			OptionStore.TextAdd(cTPeriodHalf, "Period");
-			OptionStore.TextAdd(cTFouls, "Fouls");
+			OptionStore.TextAdd(cTPeriodHalf, cTDPeriodHalf);
+			OptionStore.TextAdd(cTFouls, cTDFouls);
 			OptionStore.TextAdd(cTFoulsDigits, "1");
 			
 			OptionStore.ClockDirectionAdd(cDPeriodDirection, TimeKeeper.CountDirectionEnum.Down);

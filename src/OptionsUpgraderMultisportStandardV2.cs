@@ -143,22 +143,22 @@ namespace Multisport_Scoreboard_Pro
 
         internal ScoreboardTopEnum ScoreboardTopTextToEnum(string TheText)
         {
-            ScoreboardTopEnum ScoreboardTopEnum_Renamed;
+            ScoreboardTopEnum result;
             try
             {
                 // Enum.Parse accepts either a member name or a numeric string. The V2 default "0"
                 // therefore maps to Title, and "1" maps to Banner.
-                ScoreboardTopEnum_Renamed = (ScoreboardTopEnum)Conversions.ToInteger(Enum.Parse(typeof(ScoreboardTopEnum), TheText));
+                result = (ScoreboardTopEnum)Conversions.ToInteger(Enum.Parse(typeof(ScoreboardTopEnum), TheText));
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
                 // Any text that cannot be parsed, including an empty string, falls back to Title
                 // rather than failing the whole upgrade.
-                ScoreboardTopEnum_Renamed = ScoreboardTopEnum.Title;
+                result = ScoreboardTopEnum.Title;
                 ProjectData.ClearProjectError();
             }
-            return ScoreboardTopEnum_Renamed;
+            return result;
         }
 
         #endregion
@@ -540,17 +540,14 @@ namespace Multisport_Scoreboard_Pro
 
             OSOptions.TextAdd(cTScoreboardTop, Conversions.ToString(0));
             OSOptions.TextAdd(cTTitle, "Field Name");
-            // The default period label is the same text as the colour key name "Period".
-            OSOptions.TextAdd(cTPeriodHalf, cCPeriod);
+            OSOptions.TextAdd(cTPeriodHalf, "Period");
             OSOptions.ClockDirectionAdd(cDPeriodDirection, MD.Timing.TimeKeeper.CountDirectionEnum.Down);
 
             OSOptions.DigitTypeAdd(cDDigitType, MD.LED.LEDTypeEnum.Segments);
 
-            // The media entries share their names with the video key entries; cMVideo1..3 hold the
-            // same strings. They are read with get_Media, not as keys.
-            OSOptions.MediaAdd(cKVideo1);
-            OSOptions.MediaAdd(cKVideo2);
-            OSOptions.MediaAdd(cKVideo3);
+            OSOptions.MediaAdd(cMVideo1);
+            OSOptions.MediaAdd(cMVideo2);
+            OSOptions.MediaAdd(cMVideo3);
 
             // This must come last, because only entries that were added above are read from the
             // registry.

@@ -30,8 +30,7 @@ namespace Multisport_Scoreboard_Pro
     {
 
         /// <summary>
-        /// Registry section and value names of the older program. The methods below repeat these
-        /// strings as literals, so a name changed here must also be changed where it is read.
+        /// Registry section and value names of the older program.
         /// </summary>
         private const string cProgramName = "Rugby Scoreboard Standard";
 
@@ -269,23 +268,22 @@ namespace Multisport_Scoreboard_Pro
         /// </summary>
         public bool CanUpgradeFromPreviousVersion()
         {
-            RegistryKey registryKey2;
+            RegistryKey registryKey;
             try
             {
-                registryKey2 = MyProject.Computer.Registry.CurrentUser.OpenSubKey("Software\\VB and VBA Program Settings\\Rugby Scoreboard Standard");
+                registryKey = MyProject.Computer.Registry.CurrentUser.OpenSubKey("Software\\VB and VBA Program Settings\\Rugby Scoreboard Standard");
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                bool result = false;
                 ProjectData.ClearProjectError();
-                return result;
+                return false;
             }
-            if (registryKey2 == null)
+            if (registryKey == null)
             {
                 return false;
             }
-            registryKey2.Close();
+            registryKey.Close();
             return true;
         }
 
@@ -328,87 +326,86 @@ namespace Multisport_Scoreboard_Pro
             // of these calls matters. When two old actions share a key, the later call keeps it.
             // For example, if ClearValue and NewGame were both Back, only KeyNewGame ends up with
             // Back.
-            this.InsertKey(scoreboardOptions.KeyPeriodClockStart, V2ScoreboardOptions["StartStopClock"]);
+            this.InsertKey(scoreboardOptions.KeyPeriodClockStart, V2ScoreboardOptions[cKStartStopClock]);
             // The old program had one start/stop key, so it lands on Start and Stop is left empty.
             this.InsertKey(scoreboardOptions.KeyPeriodClockStop, Keys.None);
-            this.InsertKey(scoreboardOptions.KeyPeriodClockReset, V2ScoreboardOptions["ResetClock"]);
-            this.InsertKey(scoreboardOptions.KeyTimeout1, V2ScoreboardOptions["TimeOut"]);
+            this.InsertKey(scoreboardOptions.KeyPeriodClockReset, V2ScoreboardOptions[cKResetClock]);
+            this.InsertKey(scoreboardOptions.KeyTimeout1, V2ScoreboardOptions[cKTimeOut]);
             // V3 actions the old program lacked are cleared to None, so no key left over from the
             // current profile stays on them.
             this.InsertKey(scoreboardOptions.KeyTimeout2, Keys.None);
-            this.InsertKey(scoreboardOptions.KeyShowGameClockTimeOfDay, V2ScoreboardOptions["GameClockSwitch"]);
-            this.InsertKey(scoreboardOptions.KeyPeriodPlus1, V2ScoreboardOptions["PeriodPlus1"]);
+            this.InsertKey(scoreboardOptions.KeyShowGameClockTimeOfDay, V2ScoreboardOptions[cKSGameClockSwitch]);
+            this.InsertKey(scoreboardOptions.KeyPeriodPlus1, V2ScoreboardOptions[cKPeriodPlus1]);
             this.InsertKey(scoreboardOptions.KeyPeriodMinus1, Keys.None);
             // Possession keys get fixed arrows here rather than old values. InsertKey still
             // applies the V3 option's own disallow check to them.
             this.InsertKey(scoreboardOptions.KeyPossessionTeam1, Keys.Left);
             this.InsertKey(scoreboardOptions.KeyPossessionTeam2, Keys.Right);
             this.InsertKey(scoreboardOptions.KeyPossessionNone, Keys.None);
-            this.InsertKey(scoreboardOptions.KeyClearValue, V2ScoreboardOptions["ClearValue"]);
-            this.InsertKey(scoreboardOptions.KeyNewGame, V2ScoreboardOptions["NewGame"]);
+            this.InsertKey(scoreboardOptions.KeyClearValue, V2ScoreboardOptions[cKClearValue]);
+            this.InsertKey(scoreboardOptions.KeyNewGame, V2ScoreboardOptions[cKNewGame]);
             this.InsertKey(scoreboardOptions.KeyResetTeamFouls, Keys.None);
-            this.InsertKey(scoreboardOptions.KeyBuzzerSound, V2ScoreboardOptions["Buzzer"]);
-            this.InsertKey(scoreboardOptions.KeyShowScoreboard, V2ScoreboardOptions["ShowScoreboard"]);
+            this.InsertKey(scoreboardOptions.KeyBuzzerSound, V2ScoreboardOptions[cKBuzzer]);
+            this.InsertKey(scoreboardOptions.KeyShowScoreboard, V2ScoreboardOptions[cKShowScoreboard]);
             this.InsertKey(scoreboardOptions.KeyShowCorrectionScreen, Keys.None);
             // The old +5 key maps to change slot 1, whose amount comes from ScoreIncrement1Value
             // below (default 5). Slots 2 to 5 are fixed further down to match the +3, +2, +1 and
             // -1 keys mapped here.
-            this.InsertKey(scoreboardOptions.KeyTeam1ScoreChangeValue1, V2ScoreboardOptions["ScoreHomePlus5"]);
-            this.InsertKey(scoreboardOptions.KeyTeam1ScorePlus3, V2ScoreboardOptions["ScoreHomePlus3"]);
-            this.InsertKey(scoreboardOptions.KeyTeam1ScorePlus2, V2ScoreboardOptions["ScoreHomePlus2"]);
-            this.InsertKey(scoreboardOptions.KeyTeam1ScorePlus1, V2ScoreboardOptions["ScoreHomePlus1"]);
-            this.InsertKey(scoreboardOptions.KeyTeam1ScoreMinus1, V2ScoreboardOptions["ScoreHomeMinus1"]);
+            this.InsertKey(scoreboardOptions.KeyTeam1ScoreChangeValue1, V2ScoreboardOptions[cKScoreHomePlus5]);
+            this.InsertKey(scoreboardOptions.KeyTeam1ScorePlus3, V2ScoreboardOptions[cKScoreHomePlus3]);
+            this.InsertKey(scoreboardOptions.KeyTeam1ScorePlus2, V2ScoreboardOptions[cKScoreHomePlus2]);
+            this.InsertKey(scoreboardOptions.KeyTeam1ScorePlus1, V2ScoreboardOptions[cKScoreHomePlus1]);
+            this.InsertKey(scoreboardOptions.KeyTeam1ScoreMinus1, V2ScoreboardOptions[cKScoreHomeMinus1]);
             this.InsertKey(scoreboardOptions.KeyTeam1FoulsPlus1, Keys.None);
             this.InsertKey(scoreboardOptions.KeyTeam1FoulsMinus1, Keys.None);
-            this.InsertKey(scoreboardOptions.KeyTeam2ScoreChangeValue1, V2ScoreboardOptions["ScoreVisitorPlus5"]);
-            this.InsertKey(scoreboardOptions.KeyTeam2ScorePlus3, V2ScoreboardOptions["ScoreVisitorPlus3"]);
-            this.InsertKey(scoreboardOptions.KeyTeam2ScorePlus2, V2ScoreboardOptions["ScoreVisitorPlus2"]);
-            this.InsertKey(scoreboardOptions.KeyTeam2ScorePlus1, V2ScoreboardOptions["ScoreVisitorPlus1"]);
-            this.InsertKey(scoreboardOptions.KeyTeam2ScoreMinus1, V2ScoreboardOptions["ScoreVisitorMinus1"]);
+            this.InsertKey(scoreboardOptions.KeyTeam2ScoreChangeValue1, V2ScoreboardOptions[cKScoreVisitorPlus5]);
+            this.InsertKey(scoreboardOptions.KeyTeam2ScorePlus3, V2ScoreboardOptions[cKScoreVisitorPlus3]);
+            this.InsertKey(scoreboardOptions.KeyTeam2ScorePlus2, V2ScoreboardOptions[cKScoreVisitorPlus2]);
+            this.InsertKey(scoreboardOptions.KeyTeam2ScorePlus1, V2ScoreboardOptions[cKScoreVisitorPlus1]);
+            this.InsertKey(scoreboardOptions.KeyTeam2ScoreMinus1, V2ScoreboardOptions[cKScoreVisitorMinus1]);
             this.InsertKey(scoreboardOptions.KeyTeam2FoulsPlus1, Keys.None);
             this.InsertKey(scoreboardOptions.KeyTeam2FoulsMinus1, Keys.None);
             KeyDebounceOption keyDebounce = scoreboardOptions.KeyDebounce;
             // Debounce is on only when the stored text is exactly "1". An ordinal compare is used,
             // so "1.0" or " 1" counts as off.
-            keyDebounce.Enabled.Value = Operators.CompareString(V2ScoreboardOptions.get_Text("KeyDebounceEnabled"), "1", false) == 0;
-            keyDebounce.DuplicateKeyDelay.Value = V2ScoreboardOptions.get_Time("DuplicateKeyDelay");
-            keyDebounce = null;
-            scoreboardOptions.TimePeriodLength.Value = V2ScoreboardOptions.get_Time("PeriodLength");
-            scoreboardOptions.TimeTimeout1.Value = V2ScoreboardOptions.get_Time("TimeOutLength");
-            scoreboardOptions.ColorBackground.Value = V2ScoreboardOptions.get_Color("FormBackground");
-            scoreboardOptions.ColorNumberBackground.Value = V2ScoreboardOptions.get_Color("NumberBackground");
+            keyDebounce.Enabled.Value = Operators.CompareString(V2ScoreboardOptions.get_Text(cTKeyDebounceEnabled), "1", false) == 0;
+            keyDebounce.DuplicateKeyDelay.Value = V2ScoreboardOptions.get_Time(cTDuplicateKeyDelay);
+            scoreboardOptions.TimePeriodLength.Value = V2ScoreboardOptions.get_Time(cTPeriodLength);
+            scoreboardOptions.TimeTimeout1.Value = V2ScoreboardOptions.get_Time(cTTimeOutLength);
+            scoreboardOptions.ColorBackground.Value = V2ScoreboardOptions.get_Color(cCFormBackground);
+            scoreboardOptions.ColorNumberBackground.Value = V2ScoreboardOptions.get_Color(cCNumberBackground);
             // The old program had a single text colour, so it feeds both team names and the
             // text/border colour.
-            scoreboardOptions.ColorTeam1Name.Value = V2ScoreboardOptions.get_Color("Text");
-            scoreboardOptions.ColorTeam2Name.Value = V2ScoreboardOptions.get_Color("Text");
-            scoreboardOptions.ColorTextAndBorders.Value = V2ScoreboardOptions.get_Color("Text");
-            scoreboardOptions.ColorPeriodClock.Value = V2ScoreboardOptions.get_Color("PeriodTime");
-            scoreboardOptions.ColorScores.Value = V2ScoreboardOptions.get_Color("Scores");
-            scoreboardOptions.ColorPeriod.Value = V2ScoreboardOptions.get_Color("Period");
+            scoreboardOptions.ColorTeam1Name.Value = V2ScoreboardOptions.get_Color(cCText);
+            scoreboardOptions.ColorTeam2Name.Value = V2ScoreboardOptions.get_Color(cCText);
+            scoreboardOptions.ColorTextAndBorders.Value = V2ScoreboardOptions.get_Color(cCText);
+            scoreboardOptions.ColorPeriodClock.Value = V2ScoreboardOptions.get_Color(cCPeriodTime);
+            scoreboardOptions.ColorScores.Value = V2ScoreboardOptions.get_Color(cCScores);
+            scoreboardOptions.ColorPeriod.Value = V2ScoreboardOptions.get_Color(cCPeriod);
             // Fouls and possession colours borrow the old score and background colours. Possession
             // is turned off below but still gets a colour.
-            scoreboardOptions.ColorFouls.Value = V2ScoreboardOptions.get_Color("Scores");
-            scoreboardOptions.ColorPossessionOn.Value = V2ScoreboardOptions.get_Color("Scores");
-            scoreboardOptions.ColorPossessionOff.Value = V2ScoreboardOptions.get_Color("FormBackground");
+            scoreboardOptions.ColorFouls.Value = V2ScoreboardOptions.get_Color(cCScores);
+            scoreboardOptions.ColorPossessionOn.Value = V2ScoreboardOptions.get_Color(cCScores);
+            scoreboardOptions.ColorPossessionOff.Value = V2ScoreboardOptions.get_Color(cCFormBackground);
             // Conversion.Val reads the leading number and gives 0 for non-numeric text, so "abc"
             // or the default "0" turns the selection frame off.
-            scoreboardOptions.SelectedElementDisplayScreenEnabled.Value = Conversion.Val(V2ScoreboardOptions.get_Text("SelectedThicknes")) > 0.0;
-            scoreboardOptions.SelectedElementDisplayScreenColor.Value = V2ScoreboardOptions.get_Color("SelectedElement");
+            scoreboardOptions.SelectedElementDisplayScreenEnabled.Value = Conversion.Val(V2ScoreboardOptions.get_Text(cTSelectedThickness)) > 0.0;
+            scoreboardOptions.SelectedElementDisplayScreenColor.Value = V2ScoreboardOptions.get_Color(cCSelectedElement);
             // A positive thickness is capped at 3 and rounded. For example "5" gives 3, "2.4"
             // gives 2 and "0.4" gives 0. Zero or negative values leave the frame disabled, with
             // thickness 3 stored for when it is turned back on.
-            if (Conversion.Val(V2ScoreboardOptions.get_Text("SelectedThicknes")) > 0.0)
+            if (Conversion.Val(V2ScoreboardOptions.get_Text(cTSelectedThickness)) > 0.0)
             {
-                scoreboardOptions.SelectedElementDisplayScreenThickness.Value = checked((int)Math.Round(Math.Min(Conversion.Val(V2ScoreboardOptions.get_Text("SelectedThicknes")), 3.0)));
+                scoreboardOptions.SelectedElementDisplayScreenThickness.Value = checked((int)Math.Round(Math.Min(Conversion.Val(V2ScoreboardOptions.get_Text(cTSelectedThickness)), 3.0)));
             }
             else
             {
                 scoreboardOptions.SelectedElementDisplayScreenThickness.Value = 3;
             }
-            scoreboardOptions.TextPeriod.Value = V2ScoreboardOptions.get_Text("PeriodHalf");
+            scoreboardOptions.TextPeriod.Value = V2ScoreboardOptions.get_Text(cTPeriodHalf);
             // checked cast: a stored value beyond the int range throws OverflowException rather
             // than wrapping. Fractions round to even, so "2.5" gives 2.
-            scoreboardOptions.ScoreChange1Value.Value = checked((int)Math.Round(Conversion.Val(V2ScoreboardOptions.get_Text("ScoreIncrement1Value"))));
+            scoreboardOptions.ScoreChange1Value.Value = checked((int)Math.Round(Conversion.Val(V2ScoreboardOptions.get_Text(cTScoreIncrement1Value))));
             // Fixed amounts that match the +3, +2, +1 and -1 keys assigned above.
             scoreboardOptions.ScoreChange2Value.Value = 3;
             scoreboardOptions.ScoreChange3Value.Value = 2;
@@ -417,29 +414,29 @@ namespace Multisport_Scoreboard_Pro
             scoreboardOptions.UsePossession.Value = false;
             scoreboardOptions.UseFouls.Value = false;
             // The period is shown only when the stored value reads as exactly 1.
-            scoreboardOptions.UsePeriod.Value = Conversion.Val(V2ScoreboardOptions.get_Text("ShowPeriod")) == 1.0;
-            ((FileOption)scoreboardOptions.PictureScoreboardLogo).Value = V2ScoreboardOptions.get_Picture("ScoreboardPicture");
-            ((FileOption)scoreboardOptions.PictureBackgroundPictureDisplayScreen).Value = V2ScoreboardOptions.get_Picture("BackgroundPicture");
-            scoreboardOptions.PeriodClockDirection.Value = V2ScoreboardOptions.get_ClockDirection("PeriodDirection");
+            scoreboardOptions.UsePeriod.Value = Conversion.Val(V2ScoreboardOptions.get_Text(cTShowPeriod)) == 1.0;
+            scoreboardOptions.PictureScoreboardLogo.Value = V2ScoreboardOptions.get_Picture(cPScoreboard);
+            scoreboardOptions.PictureBackgroundPictureDisplayScreen.Value = V2ScoreboardOptions.get_Picture(cPBackgroundPicture);
+            scoreboardOptions.PeriodClockDirection.Value = V2ScoreboardOptions.get_ClockDirection(cDPeriodDirection);
             // The old digit type is copied only if this build allows it. Otherwise the loop ends
             // without a match and the current DigitType is left as it was.
             LEDTypeEnum[] allowedDigitTypes = UIHelper.AllowedDigitTypes;
-            LEDTypeEnum lEDTypeEnum;
-            for (int i = 0; i < allowedDigitTypes.Length; i = checked(i + 1))
+            LEDTypeEnum allowedDigitType;
+            for (int i = 0; i < allowedDigitTypes.Length; i++)
             {
-                lEDTypeEnum = allowedDigitTypes[i];
-                if (V2ScoreboardOptions.get_DigitType("DigitType") == lEDTypeEnum)
+                allowedDigitType = allowedDigitTypes[i];
+                if (V2ScoreboardOptions.get_DigitType(cDDigitType) == allowedDigitType)
                 {
-                    scoreboardOptions.DigitType.Value = V2ScoreboardOptions.get_DigitType("DigitType");
+                    scoreboardOptions.DigitType.Value = V2ScoreboardOptions.get_DigitType(cDDigitType);
                     break;
                 }
             }
             ContentDisplayOption topDisplayContent = scoreboardOptions.TopDisplayContent;
-            topDisplayContent.Message.Value = V2ScoreboardOptions.get_Text("Title");
-            ((FileOption)topDisplayContent.Picture).Value = V2ScoreboardOptions.get_Picture("ScoreboardBanner");
+            topDisplayContent.Message.Value = V2ScoreboardOptions.get_Text(cTTitle);
+            topDisplayContent.Picture.Value = V2ScoreboardOptions.get_Picture(cPScoreboardBanner);
             // Only Title and Banner exist, so the enum cannot reach any other case.
             // ShowContentItem is always overwritten.
-            switch (this.ScoreboardTopTextToEnum(V2ScoreboardOptions.get_Text("ScoreboardTop")))
+            switch (this.ScoreboardTopTextToEnum(V2ScoreboardOptions.get_Text(cTScoreboardTop)))
             {
                 case ScoreboardTopEnum.Title:
                     topDisplayContent.ShowContentItem.Value = ContentDisplayOption.ContentItemEnum.Message;
@@ -448,20 +445,19 @@ namespace Multisport_Scoreboard_Pro
                     topDisplayContent.ShowContentItem.Value = ContentDisplayOption.ContentItemEnum.Picture;
                     break;
             }
-            topDisplayContent = null;
-            scoreboardOptions.Team1.Name.Value = V2ScoreboardOptions.get_Text("TeamNameHome");
-            ((FileOption)scoreboardOptions.Team1.Logo).Value = V2ScoreboardOptions.get_Picture("TeamLogoHome");
-            scoreboardOptions.Team2.Name.Value = V2ScoreboardOptions.get_Text("TeamNameVisitor");
-            ((FileOption)scoreboardOptions.Team2.Logo).Value = V2ScoreboardOptions.get_Picture("TeamLogoVisitor");
+            scoreboardOptions.Team1.Name.Value = V2ScoreboardOptions.get_Text(cTTeamNameHome);
+            scoreboardOptions.Team1.Logo.Value = V2ScoreboardOptions.get_Picture(cPTeamLogoHome);
+            scoreboardOptions.Team2.Name.Value = V2ScoreboardOptions.get_Text(cTTeamNameVisitor);
+            scoreboardOptions.Team2.Logo.Value = V2ScoreboardOptions.get_Picture(cPTeamLogoVisitor);
             // These confirmations had no counterpart in the old program, so fixed values are used.
             scoreboardOptions.ConfirmNewGame.Value = true;
             scoreboardOptions.ConfirmPeriodTimeReset.Value = false;
             scoreboardOptions.ConfirmCloseScoreboard.Value = true;
             // Keys are the old trigger-key names and media names, which happen to be the same
             // text. Each queue is named "Video 1".."Video 3" with a space.
-            this.InsertVideoQueue(V2ScoreboardOptions, scoreboardOptions.VideoPlayer, 1, "Video1", "Video1", ref HaveAVideoSelected);
-            this.InsertVideoQueue(V2ScoreboardOptions, scoreboardOptions.VideoPlayer, 2, "Video2", "Video2", ref HaveAVideoSelected);
-            this.InsertVideoQueue(V2ScoreboardOptions, scoreboardOptions.VideoPlayer, 3, "Video3", "Video3", ref HaveAVideoSelected);
+            this.InsertVideoQueue(V2ScoreboardOptions, scoreboardOptions.VideoPlayer, 1, cKVideo1, cMVideo1, ref HaveAVideoSelected);
+            this.InsertVideoQueue(V2ScoreboardOptions, scoreboardOptions.VideoPlayer, 2, cKVideo2, cMVideo2, ref HaveAVideoSelected);
+            this.InsertVideoQueue(V2ScoreboardOptions, scoreboardOptions.VideoPlayer, 3, cKVideo3, cMVideo3, ref HaveAVideoSelected);
             // The licence is requested only when some queue got a file and videos are not already
             // on. A refusal leaves VideosEnabled false.
             if (HaveAVideoSelected)
@@ -485,7 +481,6 @@ namespace Multisport_Scoreboard_Pro
                 Value = 1;
             }
             showScoreBanner.Value = Value != 0;
-            scoreboardOptions = null;
             // Runs last in this method because it replaces the screen list on the scoreboard
             // itself, not the options.
             this.InsertV2ScoreboardScreens(V2ScoreboardOptions, V3Scoreboard, owner);
@@ -500,26 +495,24 @@ namespace Multisport_Scoreboard_Pro
         {
             VideoPlayerOptionVideoQueue videoPlayerOptionVideoQueue = new VideoPlayerOptionVideoQueue();
             VideoPlayerOptionVideo videoPlayerOptionVideo = new VideoPlayerOptionVideo();
-            string text = "Video " + Conversions.ToString(VideoNumber);
+            string videoName = "Video " + Conversions.ToString(VideoNumber);
             // Must run before the new queue is added, or that new queue could be the one found and
             // removed.
-            this.RemoveVideoQueueWithName(VideoPlayer, text);
-            VideoPlayerOptionVideoQueue videoPlayerOptionVideoQueue2 = videoPlayerOptionVideoQueue;
-            videoPlayerOptionVideoQueue2.Name.Value = text;
+            this.RemoveVideoQueueWithName(VideoPlayer, videoName);
+            videoPlayerOptionVideoQueue.Name.Value = videoName;
             VideoPlayer.VideoQueues.Add(videoPlayerOptionVideoQueue);
-            this.InsertKey(videoPlayerOptionVideoQueue2.TriggerKey, V2ScoreboardOptions[KeyName]);
-            videoPlayerOptionVideoQueue2.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
-            videoPlayerOptionVideoQueue2.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
-            videoPlayerOptionVideoQueue2.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
+            this.InsertKey(videoPlayerOptionVideoQueue.TriggerKey, V2ScoreboardOptions[KeyName]);
+            videoPlayerOptionVideoQueue.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
+            videoPlayerOptionVideoQueue.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
+            videoPlayerOptionVideoQueue.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
             // An empty media name means no file: the queue stays empty and HaveVideoSelected is
             // not touched. It is never reset to false here, so one file in any queue is enough.
             if (Operators.CompareString(V2ScoreboardOptions.get_Media(MediaName), "", false) != 0)
             {
-                ((FileOption)videoPlayerOptionVideo.VideoFile).Value = V2ScoreboardOptions.get_Media(MediaName);
-                videoPlayerOptionVideoQueue2.Videos.Add(videoPlayerOptionVideo);
+                videoPlayerOptionVideo.VideoFile.Value = V2ScoreboardOptions.get_Media(MediaName);
+                videoPlayerOptionVideoQueue.Videos.Add(videoPlayerOptionVideo);
                 HaveVideoSelected = true;
             }
-            videoPlayerOptionVideoQueue2 = null;
         }
 
         /// <summary>
@@ -563,70 +556,70 @@ namespace Multisport_Scoreboard_Pro
             // The disallow list is registered before any key is declared or loaded, so it is in
             // place for the whole store.
             this.DisallowedKeys(optionStore);
-            optionStore.KeyAdd("StartStopClock", Keys.S, "");
-            optionStore.KeyAdd("ResetClock", Keys.R, "");
-            optionStore.KeyAdd("GameClockSwitch", Keys.C, "");
-            optionStore.KeyAdd("Buzzer", Keys.B, "");
-            optionStore.KeyAdd("ClearValue", Keys.Back, "");
-            optionStore.KeyAdd("ScoreHomePlus1", Keys.Insert, "");
-            optionStore.KeyAdd("ScoreHomePlus2", Keys.Home, "");
-            optionStore.KeyAdd("ScoreHomePlus3", Keys.Prior, "");
-            optionStore.KeyAdd("ScoreHomePlus5", Keys.J, "");
-            optionStore.KeyAdd("ScoreHomeMinus1", Keys.U, "");
-            optionStore.KeyAdd("ScoreVisitorPlus1", Keys.Delete, "");
-            optionStore.KeyAdd("ScoreVisitorPlus2", Keys.End, "");
-            optionStore.KeyAdd("ScoreVisitorPlus3", Keys.Next, "");
-            optionStore.KeyAdd("ScoreVisitorPlus5", Keys.K, "");
-            optionStore.KeyAdd("ScoreVisitorMinus1", Keys.I, "");
-            optionStore.KeyAdd("PeriodPlus1", Keys.P, "");
-            optionStore.KeyAdd("NewGame", Keys.N, "");
-            optionStore.KeyAdd("TimeOut", Keys.Pause, "");
-            optionStore.KeyAdd("Video1", Keys.Q, "");
-            optionStore.KeyAdd("Video2", Keys.W, "");
-            optionStore.KeyAdd("Video3", Keys.E, "");
-            optionStore.KeyAdd("ShowScoreboard", Keys.A, "");
-            optionStore.ColorAdd("FormBackground", Color.Green, "");
-            optionStore.ColorAdd("NumberBackground", Color.Black, "");
-            optionStore.ColorAdd("Period", Color.Red, "");
-            optionStore.ColorAdd("Scores", Color.Orange, "");
-            optionStore.ColorAdd("Text", Color.White, "");
-            optionStore.ColorAdd("PeriodTime", Color.Red, "");
-            optionStore.ColorAdd("Shots", Color.Yellow, "");
-            optionStore.ColorAdd("Ck", Color.Yellow, "");
-            optionStore.ColorAdd("Saves", Color.Yellow, "");
-            optionStore.ColorAdd("SelectedElement", Color.Orange, "");
+            optionStore.KeyAdd(cKStartStopClock, Keys.S, "");
+            optionStore.KeyAdd(cKResetClock, Keys.R, "");
+            optionStore.KeyAdd(cKSGameClockSwitch, Keys.C, "");
+            optionStore.KeyAdd(cKBuzzer, Keys.B, "");
+            optionStore.KeyAdd(cKClearValue, Keys.Back, "");
+            optionStore.KeyAdd(cKScoreHomePlus1, Keys.Insert, "");
+            optionStore.KeyAdd(cKScoreHomePlus2, Keys.Home, "");
+            optionStore.KeyAdd(cKScoreHomePlus3, Keys.Prior, "");
+            optionStore.KeyAdd(cKScoreHomePlus5, Keys.J, "");
+            optionStore.KeyAdd(cKScoreHomeMinus1, Keys.U, "");
+            optionStore.KeyAdd(cKScoreVisitorPlus1, Keys.Delete, "");
+            optionStore.KeyAdd(cKScoreVisitorPlus2, Keys.End, "");
+            optionStore.KeyAdd(cKScoreVisitorPlus3, Keys.Next, "");
+            optionStore.KeyAdd(cKScoreVisitorPlus5, Keys.K, "");
+            optionStore.KeyAdd(cKScoreVisitorMinus1, Keys.I, "");
+            optionStore.KeyAdd(cKPeriodPlus1, Keys.P, "");
+            optionStore.KeyAdd(cKNewGame, Keys.N, "");
+            optionStore.KeyAdd(cKTimeOut, Keys.Pause, "");
+            optionStore.KeyAdd(cKVideo1, Keys.Q, "");
+            optionStore.KeyAdd(cKVideo2, Keys.W, "");
+            optionStore.KeyAdd(cKVideo3, Keys.E, "");
+            optionStore.KeyAdd(cKShowScoreboard, Keys.A, "");
+            optionStore.ColorAdd(cCFormBackground, Color.Green, "");
+            optionStore.ColorAdd(cCNumberBackground, Color.Black, "");
+            optionStore.ColorAdd(cCPeriod, Color.Red, "");
+            optionStore.ColorAdd(cCScores, Color.Orange, "");
+            optionStore.ColorAdd(cCText, Color.White, "");
+            optionStore.ColorAdd(cCPeriodTime, Color.Red, "");
+            optionStore.ColorAdd(cCShots, Color.Yellow, "");
+            optionStore.ColorAdd(cCCk, Color.Yellow, "");
+            optionStore.ColorAdd(cCSaves, Color.Yellow, "");
+            optionStore.ColorAdd(cCSelectedElement, Color.Orange, "");
             // Numeric and yes/no settings were stored as text, so their defaults are text ("0",
             // "1", "5") and callers convert them with Conversion.Val.
-            optionStore.TextAdd("SelectedThicknes", Conversions.ToString(0), "");
-            optionStore.TextAdd("TeamNameHome", "Home Team", "");
-            optionStore.TextAdd("TeamNameVisitor", "Visitor Team", "");
-            optionStore.PictureAdd("TeamLogoHome", "", "");
-            optionStore.PictureAdd("TeamLogoVisitor", "", "");
-            optionStore.PictureAdd("ScoreboardPicture", "", "");
-            optionStore.PictureAdd("BackgroundPicture", "", "");
-            optionStore.PictureAdd("ScoreboardBanner", "", "");
-            optionStore.TimeAdd("PeriodLength", new TimeSpan(0, 40, 0), "");
-            optionStore.TimeAdd("TimeOutLength", new TimeSpan(0, 0, 30), "");
-            optionStore.TimeAdd("DuplicateKeyDelay", new TimeSpan(0, 0, 1), "");
-            optionStore.TextAdd("ShowDisplayScreen", Conversions.ToString(1), "");
+            optionStore.TextAdd(cTSelectedThickness, Conversions.ToString(0), "");
+            optionStore.TextAdd(cTTeamNameHome, "Home Team", "");
+            optionStore.TextAdd(cTTeamNameVisitor, "Visitor Team", "");
+            optionStore.PictureAdd(cPTeamLogoHome, "", "");
+            optionStore.PictureAdd(cPTeamLogoVisitor, "", "");
+            optionStore.PictureAdd(cPScoreboard, "", "");
+            optionStore.PictureAdd(cPBackgroundPicture, "", "");
+            optionStore.PictureAdd(cPScoreboardBanner, "", "");
+            optionStore.TimeAdd(cTPeriodLength, new TimeSpan(0, 40, 0), "");
+            optionStore.TimeAdd(cTTimeOutLength, new TimeSpan(0, 0, 30), "");
+            optionStore.TimeAdd(cTDuplicateKeyDelay, new TimeSpan(0, 0, 1), "");
+            optionStore.TextAdd(cTShowDisplayScreen, Conversions.ToString(1), "");
             optionStore.TextAdd("ShowControlScreen", Conversions.ToString(1), "");
             optionStore.TextAdd("ShowScoreBannerScreen", Conversions.ToString(1), "");
-            optionStore.TextAdd("ShowPeriod", Conversions.ToString(1), "");
-            optionStore.TextAdd("SaveWindowState", Conversions.ToString(1), "");
-            optionStore.TextAdd("ShowHelpAfterSplash", Conversions.ToString(1), "");
-            optionStore.TextAdd("KeyDebounceEnabled", Conversions.ToString(0), "");
+            optionStore.TextAdd(cTShowPeriod, Conversions.ToString(1), "");
+            optionStore.TextAdd(cTSaveWindowState, Conversions.ToString(1), "");
+            optionStore.TextAdd(cTShowHelpAfterSplash, Conversions.ToString(1), "");
+            optionStore.TextAdd(cTKeyDebounceEnabled, Conversions.ToString(0), "");
             // "0" parses to Title in ScoreboardTopTextToEnum.
-            optionStore.TextAdd("ScoreboardTop", Conversions.ToString(0), "");
-            optionStore.TextAdd("ScoreIncrement1Value", Conversions.ToString(5), "");
-            optionStore.TextAdd("Title", "Field Name", "");
-            optionStore.TextAdd("PeriodHalf", "Half", "");
-            optionStore.ClockDirectionAdd("PeriodDirection", TimeKeeper.CountDirectionEnum.Down, "");
-            optionStore.DigitTypeAdd("DigitType", LEDTypeEnum.Segments, "");
-            optionStore.MediaAdd("Video1", "", "");
-            optionStore.MediaAdd("Video2", "", "");
-            optionStore.MediaAdd("Video3", "", "");
+            optionStore.TextAdd(cTScoreboardTop, Conversions.ToString(0), "");
+            optionStore.TextAdd(cTScoreIncrement1Value, Conversions.ToString(5), "");
+            optionStore.TextAdd(cTTitle, "Field Name", "");
+            optionStore.TextAdd(cTPeriodHalf, "Half", "");
+            optionStore.ClockDirectionAdd(cDPeriodDirection, TimeKeeper.CountDirectionEnum.Down, "");
+            optionStore.DigitTypeAdd(cDDigitType, LEDTypeEnum.Segments, "");
+            optionStore.MediaAdd(cMVideo1, "", "");
+            optionStore.MediaAdd(cMVideo2, "", "");
+            optionStore.MediaAdd(cMVideo3, "", "");
             // Same section name as the existence check in CanUpgradeFromPreviousVersion.
-            optionStore.LoadFromRegistry("Rugby Scoreboard Standard");
+            optionStore.LoadFromRegistry(cProgramName);
             return optionStore;
         }
 
@@ -713,8 +706,8 @@ namespace Multisport_Scoreboard_Pro
             bool HaveAnActiveScreen = false;
             // Only an exact 0 disables saving window positions. Non-numeric text also reads as 0
             // through Val.
-            bool SaveSizeAndPosition = !(Conversion.Val(V2ScoreboardOptions.get_Text("SaveWindowState")) == 0.0);
-            ReplaceProfileScreen replaceProfileScreen = this.InsertV2ScoreboardNormalScreen("Scoreboard", "display", Conversion.Val(V2ScoreboardOptions.get_Text("ShowDisplayScreen")) == 1.0, SaveSizeAndPosition, replaceProfileScreenList, ref HaveAnActiveScreen);
+            bool SaveSizeAndPosition = !(Conversion.Val(V2ScoreboardOptions.get_Text(cTSaveWindowState)) == 0.0);
+            ReplaceProfileScreen replaceProfileScreen = this.InsertV2ScoreboardNormalScreen("Scoreboard", "display", Conversion.Val(V2ScoreboardOptions.get_Text(cTShowDisplayScreen)) == 1.0, SaveSizeAndPosition, replaceProfileScreenList, ref HaveAnActiveScreen);
             int Value;
             // The control screen is enabled only if the old setting was exactly 1, and it is
             // either already enabled or its licence prompt returns Enable. No prompt appears when
@@ -751,23 +744,19 @@ namespace Multisport_Scoreboard_Pro
             ReplaceProfileScreen replaceProfileScreen = new ReplaceProfileScreen();
             if (SaveSizeAndPosition)
             {
-                windowStateOption = WindowState.GetWindowStateNormalForm("Rugby Scoreboard Standard", WindowName);
+                windowStateOption = WindowState.GetWindowStateNormalForm(cProgramName, WindowName);
             }
-            ReplaceProfileScreen replaceProfileScreen3 = replaceProfileScreen;
-            replaceProfileScreen3.Enabled = ScreenEnabled;
-            replaceProfileScreen3.ScreenTypeId = ScreenTypeId;
-            replaceProfileScreen3.FormStateMode = FormState.FormStateModeEnum.Interactive;
+            replaceProfileScreen.Enabled = ScreenEnabled;
+            replaceProfileScreen.ScreenTypeId = ScreenTypeId;
+            replaceProfileScreen.FormStateMode = FormState.FormStateModeEnum.Interactive;
             if (windowStateOption != null)
             {
-                replaceProfileScreen3.IsMaximized = windowStateOption.Maximized.Value;
-                replaceProfileScreen3.IsFullScreen = windowStateOption.FullScreen.Value;
-                ReplaceProfileScreen replaceProfileScreen2 = replaceProfileScreen3;
+                replaceProfileScreen.IsMaximized = windowStateOption.Maximized.Value;
+                replaceProfileScreen.IsFullScreen = windowStateOption.FullScreen.Value;
                 // The old left/top/width/height map straight to the bounds. For example 100, 50,
                 // 800, 600 gives a window from x=100 to 900 and y=50 to 650.
-                Rectangle rectangle = new Rectangle(windowStateOption.WindowLeft.Value, windowStateOption.WindowTop.Value, windowStateOption.WindowWidth.Value, windowStateOption.WindowHeight.Value);
-                replaceProfileScreen2.CurrentBounds = rectangle;
+                replaceProfileScreen.CurrentBounds = new Rectangle(windowStateOption.WindowLeft.Value, windowStateOption.WindowTop.Value, windowStateOption.WindowWidth.Value, windowStateOption.WindowHeight.Value);
             }
-            replaceProfileScreen3 = null;
             ReplaceProfileScreens.Add(replaceProfileScreen);
             if (replaceProfileScreen.Enabled)
             {
@@ -792,38 +781,37 @@ namespace Multisport_Scoreboard_Pro
             ScoreBannerOption scoreBanner = V3Options.ScoreBanner;
             // Each index is a position in the old banner order (defaults 1..3 for team fields and
             // 1..7 for main fields). The checked cast throws on values beyond int.
-            scoreBanner.TeamIndexTeamLogo.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("TeamIndexTeamLogo"))));
-            scoreBanner.TeamIndexTeamName.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("TeamIndexTeamName"))));
-            scoreBanner.TeamIndexTeamScore.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("TeamIndexTeamScore"))));
-            scoreBanner.MainIndexScoreboardLogo.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("MainIndexScoreboardLogo"))));
-            scoreBanner.MainIndexTeamHome.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("MainIndexTeamHome"))));
-            scoreBanner.MainIndexTeamVisitor.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("MainIndexTeamVisitor"))));
-            scoreBanner.MainIndexPeriod.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("MainIndexPeriod"))));
-            scoreBanner.MainIndexPeriodTime.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("MainIndexPeriodTime"))));
-            scoreBanner.MainIndexShotClock.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("MainIndexShotClock"))));
-            scoreBanner.MainIndexDownAndDistance.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text("MainIndexDownAndDistance"))));
+            scoreBanner.TeamIndexTeamLogo.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTTITeamLogo))));
+            scoreBanner.TeamIndexTeamName.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTTITeamName))));
+            scoreBanner.TeamIndexTeamScore.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTTITeamScore))));
+            scoreBanner.MainIndexScoreboardLogo.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTMIScoreboardLogo))));
+            scoreBanner.MainIndexTeamHome.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTMITeamHome))));
+            scoreBanner.MainIndexTeamVisitor.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTMITeamVisitor))));
+            scoreBanner.MainIndexPeriod.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTMIPeriod))));
+            scoreBanner.MainIndexPeriodTime.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTMIPeriodTime))));
+            scoreBanner.MainIndexShotClock.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTMIShotClock))));
+            scoreBanner.MainIndexDownAndDistance.Value = checked((int)Math.Round(Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTMIDownAndDistance))));
             // Each flag is on only when the stored value reads as exactly 1.
-            scoreBanner.ShownFieldsTitle.Value = Conversion.Val(v2ScoreBannerMainOptions.get_Text("ShownFieldsTitle")) == 1.0;
-            scoreBanner.ShownFieldsTimeouts.Value = Conversion.Val(v2ScoreBannerMainOptions.get_Text("ShownFieldsTOLs")) == 1.0;
-            scoreBanner.MirrorTeamDisplayOrder.Value = Conversion.Val(v2ScoreBannerMainOptions.get_Text("MirrorTeamDisplayOrder")) == 1.0;
-            scoreBanner.AlwaysOnTop.Value = Conversion.Val(v2ScoreBannerMainOptions.get_Text("AlwaysOnTop")) == 1.0;
-            scoreBanner.ColorBackground.Value = v2ScoreBannerColorOptions.get_Color("Background");
-            scoreBanner.ColorChromaKeyBackground.Value = v2ScoreBannerColorOptions.get_Color("ChromaKeyBackground");
-            scoreBanner.ColorSeparators.Value = v2ScoreBannerColorOptions.get_Color("Separators");
-            scoreBanner.ColorTitleForeColor.Value = v2ScoreBannerColorOptions.get_Color("TitleForecolor");
-            scoreBanner.ColorPeriodForeColor.Value = v2ScoreBannerColorOptions.get_Color("PeriodForecolor");
-            scoreBanner.ColorPeriodBackColor.Value = v2ScoreBannerColorOptions.get_Color("PeriodBackcolor");
-            scoreBanner.ColorTimeForeColor.Value = v2ScoreBannerColorOptions.get_Color("TimeForecolor");
-            scoreBanner.ColorTimeBackColor.Value = v2ScoreBannerColorOptions.get_Color("TimeBackcolor");
-            scoreBanner.ColorNameForeColorHome.Value = v2ScoreBannerColorOptions.get_Color("NameForecolorHome");
-            scoreBanner.ColorNameBackColorHome.Value = v2ScoreBannerColorOptions.get_Color("NameBackcolorHome");
-            scoreBanner.ColorScoreForeColorHome.Value = v2ScoreBannerColorOptions.get_Color("ScoreForecolorHome");
-            scoreBanner.ColorScoreBackColorHome.Value = v2ScoreBannerColorOptions.get_Color("ScoreBackcolorHome");
-            scoreBanner.ColorNameForeColorVisitor.Value = v2ScoreBannerColorOptions.get_Color("NameForecolorVisitor");
-            scoreBanner.ColorNameBackColorVisitor.Value = v2ScoreBannerColorOptions.get_Color("NameBackcolorVisitor");
-            scoreBanner.ColorScoreForeColorVisitor.Value = v2ScoreBannerColorOptions.get_Color("ScoreForecolorVisitor");
-            scoreBanner.ColorScoreBackColorVisitor.Value = v2ScoreBannerColorOptions.get_Color("ScoreBackcolorVisitor");
-            scoreBanner = null;
+            scoreBanner.ShownFieldsTitle.Value = Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTShownFieldsTitle)) == 1.0;
+            scoreBanner.ShownFieldsTimeouts.Value = Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTShownFieldsTOLs)) == 1.0;
+            scoreBanner.MirrorTeamDisplayOrder.Value = Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTMirrorTeamDisplayOrder)) == 1.0;
+            scoreBanner.AlwaysOnTop.Value = Conversion.Val(v2ScoreBannerMainOptions.get_Text(cTAlwaysOnTop)) == 1.0;
+            scoreBanner.ColorBackground.Value = v2ScoreBannerColorOptions.get_Color(SBcCBackground);
+            scoreBanner.ColorChromaKeyBackground.Value = v2ScoreBannerColorOptions.get_Color(SBcCChromaKeyBackground);
+            scoreBanner.ColorSeparators.Value = v2ScoreBannerColorOptions.get_Color(SBcCSeparators);
+            scoreBanner.ColorTitleForeColor.Value = v2ScoreBannerColorOptions.get_Color(SBcCTitleForecolor);
+            scoreBanner.ColorPeriodForeColor.Value = v2ScoreBannerColorOptions.get_Color(SBcCPeriodForecolor);
+            scoreBanner.ColorPeriodBackColor.Value = v2ScoreBannerColorOptions.get_Color(SBcCPeriodBackcolor);
+            scoreBanner.ColorTimeForeColor.Value = v2ScoreBannerColorOptions.get_Color(SBcCTimeForecolor);
+            scoreBanner.ColorTimeBackColor.Value = v2ScoreBannerColorOptions.get_Color(SBcCTimeBackcolor);
+            scoreBanner.ColorNameForeColorHome.Value = v2ScoreBannerColorOptions.get_Color(SBcCNameForecolorHome);
+            scoreBanner.ColorNameBackColorHome.Value = v2ScoreBannerColorOptions.get_Color(SBcCNameBackcolorHome);
+            scoreBanner.ColorScoreForeColorHome.Value = v2ScoreBannerColorOptions.get_Color(SBcCScoreForecolorHome);
+            scoreBanner.ColorScoreBackColorHome.Value = v2ScoreBannerColorOptions.get_Color(SBcCScoreBackcolorHome);
+            scoreBanner.ColorNameForeColorVisitor.Value = v2ScoreBannerColorOptions.get_Color(SBcCNameForecolorVisitor);
+            scoreBanner.ColorNameBackColorVisitor.Value = v2ScoreBannerColorOptions.get_Color(SBcCNameBackcolorVisitor);
+            scoreBanner.ColorScoreForeColorVisitor.Value = v2ScoreBannerColorOptions.get_Color(SBcCScoreForecolorVisitor);
+            scoreBanner.ColorScoreBackColorVisitor.Value = v2ScoreBannerColorOptions.get_Color(SBcCScoreBackcolorVisitor);
             // Without a saved banner window state the method stops here, and the options written
             // above wait for whatever applies them later.
             if ((windowStateOption = WindowState.GetWindowStateStretchForm("Rugby Scoreboard Standard - Score Banner", "Score Banner")) == null)
@@ -846,44 +834,44 @@ namespace Multisport_Scoreboard_Pro
         private OptionStore GetV2ScoreBannerMainOptions()
         {
             OptionStore optionStore = new OptionStore();
-            optionStore.TextAdd("TeamIndexTeamLogo", Conversions.ToString(1), "");
-            optionStore.TextAdd("TeamIndexTeamName", Conversions.ToString(2), "");
-            optionStore.TextAdd("TeamIndexTeamScore", Conversions.ToString(3), "");
-            optionStore.TextAdd("MainIndexScoreboardLogo", Conversions.ToString(1), "");
-            optionStore.TextAdd("MainIndexTeamHome", Conversions.ToString(2), "");
-            optionStore.TextAdd("MainIndexTeamVisitor", Conversions.ToString(3), "");
-            optionStore.TextAdd("MainIndexPeriod", Conversions.ToString(4), "");
-            optionStore.TextAdd("MainIndexPeriodTime", Conversions.ToString(5), "");
-            optionStore.TextAdd("MainIndexShotClock", Conversions.ToString(6), "");
-            optionStore.TextAdd("MainIndexDownAndDistance", Conversions.ToString(7), "");
-            optionStore.TextAdd("ShownFieldsTitle", Conversions.ToString(0), "");
-            optionStore.TextAdd("ShownFieldsTOLs", Conversions.ToString(0), "");
-            optionStore.TextAdd("MirrorTeamDisplayOrder", "0", "");
-            optionStore.TextAdd("AlwaysOnTop", Conversions.ToString(0), "");
-            optionStore.LoadFromRegistry("Rugby Scoreboard Standard - Score Banner - Display Order");
+            optionStore.TextAdd(cTTITeamLogo, Conversions.ToString(1), "");
+            optionStore.TextAdd(cTTITeamName, Conversions.ToString(2), "");
+            optionStore.TextAdd(cTTITeamScore, Conversions.ToString(3), "");
+            optionStore.TextAdd(cTMIScoreboardLogo, Conversions.ToString(1), "");
+            optionStore.TextAdd(cTMITeamHome, Conversions.ToString(2), "");
+            optionStore.TextAdd(cTMITeamVisitor, Conversions.ToString(3), "");
+            optionStore.TextAdd(cTMIPeriod, Conversions.ToString(4), "");
+            optionStore.TextAdd(cTMIPeriodTime, Conversions.ToString(5), "");
+            optionStore.TextAdd(cTMIShotClock, Conversions.ToString(6), "");
+            optionStore.TextAdd(cTMIDownAndDistance, Conversions.ToString(7), "");
+            optionStore.TextAdd(cTShownFieldsTitle, Conversions.ToString(0), "");
+            optionStore.TextAdd(cTShownFieldsTOLs, Conversions.ToString(0), "");
+            optionStore.TextAdd(cTMirrorTeamDisplayOrder, "0", "");
+            optionStore.TextAdd(cTAlwaysOnTop, Conversions.ToString(0), "");
+            optionStore.LoadFromRegistry(cProgramNameScoreBannerDisplayOrder);
             return optionStore;
         }
 
         private OptionStore GetV2ScoreBannerColorOptions()
         {
             OptionStore optionStore = new OptionStore();
-            optionStore.ColorAdd("Background", Color.FromArgb(64, 64, 64), "");
-            optionStore.ColorAdd("ChromaKeyBackground", Color.Green, "");
-            optionStore.ColorAdd("Separators", Color.White, "");
-            optionStore.ColorAdd("TitleForecolor", Color.White, "");
-            optionStore.ColorAdd("PeriodForecolor", Color.Black, "");
-            optionStore.ColorAdd("PeriodBackcolor", Color.White, "");
-            optionStore.ColorAdd("TimeForecolor", Color.Black, "");
-            optionStore.ColorAdd("TimeBackcolor", Color.White, "");
-            optionStore.ColorAdd("NameForecolorHome", Color.White, "");
-            optionStore.ColorAdd("NameBackcolorHome", Color.Black, "");
-            optionStore.ColorAdd("ScoreForecolorHome", Color.White, "");
-            optionStore.ColorAdd("ScoreBackcolorHome", Color.Black, "");
-            optionStore.ColorAdd("NameForecolorVisitor", Color.White, "");
-            optionStore.ColorAdd("NameBackcolorVisitor", Color.Black, "");
-            optionStore.ColorAdd("ScoreForecolorVisitor", Color.White, "");
-            optionStore.ColorAdd("ScoreBackcolorVisitor", Color.Black, "");
-            optionStore.LoadFromRegistry("Rugby Scoreboard Standard - Score Banner - Colors");
+            optionStore.ColorAdd(SBcCBackground, Color.FromArgb(64, 64, 64), "");
+            optionStore.ColorAdd(SBcCChromaKeyBackground, Color.Green, "");
+            optionStore.ColorAdd(SBcCSeparators, Color.White, "");
+            optionStore.ColorAdd(SBcCTitleForecolor, Color.White, "");
+            optionStore.ColorAdd(SBcCPeriodForecolor, Color.Black, "");
+            optionStore.ColorAdd(SBcCPeriodBackcolor, Color.White, "");
+            optionStore.ColorAdd(SBcCTimeForecolor, Color.Black, "");
+            optionStore.ColorAdd(SBcCTimeBackcolor, Color.White, "");
+            optionStore.ColorAdd(SBcCNameForecolorHome, Color.White, "");
+            optionStore.ColorAdd(SBcCNameBackcolorHome, Color.Black, "");
+            optionStore.ColorAdd(SBcCScoreForecolorHome, Color.White, "");
+            optionStore.ColorAdd(SBcCScoreBackcolorHome, Color.Black, "");
+            optionStore.ColorAdd(SBcCNameForecolorVisitor, Color.White, "");
+            optionStore.ColorAdd(SBcCNameBackcolorVisitor, Color.Black, "");
+            optionStore.ColorAdd(SBcCScoreForecolorVisitor, Color.White, "");
+            optionStore.ColorAdd(SBcCScoreBackcolorVisitor, Color.Black, "");
+            optionStore.LoadFromRegistry(cProgramNameScoreBannerColors);
             return optionStore;
         }
 
@@ -896,23 +884,23 @@ namespace Multisport_Scoreboard_Pro
             bool Value = false;
             OptionStore v2WebRemoteOptions = this.GetV2WebRemoteOptions();
             HttpRemoteServerOption webRemoteOptions = V3Scoreboard.InteractiveOptions.WebRemoteOptions;
-            webRemoteOptions.Username.Value = v2WebRemoteOptions.get_Text("RemoteUsername");
-            webRemoteOptions.Password.Value = v2WebRemoteOptions.get_Text("RemotePassword");
-            string value = v2WebRemoteOptions.get_Text("RemotePortAuto");
+            webRemoteOptions.Username.Value = v2WebRemoteOptions.get_Text(cTRemoteUsername);
+            webRemoteOptions.Password.Value = v2WebRemoteOptions.get_Text(cTRemotePassword);
+            string portAutoText = v2WebRemoteOptions.get_Text(cTRemotePortAuto);
             BooleanOption portAuto = webRemoteOptions.PortAuto;
             bool Result = portAuto.Value;
             // TryParse writes false to Result on failure, so the fallback just below is needed to
             // turn a bad or empty value into true (automatic port) rather than false.
-            bool testval = bool.TryParse(value, out Result);
+            bool parsed = bool.TryParse(portAutoText, out Result);
             portAuto.Value = Result;
-            if (!testval)
+            if (!parsed)
             {
                 webRemoteOptions.PortAuto.Value = true;
             }
             // A non-numeric port reads as 0 through Val. The checked cast throws for values beyond
             // int.
-            webRemoteOptions.PortAutoPreferred.Value = checked((int)Math.Round(Conversion.Val(v2WebRemoteOptions.get_Text("RemotePortAutoPreferred"))));
-            webRemoteOptions.Port.Value = checked((int)Math.Round(Conversion.Val(v2WebRemoteOptions.get_Text("RemotePort"))));
+            webRemoteOptions.PortAutoPreferred.Value = checked((int)Math.Round(Conversion.Val(v2WebRemoteOptions.get_Text(cTRemotePortAutoPreferred))));
+            webRemoteOptions.Port.Value = checked((int)Math.Round(Conversion.Val(v2WebRemoteOptions.get_Text(cTRemotePort))));
             // Only "True" or "False" in any case, with optional surrounding spaces, parse.
             // Anything else means not running.
             if (!bool.TryParse(v2WebRemoteOptions.get_Text("RemoteRunning"), out Value))
@@ -932,7 +920,6 @@ namespace Multisport_Scoreboard_Pro
                 Value2 = 1;
             }
             running.Value = Value2 != 0;
-            webRemoteOptions = null;
             // Applied straight away so the server starts, stops or changes port to match the
             // copied options.
             V3Scoreboard.WebRemoteServerManager.MakeServerUseOptions();
@@ -945,13 +932,13 @@ namespace Multisport_Scoreboard_Pro
         private OptionStore GetV2WebRemoteOptions()
         {
             OptionStore optionStore = new OptionStore();
-            optionStore.TextAdd("RemoteUsername", "", "");
-            optionStore.TextAdd("RemotePassword", "", "");
-            optionStore.TextAdd("RemotePortAuto", Conversions.ToString(true), "");
-            optionStore.TextAdd("RemotePortAutoPreferred", Conversions.ToString(80), "");
-            optionStore.TextAdd("RemotePort", Conversions.ToString(80), "");
+            optionStore.TextAdd(cTRemoteUsername, "", "");
+            optionStore.TextAdd(cTRemotePassword, "", "");
+            optionStore.TextAdd(cTRemotePortAuto, Conversions.ToString(true), "");
+            optionStore.TextAdd(cTRemotePortAutoPreferred, Conversions.ToString(80), "");
+            optionStore.TextAdd(cTRemotePort, Conversions.ToString(80), "");
             optionStore.TextAdd("RemoteRunning", Conversions.ToString(false), "");
-            optionStore.LoadFromRegistry("Rugby Scoreboard Standard");
+            optionStore.LoadFromRegistry(cProgramName);
             return optionStore;
         }
 
