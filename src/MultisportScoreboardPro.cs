@@ -736,8 +736,6 @@ namespace Multisport_Scoreboard_Pro
             {
                 TheForm.Bounds = TheScreen.CurrentBounds.Value;
             }
-            // Without a window manager a form can't be maximised, so it is then given the
-            // monitor's working area itself.
             if (TheScreen.IsFullScreen.Value)
             {
                 TheForm.Bounds = System.Windows.Forms.Screen.FromRectangle(TheForm.Bounds).Bounds;
@@ -745,6 +743,8 @@ namespace Multisport_Scoreboard_Pro
             else if (TheScreen.IsMaximized.Value)
             {
                 TheForm.WindowState = FormWindowState.Maximized;
+                // Without a window manager a form can't be maximised, so it is then given the
+                // monitor's working area itself.
                 if (TheForm.WindowState == FormWindowState.Normal)
                 {
                     TheForm.Bounds = System.Windows.Forms.Screen.FromRectangle(TheForm.Bounds).WorkingArea;

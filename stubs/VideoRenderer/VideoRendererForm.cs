@@ -11,7 +11,7 @@ namespace VideoRenderer
 {
     /// <summary>
     /// The window a video plays in. PlayFile shows a file; a click on the window ends it and
-    /// raises VideoEnded; Stop ends it without raising VideoEnded.
+    /// raises VideoEnded; StopPlaying ends it without raising VideoEnded.
     /// </summary>
     public class VideoRendererForm : Form
     {
